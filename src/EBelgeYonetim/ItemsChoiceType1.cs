@@ -1,0 +1,25 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace LorneRex.Database.EBelgeYonetim
+{
+    [GeneratedCodeAttribute("System.Xml", "4.0.30319.36246")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(Namespace="http://www.w3.org/2000/09/xmldsig#", IncludeInSchema=false)]
+    public enum ItemsChoiceType1 {
+
+        [XmlEnumAttribute("##any:")]
+        Item,
+
+        X509CRL,
+
+        X509Certificate,
+
+        X509IssuerSerial,
+
+        X509SKI,
+
+        X509SubjectName,
+    }
+}

@@ -1,0 +1,219 @@
+using LorneRex.Database.EntityMain;
+using LorneRex.Database.Helpers;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Linq;
+
+namespace LorneRex.Database.Model.Plu
+{
+    [Serializable]
+    [Table("TUS_GRUP_URUNLERI")]
+    [FS(Version = "v1.a", Tag = "pluhar_")]
+    public partial class mdlTusGrupUrun : mdlBase,IInsertUpdateHelper
+    {
+        /// <summary>
+        /// Links a product, by its barcode, to a group through that group's kod.
+        /// </summary>
+        public string tus_grup_kodu { get; set; }
+        public string stok_barkod { get; set; }
+        public int sira { get; set; }
+
+        #region IInsertUpdateHelper
+
+        /// <summary>
+        /// Removes every row for this group and barcode pair, so duplicate rows are removed
+        /// together.
+        /// </summary>
+        public bool Delete<T>()
+        {
+            try
+            {
+                using (FSContext fsc = new FSContext())
+                {
+                    var grupUrunList = fsc.TusGrupUrunleri.Where(x => x.tus_grup_kodu == tus_grup_kodu && x.stok_barkod == stok_barkod).ToList();
+                    if (grupUrunList != null)
+                    {
+                        fsc.TusGrupUrunleri.RemoveRange(grupUrunList);
+                        fsc.SaveChanges();
+                    }
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelpers.ErrorRegister(ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Returns null, not an empty list, when the query throws.
+        /// </summary>
+        public List<T> GetAll<T>()
+        {
+            List<T> List = null;
+            try
+            {
+                using (FSContext fsc = new FSContext())
+                {
+                    List = (List<T>)(object)fsc.TusGrupUrunleri.ToList();
+                }
+                return List;
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelpers.ErrorRegister(ex);
+                return List;
+            }
+        }
+
+        /// <summary>
+        /// Returns all products of group kod from every store and till, because the rows carry no
+        /// store or till.
+        /// </summary>
+        public List<T> GetKodAll<T>(string kod)
+        {
+            List<T> List = null;
+            try
+            {
+                using (FSContext fsc = new FSContext())
+                {
+                    List = (List<T>)(object)fsc.TusGrupUrunleri.Where(x => x.tus_grup_kodu == kod).ToList();
+                }
+                return List;
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelpers.ErrorRegister(ex);
+                return List;
+            }
+        }
+
+        /// <summary>
+        /// Returns the newest product change; 1900-01-01 is returned only on error.
+        /// </summary>
+        public DateTime GetSingleLastUpdate<T>()
+        {
+            DateTime dt = new DateTime(1900, 1, 1, 0, 0, 0);
+            try
+            {
+                using (FSContext fsc = new FSContext())
+                {
+                    dt = (DateTime)(object)fsc.TusGrupUrunleri.OrderByDescending(x => x.lastup_date).Select(x => x.lastup_date).FirstOrDefault();
+                }
+                return dt;
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelpers.ErrorRegister(ex);
+                return dt;
+            }
+        }
+
+        /// <summary>
+        /// The pair of group kod and barcode decides whether the row is updated or inserted.
+        /// </summary>
+        public bool Set<T>()
+        {
+            try
+            {
+                using (FSContext fsc = new FSContext())
+                {
+                    if (fsc.TusGrupUrunleri.Where(x => x.tus_grup_kodu == tus_grup_kodu && x.stok_barkod == stok_barkod).Count() > 0)
+                        return Update<mdlTusGrupUrun>();
+
+                    lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date;
+                    if (string.IsNullOrWhiteSpace(GuidNo.ToString()))
+                    {
+                        GuidNo = Guid.NewGuid();
+                    }
+                    fsc.TusGrupUrunleri.Add(this);
+                    fsc.SaveChanges();
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelpers.ErrorRegister(ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Replaces every product of this group with the given items. Each old row is deleted
+        /// through its own context, and then every group with this kod is deleted too.
+        /// </summary>
+        public bool Set<T>(List<T> items)
+        {
+            List<mdlTusGrupUrun> EmptyGuidRecords, kodSahipTumTusFiyat;
+            try
+            {
+                EmptyGuidRecords = new List<mdlTusGrupUrun>();
+                using (FSContext fsc = new FSContext())
+                {
+                    kodSahipTumTusFiyat = fsc.TusGrupUrunleri.Where(x => x.tus_grup_kodu == tus_grup_kodu).ToList();
+                    foreach (var tumTusFiyat in kodSahipTumTusFiyat)
+                    {
+                        tumTusFiyat.Delete<mdlTusGrupUrun>();
+                    }
+
+                    // Delete is generic only in name: this removes this group's products again by
+                    // group and barcode, not the group rows.
+                    this.Delete<mdlTusGrup>();
+
+                    foreach (mdlTusGrupUrun item in (items as List<mdlTusGrupUrun>))
+                    {
+                        if (string.IsNullOrWhiteSpace(item.GuidNo.ToString()))
+                            item.GuidNo = Guid.NewGuid();
+                        // This looks in the group table, not the product table; the list it fills
+                        // is never read.
+                        if (!string.IsNullOrWhiteSpace(item.GuidNo.ToString()) && fsc.TusGruplari.Where(x => x.GuidNo == item.GuidNo).Count() > 0)
+                            EmptyGuidRecords.Add(item);
+
+                        item.lastup_date = item.lastup_date.Year < 1900 ? DateTime.Now : item.lastup_date;
+                        // Attach followed by Add leaves each item in the Added state, so every
+                        // item is inserted as a new row.
+                        fsc.TusGrupUrunleri.Attach(item);
+                        fsc.TusGrupUrunleri.Add(item);
+                    }
+
+                    fsc.SaveChanges();
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelpers.ErrorRegister(ex);
+                return false;
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Girilen grup koduna göre tüm kasayadaki grupun gruba ait ürünleri tus grup ürünleri silinir
+        /// </summary>
+        /// <param name="grupKodu"></param>
+        /// <returns></returns>
+        public static bool GrupKodunaGoreTumTusUrunleriSil(string grupKodu)
+        {
+            List<mdlTusGrupUrun> mdls;
+            using (var ctx = new FSContext())
+            {
+                try
+                {
+                    mdls = ctx.TusGrupUrunleri.Where(x => x.tus_grup_kodu == grupKodu).ToList();
+                    ctx.TusGrupUrunleri.RemoveRange(mdls);
+                    ctx.SaveChanges();
+                    return true;
+                }
+                catch (Exception ex)
+                {
+                    ExceptionHelpers.ErrorRegister(ex);
+                    return false;
+                }
+            }
+        }
+    }
+}
