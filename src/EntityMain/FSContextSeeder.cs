@@ -296,7 +296,7 @@ namespace LorneRex.Database.EntityMain
             // Reads the integration setting, the global row with an empty kasaNo. When no such row
             // exists, FirstOrDefault gives null, and null is not equal to "0", so the Mikro
             // scripts are still taken up below; only an explicit "0" turns them off.
-            string ayar = context.Ayarlar.Where(x => x.kasaNo == string.Empty && x.tipi==(int)AyarTipi.Entegrator_HAREKET).Select(x => x.deger).FirstOrDefault();
+            string ayar = context.Ayarlar.Where(x => x.kasaNo == string.Empty && x.tipi==(int)AyarYonetim.db_ProgramTipi).Select(x => x.deger).FirstOrDefault();
 
             string[] files = Directory.GetFiles(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Procedures\\");
             string fileName = "";
@@ -348,10 +348,10 @@ namespace LorneRex.Database.EntityMain
                         DbEntegreHelper.GetLayer.ExecScalar(typeSorguGetir(file, Durum));
                     }
                     // Only the scripts of the version chosen in the setting are run; ayar is
-                    // compared with the enum value as a decimal string, for example "15" if
-                    // ENTEGRE_V15 had the value 15. Type files are excluded because the block
+                    // compared with the enum value as a decimal string, for example
+                    // AktarimTipi.Mikro15, which is "2". Type files are excluded because the block
                     // above already ran them.
-                    if (ayar == ((int)EntegreUrunAktarim.ENTEGRE_V15).ToString() && fileName.Contains("Mikro_V15") && !fileName.Contains("Type")) //v15....
+                    if (ayar == ((int)AktarimTipi.Mikro15).ToString() && fileName.Contains("Mikro_V15") && !fileName.Contains("Type")) //v15....
                     {
                         fileName = fileName.Replace("Mikro_V15_", "").Replace(".sql", "");
 
@@ -393,7 +393,7 @@ namespace LorneRex.Database.EntityMain
                             }
                         }
                     }
-                    else if (ayar == ((int)EntegreUrunAktarim.ENTEGRE_V16).ToString() && fileName.Contains("Mikro_V16") && !fileName.Contains("Type")) //v16....
+                    else if (ayar == ((int)AktarimTipi.Mikro16).ToString() && fileName.Contains("Mikro_V16") && !fileName.Contains("Type")) //v16....
                     {
                         fileName = fileName.Replace("Mikro_V16_", "").Replace(".sql", "");
                         if (fileName.Contains("Function")) //Fonksiyon Olanlar....

@@ -109,7 +109,7 @@ namespace LorneRex.Database.Helpers
                 }
 
                 var dondurulecekDeger = fs.Ayarlar.Where(
-                        x => x.kasaNo == string.Empty && x.tipi == (int)AyarYonetim.IsPotuEntegrasyonuAktif).Select(x => x.deger)
+                        x => x.kasaNo == string.Empty && x.tipi == (int)AyarYonetim.db_ProgramTipi).Select(x => x.deger)
                     .FirstOrDefault();
 
                 //Sıfırsa false döndürelim

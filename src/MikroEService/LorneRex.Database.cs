@@ -1123,6 +1123,8 @@ namespace LorneRex.Database.Model.Tools {
         /// </summary>
         [System.ComponentModel.DataAnnotations.Display(ResourceType=typeof(LorneRex.Database.Properties.Resources), Name="Toptan")]
         Toptan = 1,
+        
+        Müstahsille_Ödeme = 3,
     }
     
     /// <summary>

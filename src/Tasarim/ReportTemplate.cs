@@ -34,7 +34,7 @@ namespace LorneRex.Database.Tasarim
         /// and not its number, so renaming an enum member orphans files already saved under the old
         /// name.
         /// </summary>
-        public static string GetPath(string desingGroupAciklama, LorneRex.Database.Model.Sablon_Yetkileri.EvrakTipi reportType)
+        public static string GetPath(string desingGroupAciklama, EvrakTipi reportType)
         {
             return string.Format(@"{0}\{1}-{2}.frx", GetPath(), desingGroupAciklama, reportType);
         }
@@ -42,7 +42,7 @@ namespace LorneRex.Database.Tasarim
         /// <summary>
         /// Returns an empty report when no file exists. It returns null only if loading throws.
         /// </summary>
-        public static FastReport.Report GetReport(string desingGroupAciklama, LorneRex.Database.Model.Sablon_Yetkileri.EvrakTipi reportType)
+        public static FastReport.Report GetReport(string desingGroupAciklama, EvrakTipi reportType)
         {
             FastReport.Report report = null;
             try
@@ -107,7 +107,7 @@ namespace LorneRex.Database.Tasarim
                         {
                             // The path is rebuilt from sablon.tip, which equals evrakTipi after
                             // the filter, so it is the same file that was just deleted.
-                            File.WriteAllBytes(GetPath(group.aciklama, (Model.Sablon_Yetkileri.EvrakTipi)sablon.tip), sablon.data);
+                            File.WriteAllBytes(GetPath(group.aciklama, (EvrakTipi)sablon.tip), sablon.data);
                         }
                     }
                 }
