@@ -1,21 +1,23 @@
 namespace LorneRex.Database.Tasarim
 {
     /// <summary>
-    /// Kind of a document or report; stored as a byte in documents, tills and layouts.
+    /// Kind of a document or report; stored as a byte in documents, tills and layouts. The
+    /// receipt and invoice values are the layout types 1-3; the receipts of accounts share their
+    /// values with EvrakTuru.
     /// </summary>
     public enum EvrakTipi : byte
     {
-        Fis = 0,
-        SatisFaturasi = 1,
-        SatisIade = 2,
-        AlisFaturasi = 3,
-        AlisIade = 4,
-        DepoGiris = 5,
-        DepoSevk = 6,
-        FireCikisFisi = 7,
+        CariBorcDekontu = 0,
+        Fis = 1,
+        SatisFaturasi = 2,
+        SatisIade = 3,
+        AlisFaturasi = 4,
+        AlisIade = 5,
+        DepoGiris = 6,
+        DepoSevk = 7,
         TahsilatMakbuzu = 8,
         TediyeMakbuzu = 9,
-        CariBorcDekontu = 10,
+        FireCikisFisi = 10,
         ALSATCR_FATURA = 11,
         KasaRaporu = 12,
         KasiyerRaporu = 13,
