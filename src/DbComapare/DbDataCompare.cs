@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using LorneRex.Database.EntityMain;
-using LorneRex.Database.Helper;
 using LorneRex.Database.Helpers;
 using LorneRex.Database.Model;
 using LorneRex.Database.Model.Aktarim;

@@ -7,7 +7,6 @@ using System.Linq;
 using LorneRex.Database.EntityMain;
 using LorneRex.Database.Model.Ayar;
 using LorneRex.Database.Model.Tools;
-using LorneRex.Database.Tools;
 
 #endregion
 

@@ -6,13 +6,13 @@ namespace LorneRex.Database.Helpers
     public static class Conversion
     {
         /// <summary>
-        /// Converts text to T; text that does not convert gives default(T).
+        /// Converts a value (text or a number) to T; a value that does not convert gives default(T).
         /// </summary>
-        public static T Parse<T>(string value)
+        public static T Parse<T>(this object value)
         {
             try
             {
-                return (T)Convert.ChangeType(value.Trim(), typeof(T), CultureInfo.InvariantCulture);
+                return (T)Convert.ChangeType(value is string ? ((string)value).Trim() : value, typeof(T), CultureInfo.InvariantCulture);
             }
             catch
             {

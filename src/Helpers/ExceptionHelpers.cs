@@ -8,7 +8,7 @@ namespace LorneRex.Database.Helpers
         /// <summary>
         /// Writes the error to standard error and to Hata.log beside the program; never throws.
         /// </summary>
-        public static void ErrorRegister(Exception ex)
+        public static void ErrorRegister(this Exception ex)
         {
             try
             {

@@ -12,7 +12,6 @@ using LorneRex.Database.Helpers;
 using LorneRex.Database.Model;
 using LorneRex.Database.Model.Tools;
 using LorneRex.Database.Model.Urun;
-using LorneRex.Database.Tools;
 
 #endregion
 

@@ -1,6 +1,5 @@
 namespace LorneRex.Database.Model
 {
-    using LorneRex.Database.Aktarim.Shell;
     using LorneRex.Database.EntityMain;
     using LorneRex.Database.Helpers;
     using LorneRex.Database.Model.Aktarim;
@@ -19,7 +18,6 @@ namespace LorneRex.Database.Model
     using LorneRex.Database.Model.Silinen_Kayit;
     using LorneRex.Database.Model.SmartCard;
     using LorneRex.Database.Model.Tools;
-    using LorneRex.Database.Model.Tools.Raporlama;
     using LorneRex.Database.Model.Urun;
     using System;
     using System.Collections.Generic;
@@ -27,10 +25,7 @@ namespace LorneRex.Database.Model
     using System.Linq;
     using LorneRex.Database.MikroV15;
     using LorneRex.Database.Mikro.MikroV16;
-    using LorneRex.Database.Model.Evrak.GenelBilgi;
     using LorneRex.Database.Model.Terazi;
-    using LorneRex.Database.Model.ListeAktarim;
-    using LorneRex.Database.Model.Tools.KullaniciAktarim;
     using System.Data;
 
     /// <summary>

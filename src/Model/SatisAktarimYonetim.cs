@@ -16,7 +16,6 @@ using LorneRex.Database.Model.Magaza;
 using LorneRex.Database.Model.Kasa;
 using LorneRex.Database.Helpers;
 using LorneRex.Database.Model.Sayim;
-using LorneRex.Database.Model.Hizmet;
 
 
 namespace LorneRex.Database.Model

@@ -60,6 +60,18 @@ namespace LorneRex.Database.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Açık Hesap Bakiye Limiti.
         /// </summary>
+        public static string AktifPasif {
+            get {
+                return ResourceManager.GetString("AktifPasif", resourceCulture);
+            }
+        }
+
+        public static string SatisaDursun {
+            get {
+                return ResourceManager.GetString("SatisaDursun", resourceCulture);
+            }
+        }
+
         public static string AcikHesapBakiyeLimiti {
             get {
                 return ResourceManager.GetString("AcikHesapBakiyeLimiti", resourceCulture);

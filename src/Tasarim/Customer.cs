@@ -1,4 +1,3 @@
-using LorneRex.Database.Enums;
 using System;
 
 namespace LorneRex.Database.Tasarim

@@ -1,6 +1,5 @@
 using LorneRex.Database.EntityMain;
 using LorneRex.Database.Helpers;
-using LorneRex.Database.Interfaces;
 using LorneRex.Database.Model.Tools;
 using System;
 using System.Collections.Generic;

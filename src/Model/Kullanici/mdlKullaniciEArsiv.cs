@@ -1,6 +1,5 @@
 using LorneRex.Database.EntityMain;
 using LorneRex.Database.Helpers;
-using LorneRex.Database.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -6,8 +6,6 @@ using System.Linq;
 using LorneRex.Database.EntityMain;
 using LorneRex.Database.Helpers;
 using LorneRex.Database.Model.Tools;
-using LorneRex.Database.Tools;
-using LorneRex.Database.Yonetim;
 
 namespace LorneRex.Database.Model.Terazi
 {

@@ -8,20 +8,13 @@ namespace LorneRex.Database.Model.Urun
     using System.Linq;
     using System.Text;
     using CustomModels;
-    using Data;
     using Database.Model.Tools;
     using EntityMain;
     using Evrak;
     using Helpers;
     using Resim;
-    using Settings;
-    using Settings.Kasa;
-    using Settings.Pos;
-    using Settings.Pos.CustomModels;
-    using Settings.Sistem;
     using Silinen_Kayit;
     using System.Data.SqlClient;
-    using Settings.Kasa.CustomModels;
 
     #endregion
 
@@ -58,7 +51,7 @@ namespace LorneRex.Database.Model.Urun
         [System.ComponentModel.DataAnnotations.Display(ResourceType = typeof(Properties.Resources), Name = "Cins")]
         public byte cins { get; set; }
 
-        [System.ComponentModel.DataAnnotations.Display(ResourceType = typeof(Properties.Resources), Name = "Döviz Cinsi")]
+        [System.ComponentModel.DataAnnotations.Display(ResourceType = typeof(Properties.Resources), Name = "DovizCinsi")]
         public short doviz_cinsi { get; set; }
 
         [System.ComponentModel.DataAnnotations.Display(ResourceType = typeof(Properties.Resources), Name = "Yerli")]
