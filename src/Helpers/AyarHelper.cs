@@ -7,7 +7,6 @@ using System.Linq;
 using LorneRex.Database.EntityMain;
 using LorneRex.Database.Model.Ayar;
 using LorneRex.Database.Model.Tools;
-using LorneRex.Database.Tools;
 
 #endregion
 
@@ -109,7 +108,7 @@ namespace LorneRex.Database.Helpers
                 }
 
                 var dondurulecekDeger = fs.Ayarlar.Where(
-                        x => x.kasaNo == string.Empty && x.tipi == (int)AyarYonetim.IsPotuEntegrasyonuAktif).Select(x => x.deger)
+                        x => x.kasaNo == string.Empty && x.tipi == (int)AyarYonetim.db_ProgramTipi).Select(x => x.deger)
                     .FirstOrDefault();
 
                 //Sıfırsa false döndürelim
