@@ -403,7 +403,7 @@ namespace LorneRex.Database.Evraklar.FiyatDegisiklikFisi
         {
             var tumu = new List<string>();
 
-            FrmSecimListe frm = new FrmSecimListe(FrmDetayListMain.ListeTipi.stoklistesi_stokarama, KaynakForm.FrmTopluFiyatDegisiklik,
+            FrmSecimListe frm = new FrmSecimListe(FrmDetayListMain.ListeTipi.stoklistesi_stokarama, KaynakForm.TopluFiyatDegisiklik,
                                                   txtOzelSecimFiltre.Text, ozelSecimIcinfiltrelemeTipiGetir(), tumu);
 
             // This picker reports success with Yes rather than OK. A new selection replaces the

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
-using LorneRex.Database.Entity;
 using LorneRex.Database.EntityMain;
-using LorneRex.Database.FrmDetayListMain;
+using static LorneRex.Database.FrmDetayListMain;
 using LorneRex.Database.Model;
 using LorneRex.Database.Model.Cari.CustomModels;
 using LorneRex.Database.Model.Kasa;
@@ -9,7 +8,6 @@ using LorneRex.Database.Model.Magaza;
 using LorneRex.Database.Model.Tools;
 using LorneRex.Database.Model.Urun;
 using LorneRex.Database.Model.Urun.CustomModels;
-using LorneRex.Database.Yonetim.Faturalar;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
