@@ -502,7 +502,7 @@ namespace LorneRex.Database.IBM
 
             foreach (var stk in stoks)
             {
-                if (stk.Set())
+                if (stk.Set<mdlStok>())
                 {
                     yield return recordCount++;
                 }
@@ -522,7 +522,7 @@ namespace LorneRex.Database.IBM
                 barkod.GuidNo = Guid.NewGuid();
                 barkod.depono = depoNo;
                 barkod.stokkodu = stokkodu;
-                if (barkod.Set())
+                if (barkod.Set<mdlBarkod>())
                 {
                     yield return recordCount++;
                 }
@@ -558,7 +558,7 @@ namespace LorneRex.Database.IBM
                                 isim = ad,
                                 kodu = kod,
                             };
-                            ntag.Set();
+                            ntag.Set<mdlAnaGrup>();
                             // Only new codes are appended, so codes already in the list appear
                             // again; Contains still works.
                             foreach (var item in ctx.AnaGruplar.Select(x => x.kodu))
@@ -575,7 +575,7 @@ namespace LorneRex.Database.IBM
                                 kodu = kod,
                                 isim = ad,
                             };
-                            nag.Set();
+                            nag.Set<mdlAltGrup>();
                             AltGrupList.Clear();
                             foreach (var item in ctx.AltGruplar.Select(x => new { anagrup_kod = x.anagrup_kod, kodu = x.kodu }))
                                 AltGrupList.Add(item.kodu);

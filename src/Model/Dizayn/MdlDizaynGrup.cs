@@ -1,5 +1,6 @@
 using LorneRex.Database.EntityMain;
 using LorneRex.Database.Helpers;
+using LorneRex.Database.Tasarim;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -216,6 +217,33 @@ namespace LorneRex.Database.Model.Dizayn
             }
         }
         #endregion
+
+        /// <summary>
+        /// The group dizaynGrup of depot depoNo that holds a layout for evrakTipi, or null. Groups
+        /// with an empty depo_no, such as the seeded ones, serve every depot; a depot's own group
+        /// comes first.
+        /// </summary>
+        public static mdlDizaynGrup getDesignGroup(string depoNo, EvrakTipi evrakTipi, string dizaynGrup)
+        {
+            mdlDizaynGrup retVal = null;
+            try
+            {
+                using (var ent = new FSContext())
+                {
+                    byte evrakTip = (byte)evrakTipi;
+                    retVal = ent.DizaynGruplari.Where(x => x.kod == dizaynGrup
+                            && (x.depo_no == depoNo || x.depo_no == "")
+                            && ent.DizaynSablonlari.Any(s => s.grup_no == x.kod && s.tip == evrakTip))
+                        .OrderByDescending(x => x.depo_no).FirstOrDefault();
+                }
+                return retVal;
+            }
+            catch (Exception e)
+            {
+                ExceptionHelpers.ErrorRegister(e);
+                return retVal;
+            }
+        }
 
     }
 }

@@ -57,5 +57,40 @@ namespace LorneRex.Database.Model.Evrak
                 return returnValue;
             }
         }
+
+        public bool Set<T>()
+        {
+            throw new NotSupportedException();
+        }
+
+        public bool Set<T>(List<T> items)
+        {
+            return false;
+        }
+
+        public bool Update<T>()
+        {
+            throw new NotSupportedException();
+        }
+
+        public bool Delete<T>()
+        {
+            throw new NotSupportedException();
+        }
+
+        public T GetFirst<T>(string kod)
+        {
+            throw new NotSupportedException();
+        }
+
+        public List<T> GetKodAll<T>(string kod)
+        {
+            throw new NotSupportedException();
+        }
+
+        public DateTime GetSingleLastUpdate<T>()
+        {
+            throw new NotSupportedException();
+        }
     }
 }

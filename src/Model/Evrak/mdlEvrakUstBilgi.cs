@@ -198,6 +198,36 @@ namespace LorneRex.Database.Model.Evrak
             }
 
         }
+
+        public bool Set<T>(List<T> items)
+        {
+            return false;
+        }
+
+        public bool Delete<T>()
+        {
+            throw new NotSupportedException();
+        }
+
+        public T GetFirst<T>(string kod)
+        {
+            throw new NotSupportedException();
+        }
+
+        public List<T> GetKodAll<T>(string kod)
+        {
+            throw new NotSupportedException();
+        }
+
+        public List<T> GetAll<T>()
+        {
+            throw new NotSupportedException();
+        }
+
+        public DateTime GetSingleLastUpdate<T>()
+        {
+            throw new NotSupportedException();
+        }
         #endregion
 
         #region new methots

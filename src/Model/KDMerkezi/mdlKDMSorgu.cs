@@ -172,6 +172,11 @@ namespace LorneRex.Database.Model.KDMerkezi
             }
         }
 
+        public bool Set<T>(List<T> items)
+        {
+            return false;
+        }
+
         /// <summary>
         /// Updates when a row with the same non-blank kodu exists and inserts otherwise. A blank
         /// kodu always takes the insert path.

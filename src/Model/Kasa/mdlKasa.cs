@@ -430,6 +430,16 @@ namespace LorneRex.Database.Model.Kasa
             }
         }
 
+        public List<T> GetKodAll<T>(string kod)
+        {
+            throw new NotSupportedException();
+        }
+
+        public bool Set<T>(List<T> items)
+        {
+            return false;
+        }
+
         /// <summary>
         /// An empty table returns default(DateTime), year 1. The 1900 value is returned only when
         /// the query fails.

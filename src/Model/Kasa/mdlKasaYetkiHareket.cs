@@ -21,6 +21,50 @@ namespace LorneRex.Database.Model.Kasa
 		public int deger { get; set; }
 
 		/// <summary>
+		/// Every detail row of every register permission set; null when the query throws.
+		/// </summary>
+		public List<T> GetAll<T>()
+		{
+			List<T> list = null;
+			try
+			{
+				FSContext fSContext = new FSContext();
+				try
+				{
+					list = fSContext.KasaYetkiHareketleri.ToList().Cast<T>().ToList();
+				}
+				finally
+				{
+					if (fSContext != null)
+					{
+						((IDisposable)fSContext).Dispose();
+					}
+				}
+				return list;
+			}
+			catch (Exception ex)
+			{
+				Helpers.ExceptionHelpers.ErrorRegister(ex);
+				return list;
+			}
+		}
+
+		public T GetFirst<T>(string kod)
+		{
+			throw new NotSupportedException();
+		}
+
+		public bool Delete<T>()
+		{
+			throw new NotSupportedException();
+		}
+
+		public bool Set<T>(List<T> items)
+		{
+			throw new NotSupportedException();
+		}
+
+		/// <summary>
 		/// Guid.Parse throws on null or non-GUID text; that is caught and logged, so a bad code
 		/// returns null while a valid code with no rows returns an empty list.
 		/// </summary>

@@ -111,6 +111,11 @@ namespace LorneRex.Database.Model.Plu
             }
         }
 
+        public List<T> GetKodAll<T>(string kod)
+        {
+            throw new NotSupportedException();
+        }
+
         /// <summary>
         /// Returns the newest lastup_date in the group table; 1900-01-01 is returned only on error.
         /// </summary>

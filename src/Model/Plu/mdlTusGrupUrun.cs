@@ -91,6 +91,29 @@ namespace LorneRex.Database.Model.Plu
         }
 
         /// <summary>
+        /// no is the row's RECno as text; text that is not a number is logged and default(T) is
+        /// returned.
+        /// </summary>
+        public T GetFirst<T>(string no)
+        {
+            T t = default(T);
+            try
+            {
+                using (FSContext fsc = new FSContext())
+                {
+                    int recNo = Convert.ToInt32(no);
+                    t = (T)(object)fsc.TusGrupUrunleri.Where(x => x.RECno == recNo).FirstOrDefault();
+                }
+                return t;
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelpers.ErrorRegister(ex);
+                return t;
+            }
+        }
+
+        /// <summary>
         /// Returns the newest product change; 1900-01-01 is returned only on error.
         /// </summary>
         public DateTime GetSingleLastUpdate<T>()
@@ -130,6 +153,36 @@ namespace LorneRex.Database.Model.Plu
                     }
                     fsc.TusGrupUrunleri.Add(this);
                     fsc.SaveChanges();
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelpers.ErrorRegister(ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Matches on the same group kod and barcode pair as Set. Returns true even when no row
+        /// matches.
+        /// </summary>
+        public bool Update<T>()
+        {
+            try
+            {
+                using (FSContext fsc = new FSContext())
+                {
+                    var grupUrun = fsc.TusGrupUrunleri.Where(x => x.tus_grup_kodu == tus_grup_kodu && x.stok_barkod == stok_barkod).FirstOrDefault();
+                    if (grupUrun != null)
+                    {
+                        grupUrun.GuidNo = GuidNo;
+                        grupUrun.sira = sira;
+                        grupUrun.TempID = TempID;
+                        grupUrun.lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date;
+                        grupUrun.lastup_user = lastup_user;
+                        fsc.SaveChanges();
+                    }
                 }
                 return true;
             }

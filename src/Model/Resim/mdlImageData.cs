@@ -33,7 +33,7 @@ namespace LorneRex.Database.Model.Resim
             {
                 using (FSContext fsc = new FSContext())
                 {
-                    var resim = fsc.Image.Where(x => x.GuidNo == base.GuidNo).FirstOrDefault();
+                    var resim = fsc.Image.Where(x => x.GuidNo == GuidNo).FirstOrDefault();
                     if (resim != null)
                     {
                         fsc.Image.Remove(resim);
@@ -97,6 +97,16 @@ namespace LorneRex.Database.Model.Resim
         public bool Set<T>(List<T> items)
         {
             return false;
+        }
+
+        public List<T> GetAll<T>()
+        {
+            throw new NotSupportedException();
+        }
+
+        public List<T> GetKodAll<T>(string kod)
+        {
+            throw new NotSupportedException();
         }
 
         /// <summary>

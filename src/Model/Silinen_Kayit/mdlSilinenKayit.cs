@@ -81,6 +81,60 @@ namespace LorneRex.Database.Model.Silinen_Kayit
         }
 
         /// <summary>
+        /// Refreshes the stored entry that has the same kodu, adi and kayit_turu as Set uses, so a
+        /// record deleted again is logged with the new deletion time. Returns true even when no
+        /// row matches.
+        /// </summary>
+        public bool Update<T>()
+        {
+            try
+            {
+                using (FSContext Fsctx = new FSContext())
+                {
+                    var kayit = Fsctx.Silinen_Kayitlar.Where(x => (x.kodu == this.kodu && x.adi == this.adi && x.kayit_turu == this.kayit_turu)).FirstOrDefault();
+                    if (kayit != null)
+                    {
+                        kayit.kayit_recNo = kayit_recNo;
+                        kayit.kayit_Guid = kayit_Guid;
+                        kayit.depo_no = depo_no;
+                        kayit.kasa_no = kasa_no;
+                        kayit.bagli_oldugu_kayit = bagli_oldugu_kayit;
+                        kayit.lastup_date = this.lastup_date.Year < 1900 ? DateTime.Now : this.lastup_date;
+                        kayit.lastup_user = lastup_user;
+                        Fsctx.SaveChanges();
+                    }
+                }
+
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelpers.ErrorRegister(ex);
+                return false;
+            }
+        }
+
+        public T GetFirst<T>(string kod)
+        {
+            throw new NotSupportedException();
+        }
+
+        public List<T> GetKodAll<T>(string kod)
+        {
+            throw new NotSupportedException();
+        }
+
+        public List<T> GetAll<T>()
+        {
+            throw new NotSupportedException();
+        }
+
+        public DateTime GetSingleLastUpdate<T>()
+        {
+            throw new NotSupportedException();
+        }
+
+        /// <summary>
         /// Deletes every row whose kodu equals this instance's kodu, then inserts all items,
         /// replacing that group. The delete runs on its own context, so if the insert fails the
         /// deleted rows stay gone.

@@ -130,6 +130,123 @@ namespace LorneRex.Database.Model.SmartCard
         }
 
         /// <summary>
+        /// Every card, open or closed, of the customer whose code is kod.
+        /// </summary>
+        public List<T> GetKodAll<T>(string kod)
+        {
+            List<T> cariler = null;
+
+            try
+            {
+                using (FSContext ctx = new FSContext(FSContext.FSYonetimConnection))
+                {
+                    cariler = (List<T>)(object)ctx.SmartCardlar.Where(x => x.CariKod == kod).ToList();
+                }
+
+                return cariler;
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelpers.ErrorRegister(ex);
+                return cariler;
+            }
+        }
+        public DateTime GetSingleLastUpdate<T>()
+        {
+            DateTime tarih = new DateTime(1900, 1, 1, 0, 0, 0);
+
+            try
+            {
+                using (FSContext ctx = new FSContext(FSContext.FSYonetimConnection))
+                {
+                    tarih = ctx.SmartCardlar.OrderByDescending(x => x.lastup_date).Select(x => x.lastup_date).FirstOrDefault();
+                }
+
+                return tarih;
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelpers.ErrorRegister(ex);
+                return tarih;
+            }
+        }
+        /// <summary>
+        /// Like the other card methods, matches the active card with this Id. Returns true even
+        /// when no active card matches.
+        /// </summary>
+        public bool Update<T>()
+        {
+            try
+            {
+                using (FSContext ctx = new FSContext(FSContext.FSYonetimConnection))
+                {
+                    var b = ctx.SmartCardlar.Where(x => x.Id == Id && x.Aktif == true).FirstOrDefault();
+                    if (b != null)
+                    {
+                        degerleriAktar(b);
+                        ctx.SaveChanges();
+                    }
+                }
+
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelpers.ErrorRegister(ex);
+                return false;
+            }
+        }
+        /// <summary>
+        /// Each item overwrites the active card with its Id, or is added when there is none. All
+        /// items are saved together.
+        /// </summary>
+        public bool Set<T>(List<T> items)
+        {
+            try
+            {
+                using (FSContext ctx = new FSContext(FSContext.FSYonetimConnection))
+                {
+                    foreach (mdlSmartCard item in (items as List<mdlSmartCard>))
+                    {
+                        var b = ctx.SmartCardlar.Where(x => x.Id == item.Id && x.Aktif == true).FirstOrDefault();
+                        if (b != null)
+                        {
+                            item.degerleriAktar(b);
+                        }
+                        else
+                        {
+                            item.lastup_date = item.lastup_date.Year < 1900 ? DateTime.Now : item.lastup_date;
+                            ctx.SmartCardlar.Add(item);
+                        }
+                    }
+
+                    ctx.SaveChanges();
+                }
+
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelpers.ErrorRegister(ex);
+                return false;
+            }
+        }
+        void degerleriAktar(mdlSmartCard b)
+        {
+            b.GuidNo = GuidNo;
+            b.CariKod = CariKod;
+            b.Bakiye = Bakiye;
+            b.Tip = Tip;
+            b.GirisTarihi = GirisTarihi;
+            b.Depozito = Depozito;
+            b.Aktif = Aktif;
+            b.Adi = Adi;
+            b.Soyadi = Soyadi;
+            b.lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date;
+            b.lastup_user = lastup_user;
+        }
+
+        /// <summary>
         /// Runs on the caller's context and saves it at once. Errors are logged and rethrown, so
         /// the caller's transaction handling sees them. It returns false when no active card
         /// matches.

@@ -158,6 +158,11 @@ namespace LorneRex.Database.Model.Urun
             return false;
         }
 
+        public List<T> GetKodAll<T>(string kod)
+        {
+            throw new NotSupportedException();
+        }
+
         /// <summary>
         /// Copies every field except no, including GuidNo, onto the stored row. lastup_date is
         /// taken as given, with no 1900 check.

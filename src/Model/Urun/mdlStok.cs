@@ -364,6 +364,84 @@ namespace LorneRex.Database.Model.Urun
         }
 
         /// <summary>
+        /// One row per product and barcode with its groups, shelf and the two tax rows; T must be
+        /// mdlStokInfo. A product without barcodes, or a code without a matching row, leaves that
+        /// member null.
+        /// </summary>
+        public List<T> GetAll<T>()
+        {
+            List<T> result = null;
+            try
+            {
+                using (var db = new FSContext())
+                {
+                    result = (List<T>)(object)stokInfoSorgu(db, null).ToList();
+                }
+                return result;
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelpers.ErrorRegister(ex);
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Same rows as GetAll, limited to the barcodes of depot (store) kod.
+        /// </summary>
+        public List<T> GetKodAll<T>(string kod)
+        {
+            List<T> result = null;
+            try
+            {
+                using (var db = new FSContext())
+                {
+                    result = (List<T>)(object)stokInfoSorgu(db, kod).ToList();
+                }
+                return result;
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelpers.ErrorRegister(ex);
+                return result;
+            }
+        }
+
+        static IQueryable<mdlStokInfo> stokInfoSorgu(FSContext db, string depoNo)
+        {
+            return from s in db.Stoklar
+                   join b in db.Barkodlar on s.kod equals b.stokkodu into barkodlar
+                   from b in barkodlar.DefaultIfEmpty()
+                   where depoNo == null || b.depono == depoNo
+                   join ag in db.AnaGruplar on s.ana_grup_kodu equals ag.kodu into anaGruplar
+                   from ag in anaGruplar.DefaultIfEmpty()
+                   join alt in db.AltGruplar on new { k = s.alt_grup_kodu, a = s.ana_grup_kodu } equals new { k = alt.kodu, a = alt.anagrup_kod } into altGruplar
+                   from alt in altGruplar.DefaultIfEmpty()
+                   join yg in db.YaziciGrup on s.yazici_grup_kodu equals yg.kodu into yaziciGruplar
+                   from yg in yaziciGruplar.DefaultIfEmpty()
+                   join acg in db.AciklamaGrup on s.aciklama_grup_kodu equals acg.kodu into aciklamaGruplar
+                   from acg in aciklamaGruplar.DefaultIfEmpty()
+                   join r in db.Reyonlar on s.reyon_kodu equals r.kodu into reyonlar
+                   from r in reyonlar.DefaultIfEmpty()
+                   join tv in db.Vergiler on s.top_vergi equals tv.no into tVergiler
+                   from tv in tVergiler.DefaultIfEmpty()
+                   join pv in db.Vergiler on s.per_vergi equals pv.no into pVergiler
+                   from pv in pVergiler.DefaultIfEmpty()
+                   select new mdlStokInfo
+                   {
+                       Stok = s,
+                       Barkod = b,
+                       AnaGrup = ag,
+                       AltGrup = alt,
+                       YaziciGrup = yg,
+                       AciklamaGrup = acg,
+                       Reyon = r,
+                       TVergi = tv,
+                       PVergi = pv,
+                   };
+        }
+
+        /// <summary>
         /// On an empty table FirstOrDefault yields DateTime.MinValue. The 1900 value is returned
         /// only when the query throws.
         /// </summary>
@@ -582,6 +660,30 @@ namespace LorneRex.Database.Model.Urun
             catch (System.Data.SqlClient.SqlException sqlEx)
             {
                 ExceptionHelpers.ErrorRegister(sqlEx);
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelpers.ErrorRegister(ex);
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Reads the last purchase price, with or without VAT, from fn_SonAlisFiyat on the
+        /// program's own database. 0 is returned when there is no purchase and for every error.
+        /// </summary>
+        public static double stokSonAlisFiyatGetir(string stokKod, bool kdvDahil)
+        {
+            try
+            {
+                SqlParameter[] spParams =
+                {
+                    new SqlParameter() { ParameterName = "@stokKod", Value = stokKod, SqlDbType = System.Data.SqlDbType.VarChar, Size = 50 },
+                    new SqlParameter() { ParameterName = "@kdvDahil", Value = kdvDahil, SqlDbType = System.Data.SqlDbType.Bit },
+                };
+                object result = DbHelper.GetLayer.ExecScalar("SELECT dbo.fn_SonAlisFiyat(@stokKod,@kdvDahil)", spParams);
+                if (result != null && result != DBNull.Value)
+                    return Convert.ToDouble(result);
             }
             catch (Exception ex)
             {

@@ -136,6 +136,11 @@ namespace LorneRex.Database.Model.Urun
             return lastup;
         }
 
+        public bool Set<T>(List<T> items)
+        {
+            return false;
+        }
+
         /// <summary>
         /// Updates when a non-blank barkod already exists, otherwise inserts this instance. A blank
         /// barkod always inserts.
