@@ -1,4 +1,4 @@
-$1 FUNCTION dbo.fn_SonAlisFiyat(@stokKod varchar(25), @kdvDahil bit)
+$1 FUNCTION dbo.fn_SonAlisFiyat(@stokKod varchar(50), @kdvDahil bit)
 RETURNS float
 AS
 BEGIN

@@ -140,11 +140,11 @@ namespace LorneRex.Database.Tasarim
         [System.ComponentModel.DisplayName("KDV Dahil")]
         public bool KDVDahil { get; set; }
         /// <summary>
-        /// The enum type is taken from Model.Sablon_Yetkileri, the same namespace as OdemeTip and
-        /// the EvrakTipi used for layout paths.
+        /// The enum type is taken from Tasarim, the same namespace as the EvrakTipi used for
+        /// layout paths.
         /// </summary>
         [System.ComponentModel.DisplayName("Varsayılan Para Birimi")]
-        public Model.Sablon_Yetkileri.CurrencyOption VarsayilanParaBirimi { get; set; }
+        public CurrencyOption VarsayilanParaBirimi { get; set; }
         [System.ComponentModel.DisplayName("Yazı ile Tutar")]
         public string YaziIleTutar { get; set; }
         [System.ComponentModel.DisplayName("Evrak Barkodu")]
