@@ -183,7 +183,7 @@ namespace DevExpress.XtraBars.Navigation
     /// <summary>Tab headers painted along the top; the selected page fills the rest.</summary>
     public class TabPane : Control, ISupportInitialize
     {
-        const int HeaderHeight = 30;
+        const int HeaderHeight = 27;
         NavigationPageBase selected;
         readonly List<Tuple<Rectangle, NavigationPageBase>> headers = new List<Tuple<Rectangle, NavigationPageBase>>();
 

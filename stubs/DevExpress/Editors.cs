@@ -130,12 +130,11 @@ namespace DevExpress.XtraEditors
             {
                 var button = new Button
                 {
-                    Text = eb.Caption ?? (eb.Kind == ButtonPredefines.Combo || eb.Kind == ButtonPredefines.DropDown ? "▼" : "…"),
+                    Text = eb.Caption ?? (eb.Kind == ButtonPredefines.Combo || eb.Kind == ButtonPredefines.DropDown ? "v" : "..."),
                     Dock = DockStyle.Right,
                     Width = 20,
                     Cursor = Cursors.Default,
-                    TabStop = false,
-                    FlatStyle = FlatStyle.System
+                    TabStop = false
                 };
                 var editorButton = eb;
                 button.Click += (s, e) => { if (Enabled) OnButtonClick(new ButtonPressedEventArgs(editorButton)); };
@@ -562,7 +561,11 @@ namespace DevExpress.XtraEditors.Repository
             set
             {
                 textEditStyle = value;
-                if (OwnerControl is TextBox box) box.ReadOnly = value != TextEditStyles.Standard || ReadOnly;
+                if (OwnerControl is TextBox box)
+                {
+                    box.ReadOnly = value != TextEditStyles.Standard || ReadOnly;
+                    if (value != TextEditStyles.Standard) box.BackColor = SystemColors.Window;
+                }
                 if (OwnerControl is ComboBox combo)
                     combo.DropDownStyle = value == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
             }

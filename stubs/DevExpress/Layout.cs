@@ -120,6 +120,7 @@ namespace DevExpress.XtraLayout
         readonly List<Tuple<Rectangle, string>> frames = new List<Tuple<Rectangle, string>>();
         readonly List<Tuple<Rectangle, TabbedControlGroup, LayoutControlGroup>> tabs = new List<Tuple<Rectangle, TabbedControlGroup, LayoutControlGroup>>();
         bool inLayout;
+        int captionExtra;
 
         public LayoutControl()
         {
@@ -142,11 +143,25 @@ namespace DevExpress.XtraLayout
             try
             {
                 captions.Clear(); frames.Clear(); tabs.Clear();
+                // Captions wider here than the designer measured them widen every caption column alike.
+                captionExtra = AllItems(Root).Where(i => i is LayoutControlItem && i.TextVisible && !string.IsNullOrEmpty(i.Text) && i.TextSize.Width > 0)
+                    .Select(i => TextRenderer.MeasureText(i.Text, Font).Width - i.TextSize.Width).DefaultIfEmpty(0).Max();
+                captionExtra = Math.Max(0, captionExtra);
                 LayoutGroup(Root, new Point(AutoScrollPosition.X, AutoScrollPosition.Y), true, true);
-                AutoScrollMinSize = Root.Size;
+                int indent = !Root.GroupBordersVisible && Root.EnableIndentsWithoutBorders == DefaultBoolean.True ? 10 : 0;
+                AutoScrollMinSize = new Size(Root.Size.Width - indent, Root.Size.Height - indent);
             }
             finally { inLayout = false; }
             Invalidate();
+        }
+
+        static IEnumerable<BaseLayoutItem> AllItems(BaseLayoutItem item)
+        {
+            yield return item;
+            var children = item is LayoutControlGroup g ? g.Items : item is TabbedControlGroup t ? t.TabPages : null;
+            if (children != null)
+                foreach (var child in children)
+                    foreach (var i in AllItems(child)) yield return i;
         }
 
         void LayoutGroup(LayoutControlGroup group, Point origin, bool visible, bool isRoot)
@@ -181,7 +196,7 @@ namespace DevExpress.XtraLayout
             var inner = Rectangle.Inflate(new Rectangle(location, item.Size), -ItemPadding, -ItemPadding);
             if (item.TextVisible && !string.IsNullOrEmpty(item.Text))
             {
-                int width = item.TextSize.Width > 0 ? item.TextSize.Width : TextRenderer.MeasureText(item.Text, Font).Width;
+                int width = item.TextSize.Width > 0 ? item.TextSize.Width + captionExtra : TextRenderer.MeasureText(item.Text, Font).Width;
                 captions.Add(Tuple.Create(new Rectangle(inner.X, inner.Y, width, inner.Height), item.Text));
                 inner = new Rectangle(inner.X + width + CaptionSpacing, inner.Y, Math.Max(0, inner.Width - width - CaptionSpacing), inner.Height);
             }
@@ -235,6 +250,12 @@ namespace DevExpress.XtraLayout
             }
             foreach (var c in captions)
                 TextRenderer.DrawText(e.Graphics, c.Item2, Font, c.Item1, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+        }
+
+        protected override void OnScroll(ScrollEventArgs se)
+        {
+            base.OnScroll(se);
+            PerformLayout();
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
