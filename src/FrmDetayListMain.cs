@@ -34,7 +34,6 @@ namespace LorneRex.Database
             stoklistesi_stokarama = Stok
         }
 
-        DataYonetim dataYonetim = new DataYonetim();
         ListeTipi tip;
         FiltrelemeTipi filtrelemeTipi = FiltrelemeTipi.kod;
         List<object> kayitlar = new List<object>();
@@ -111,37 +110,37 @@ namespace LorneRex.Database
         {
             try
             {
-                switch (tip)
+                using (FSContext context = new FSContext())
                 {
-                    case ListeTipi.Cari:
-                        this.Text = "CARİ HESAP LİSTESİ";
-                        kayitlar.AddRange(dataYonetim.GetCustomers().Select(x => x.Musteri).OrderBy(x => x.kodu));
-                        break;
-                    case ListeTipi.Magaza:
-                        this.Text = "MAĞAZA LİSTESİ";
-                        kayitlar.AddRange(dataYonetim.GetStores().OrderBy(x => x.kod));
-                        break;
-                    case ListeTipi.AnaGrup:
-                    case ListeTipi.stoklistesi_stokarama_by_anagrup:
-                        this.Text = "STOK ANAGRUP LİSTESİ";
-                        kayitlar.AddRange(dataYonetim.GetAnaGrup().OrderBy(x => x.kodu));
-                        break;
-                    case ListeTipi.Reyon:
-                    case ListeTipi.stoklistesi_stokarama_by_reyon:
-                        this.Text = "REYON LİSTESİ";
-                        kayitlar.AddRange(dataYonetim.GetReyon().OrderBy(x => x.kodu));
-                        break;
-                    case ListeTipi.Stok:
-                    case ListeTipi.stoklistesi_stokaramacustom:
-                        this.Text = "STOKLAR";
-                        using (FSContext context = new FSContext())
-                        {
+                    switch (tip)
+                    {
+                        case ListeTipi.Cari:
+                            this.Text = "CARİ HESAP LİSTESİ";
+                            kayitlar.AddRange(context.Cariler.OrderBy(x => x.kodu).ToList());
+                            break;
+                        case ListeTipi.Magaza:
+                            this.Text = "MAĞAZA LİSTESİ";
+                            kayitlar.AddRange(context.Magazalar.OrderBy(x => x.kod).ToList());
+                            break;
+                        case ListeTipi.AnaGrup:
+                        case ListeTipi.stoklistesi_stokarama_by_anagrup:
+                            this.Text = "STOK ANAGRUP LİSTESİ";
+                            kayitlar.AddRange(context.AnaGruplar.OrderBy(x => x.kodu).ToList());
+                            break;
+                        case ListeTipi.Reyon:
+                        case ListeTipi.stoklistesi_stokarama_by_reyon:
+                            this.Text = "REYON LİSTESİ";
+                            kayitlar.AddRange(context.Reyonlar.OrderBy(x => x.kodu).ToList());
+                            break;
+                        case ListeTipi.Stok:
+                        case ListeTipi.stoklistesi_stokaramacustom:
+                            this.Text = "STOKLAR";
                             kayitlar.AddRange((from Stok in context.Stoklar
                                                join Barkod in context.Barkodlar on Stok.kod equals Barkod.stokkodu
                                                select new mdlStokArama { kod = Stok.kod, isim = Stok.isim, barkod = Barkod.barkodu })
                                               .Distinct().OrderBy(x => x.kod).ToList());
-                        }
-                        break;
+                            break;
+                    }
                 }
             }
             catch (Exception err)

@@ -460,6 +460,27 @@ namespace LorneRex.Database.Kartlar
 
         #endregion
 
+        /// <summary>
+        /// Prints txtEtiketMiktar labels (at least one) of the chosen type for the saved barcode
+        /// of the receipt depot, with the default designs and printer of the head-office settings.
+        /// </summary>
+        private void etiketYaz()
+        {
+            bool rafEtiketi = (ComboBoxEtiketTipi)((ComboBoxItem)cbEtiketTipi.SelectedItem).Value == ComboBoxEtiketTipi.Raf;
+            int miktar;
+            if (!int.TryParse(txtEtiketMiktar.Text, out miktar) || miktar < 1)
+                miktar = 1;
+
+            new EtiketYazHelper().etiketYaz(rafEtiketi,
+                yonetimDizaynAyarGetir(AyarYonetim.db_VarsayilanEan13RafEtiketi),
+                yonetimDizaynAyarGetir(AyarYonetim.db_VarsayilanEan8RafEtiketi),
+                yonetimDizaynAyarGetir(AyarYonetim.db_VarsayilanEan13UrunEtiketi),
+                yonetimDizaynAyarGetir(AyarYonetim.db_VarsayilanEan8UrunEtiketi),
+                girisEvrakDepoKodu,
+                yonetimDizaynAyarGetir(rafEtiketi ? AyarYonetim.db_RafEtiketYazici : AyarYonetim.db_UrunEtiketYazici),
+                txtBarkod.Text, txtStokKod.Text, miktar);
+        }
+
         private void barkodGoruntuCiz()
         {
             // Without a selected barcode kind there is nothing to draw, so the preview is left

@@ -126,8 +126,8 @@ namespace LorneRex.Database.SmartCard
 
         private void KartTipiListesiAta()
         {
-            cmbKartTipi.Properties.Items.Add(new ComboBoxItem { DisplayItem = "Günü Birlik", Value = SmartCardTipi.GunuBirlik });
-            cmbKartTipi.Properties.Items.Add(new ComboBoxItem { DisplayItem = "Diğer", Value = SmartCardTipi.Diger });
+            cmbKartTipi.Properties.Items.Add(new ComboBoxItem { DisplayItem = "Günü Birlik", Value = (int)SmartCardTipi.GunuBirlik });
+            cmbKartTipi.Properties.Items.Add(new ComboBoxItem { DisplayItem = "Diğer", Value = (int)SmartCardTipi.Diger });
         }
 
 

@@ -267,6 +267,41 @@ namespace LorneRex.Database.Evraklar.FiyatDegisiklikFisi
 
      
 
+        /// <summary>
+        /// Barcodes of this form's depot whose barcode, stock main group code or stock shelf code
+        /// (by the scan kind) lies between the first and last code, both included. A blank bound
+        /// leaves that side open.
+        /// </summary>
+        private List<mdlBarkod> taramaYapisinaGoreBarkodListeGetir()
+        {
+            string ilkKod = txtTaramaIlkKod.Text.Trim();
+            string sonKod = txtTaramaSonKod.Text.Trim();
+            bool ilkYok = ilkKod.Length == 0, sonYok = sonKod.Length == 0;
+
+            using (var db = new FSContext())
+            {
+                var barkodlar = from barkod in db.Barkodlar
+                                join stok in db.Stoklar on barkod.stokkodu equals stok.kod
+                                where barkod.depono == depoNo
+                                select new { barkod, stok };
+
+                switch ((TaramaYapisi)(cbTaramaSiralamaSekli.SelectedItem as ComboBoxItem).Value)
+                {
+                    case TaramaYapisi.AnaGrupKod:
+                        barkodlar = barkodlar.Where(x => (ilkYok || x.stok.ana_grup_kodu.CompareTo(ilkKod) >= 0) && (sonYok || x.stok.ana_grup_kodu.CompareTo(sonKod) <= 0));
+                        break;
+                    case TaramaYapisi.ReyonKod:
+                        barkodlar = barkodlar.Where(x => (ilkYok || x.stok.reyon_kodu.CompareTo(ilkKod) >= 0) && (sonYok || x.stok.reyon_kodu.CompareTo(sonKod) <= 0));
+                        break;
+                    default:
+                        barkodlar = barkodlar.Where(x => (ilkYok || x.barkod.barkodu.CompareTo(ilkKod) >= 0) && (sonYok || x.barkod.barkodu.CompareTo(sonKod) <= 0));
+                        break;
+                }
+
+                return barkodlar.Select(x => x.barkod).ToList();
+            }
+        }
+
         private List<mdlBarkod> secilimdlStokAramaGoreBarkodListeGetir(List<mdlStokArama> stokAramaListe)
         {
             // An empty selection gives an empty IN list and so an empty change list; the dialog
