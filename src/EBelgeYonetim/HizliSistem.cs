@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using InvoiceHeader = LorneRex.Common.Parse.InvoiceHeader;
 
 namespace LorneRex.Database.EBelgeYonetim
 {

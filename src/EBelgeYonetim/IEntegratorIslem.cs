@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using InvoiceHeader = LorneRex.Common.Parse.InvoiceHeader;
 
 namespace LorneRex.Database.EBelgeYonetim
 {

@@ -1,6 +1,5 @@
 namespace LorneRex.Database.EBelgeYonetim
 {
-    using LorneRex.Database.EPOSService;
     using LorneRex.Database.Helpers;
     using LorneRex.Database.Model.Kullanici;
     using System.ServiceModel;

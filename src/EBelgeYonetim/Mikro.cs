@@ -9,6 +9,8 @@ namespace LorneRex.Database.EBelgeYonetim
     using System.Text;
     using System.Xml;
     using System.Xml.Serialization;
+    using InvoiceHeader = LorneRex.Common.Parse.InvoiceHeader;
+    using InvoiceMikro = LorneRex.Database.EBelgeYonetim.RetailService.InvoiceMikro;
 
     public partial class Mikro : IEntegratorIslem
     {

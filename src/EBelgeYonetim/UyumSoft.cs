@@ -5,6 +5,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.Xml.Serialization;
 using LorneRex.Database.UyumsoftService;
+using InvoiceHeader = LorneRex.Common.Parse.InvoiceHeader;
 
 namespace LorneRex.Database.EBelgeYonetim
 {

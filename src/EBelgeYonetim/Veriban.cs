@@ -11,6 +11,8 @@ using LorneRex.Database.Model;
 using Ionic.Zlib;
 using System.Xml;
 using System.Xml.Serialization;
+using InvoiceHeader = LorneRex.Common.Parse.InvoiceHeader;
+using Invoice = LorneRex.Database.EBelgeYonetim.RetailService.Invoice;
 
 namespace LorneRex.Database.EBelgeYonetim
 {
