@@ -1,3 +1,4 @@
+// Stand-in for the fiscal printer library's tax helper type that the e-document code uses.
 namespace Hugin.Printer.Helpers
 {
     /// <summary>
