@@ -57,6 +57,7 @@ namespace DevExpress.XtraGrid
                 AllowUserToDeleteRows = false,
                 RowHeadersVisible = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
                 BackgroundColor = SystemColors.Window
             };
             FilterRow = new Panel { Dock = DockStyle.Top, Height = 22, Visible = false };
@@ -149,6 +150,7 @@ namespace DevExpress.XtraGrid.Columns
             GridColumnControl.HeaderText = caption;
             GridColumnControl.Visible = visible;
             GridColumnControl.ReadOnly = ReadOnly;
+            View.PlaceFilters();
         }
 
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
@@ -230,6 +232,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Grid.DataError += (s, e) => { e.ThrowException = false; };
             Grid.ColumnWidthChanged += (s, e) => PlaceFilters();
             Grid.Scroll += (s, e) => PlaceFilters();
+            Grid.SizeChanged += (s, e) => PlaceFilters();
         }
 
         public int DataRowCount { get { return rows.Count; } }
@@ -358,7 +361,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             PlaceFilters();
         }
 
-        void PlaceFilters()
+        internal void PlaceFilters()
         {
             if (Grid == null) return;
             foreach (var f in filters)
