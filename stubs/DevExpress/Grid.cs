@@ -330,6 +330,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var type = Nullable.GetUnderlyingType(column.Property.PropertyType) ?? column.Property.PropertyType;
                 DataGridViewColumn c = type == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 c.DataPropertyName = column.FieldName;
+                c.MinimumWidth = 60;
                 c.Name = column.FieldName;
                 c.HeaderText = column.Caption;
                 c.Visible = column.Visible;
