@@ -183,7 +183,7 @@ namespace LorneRex.Database.SmartCard
                     // A deposit card is booked to the cash desk's own customer account, so
                     // customer picking is locked. A non-deposit card needs a picked customer, and
                     // the name boxes are cleared and locked.
-                    if ((int)(cmbKartTipi.SelectedItem as ComboBoxItem).Value == (int)SmartCardTipi.Depozitolu)
+                    if ((int)(cmbKartTipi.SelectedItem as ComboBoxItem).Value == (int)SmartCardTipi.GunuBirlik)
                     {
                         using (FSContext ctx = new FSContext(FSContext.FSYonetimConnection))
                         {
@@ -193,7 +193,7 @@ namespace LorneRex.Database.SmartCard
                         txtAdi.Enabled = true;
                         txtSoyadi.Enabled = true;
                     }
-                    else if ((int)(cmbKartTipi.SelectedItem as ComboBoxItem).Value == (int)SmartCardTipi.Depozitosuz)
+                    else if ((int)(cmbKartTipi.SelectedItem as ComboBoxItem).Value == (int)SmartCardTipi.Diger)
                     {
                         btnCariSec.Text = string.Empty;
                         btnCariSec.Enabled = true;
