@@ -35,7 +35,7 @@ namespace LorneRex.Database.MikroV15
         /// <summary>
         /// Every back-office barcode is written once per store of the own database, with the five
         /// sales prices of its stock: price list n gives birim_fiyat n, a store's own price before
-        /// the one of depot 0 (all depots).
+        /// the one of depot 0 (all depots); a price the back office lacks stays as it was.
         /// </summary>
         public virtual void BarkodInsert()
         {
@@ -59,18 +59,18 @@ namespace LorneRex.Database.MikroV15
                 {
                     mdlBarkod barkod = Doldur(satir, "bar_", mdlBarkod.GetDepoNoGoreBarkod(satir["bar_barkodu"].ToString(), magaza) ?? new mdlBarkod());
                     barkod.depono = magaza;
-                    Func<int, double> fiyat = liste =>
+                    Func<int, double, double> fiyat = (liste, mevcut) =>
                     {
                         double deger;
                         if (fiyatListe.TryGetValue(barkod.stokkodu + "|" + liste + "|" + depoNo, out deger) || fiyatListe.TryGetValue(barkod.stokkodu + "|" + liste + "|0", out deger))
                             return deger;
-                        return 0;
+                        return mevcut;
                     };
-                    barkod.birim_fiyat1 = fiyat(1);
-                    barkod.birim_fiyat2 = fiyat(2);
-                    barkod.birim_fiyat3 = fiyat(3);
-                    barkod.birim_fiyat4 = fiyat(4);
-                    barkod.birim_fiyat5 = fiyat(5);
+                    barkod.birim_fiyat1 = fiyat(1, barkod.birim_fiyat1);
+                    barkod.birim_fiyat2 = fiyat(2, barkod.birim_fiyat2);
+                    barkod.birim_fiyat3 = fiyat(3, barkod.birim_fiyat3);
+                    barkod.birim_fiyat4 = fiyat(4, barkod.birim_fiyat4);
+                    barkod.birim_fiyat5 = fiyat(5, barkod.birim_fiyat5);
                     barkod.Set<mdlBarkod>();
                 }
             }
