@@ -1915,7 +1915,7 @@ namespace LorneRex.Database.Model
                             SubeAdi = "",
                             BelgeTipi = 0,
                             ProjeKodu = evrBilgi.proje_kodu == null ? "" : evrBilgi.proje_kodu,
-                            FaturaBelgeTuru = evrBilgi.belge_tur == EvrakTipi.Fis ? MikroFaturaBelgeTur.Perakende : MikroFaturaBelgeTur.Toptan //Fast Faturalarımız Toptan olur biz de Fis durumunu kesinti diye dusunuyoruz...
+                            FaturaBelgeTuru = evrBilgi.belge_tur == EvrakTipi.Fis ? MikroFaturaBelgeTur.PerakendeFis : MikroFaturaBelgeTur.Fatura //Fast Faturalarımız Toptan olur biz de Fis durumunu kesinti diye dusunuyoruz...
                         };
 
                         senkron.CariHareketEkle(header, trans);
@@ -1962,7 +1962,7 @@ namespace LorneRex.Database.Model
                             PlasiyerKod = plasiyer,
                             KasaKodu = ticariOzelkod,
                             ProjeKodu = evrBilgi.proje_kodu == null ? "" : evrBilgi.proje_kodu,
-                            FaturaBelgeTuru = evrBilgi.belge_tur == EvrakTipi.Fis ? MikroFaturaBelgeTur.Perakende : MikroFaturaBelgeTur.Toptan, //Fast Faturalarımız Toptan olur biz de Fis durumunu kesinti diye dusunuyoruz...
+                            FaturaBelgeTuru = evrBilgi.belge_tur == EvrakTipi.Fis ? MikroFaturaBelgeTur.PerakendeFis : MikroFaturaBelgeTur.Fatura, //Fast Faturalarımız Toptan olur biz de Fis durumunu kesinti diye dusunuyoruz...
                             Aciklama = evrBilgi.aciklama
                         };
 
