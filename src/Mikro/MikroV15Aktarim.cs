@@ -116,9 +116,16 @@ namespace LorneRex.Database.MikroV15
         public virtual void SatisSartiInsert()
         {
             DataTable tablo = Oku("SELECT sat_stok_kod, sat_cari_kod, sat_evrak_seri, sat_evrak_sira, sat_satir_no, sat_belge_tarih, sat_asgari_miktar, sat_baslangic_tarih, sat_bitis_tarih, sat_burut_fiyat, sat_isk1_yuzde, sat_isk2_yuzde, sat_isk3_yuzde, sat_doviz_cinsi, sat_depo_no AS sat_depo_kod, sat_aciklama FROM SATIS_SARTLARI");
-            if (tablo != null)
-                foreach (DataRow satir in tablo.Rows)
-                    Doldur(satir, "sat_", new mdlSatisSarti()).Set<mdlSatisSarti>();
+            if (tablo == null)
+                return;
+            foreach (DataRow satir in tablo.Rows)
+            {
+                mdlSatisSarti sart = Doldur(satir, "sat_", new mdlSatisSarti());
+                // The model's Update copies RECno too, so the row takes the stored row's key.
+                using (FSContext context = new FSContext())
+                    sart.RECno = context.SatisSartlari.Where(x => x.evrak_seri == sart.evrak_seri && x.evrak_sira == sart.evrak_sira && x.satir_no == sart.satir_no).Select(x => x.RECno).FirstOrDefault();
+                sart.Set<mdlSatisSarti>();
+            }
         }
 
         /// <summary>
@@ -309,19 +316,19 @@ namespace LorneRex.Database.MikroV15
 
         public virtual int MaxCharSira(string seri, byte evraktip, string firmakodu, string donemkodu)
         {
-            return SonrakiSira("SELECT MAX(cha_evrakno_sira) FROM CARI_HESAP_HAREKETLERI WHERE cha_evrakno_seri = @seri AND cha_evrak_tip = @evraktip AND cha_firmano = @firmano AND cha_subeno = @subeno",
+            return SonrakiSira("SELECT MAX(cha_evrakno_sira) FROM CARI_HESAP_HAREKETLERI WITH (NOLOCK) WHERE cha_evrakno_seri = @seri AND cha_evrak_tip = @evraktip AND cha_firmano = @firmano AND cha_subeno = @subeno",
                 new SqlParameter("@seri", seri ?? string.Empty), new SqlParameter("@evraktip", (int)evraktip),
                 new SqlParameter("@firmano", Conversion.Parse<int>(firmakodu)), new SqlParameter("@subeno", Conversion.Parse<int>(donemkodu)));
         }
 
         public virtual int MaxSharSira(byte tip, byte iade, byte evraktip, string seri, string firmakodu, string donemkodu)
         {
-            return SonrakiSira("SELECT MAX(sth_evrakno_sira) FROM STOK_HAREKETLERI WHERE " + StokEvrakKosulu, StokEvrakParametreleri(tip, iade, evraktip, seri, firmakodu, donemkodu).ToArray());
+            return SonrakiSira("SELECT MAX(sth_evrakno_sira) FROM STOK_HAREKETLERI WITH (NOLOCK) WHERE " + StokEvrakKosulu, StokEvrakParametreleri(tip, iade, evraktip, seri, firmakodu, donemkodu).ToArray());
         }
 
         public virtual int MaxSayimSira(int magazano, DateTime tarih)
         {
-            return SonrakiSira("SELECT MAX(sym_evrakno) FROM SAYIM_SONUCLARI WHERE sym_depono = @depono AND sym_tarihi = @tarih",
+            return SonrakiSira("SELECT MAX(sym_evrakno) FROM SAYIM_SONUCLARI WITH (NOLOCK) WHERE sym_depono = @depono AND sym_tarihi = @tarih",
                 new SqlParameter("@depono", magazano), new SqlParameter("@tarih", tarih.Date));
         }
 
@@ -329,7 +336,7 @@ namespace LorneRex.Database.MikroV15
         {
             var prm = StokEvrakParametreleri(tip, iade, evraktip, seri, firmakodu, donemkodu);
             prm.Add(new SqlParameter("@sira", sira));
-            return Convert.ToInt32(Sorgula("SELECT COUNT(*) FROM STOK_HAREKETLERI WHERE " + StokEvrakKosulu + " AND sth_evrakno_sira = @sira", prm.ToArray()) ?? 0) > 0;
+            return Convert.ToInt32(DbEntegreHelper.GetLayer.ExecScalar("SELECT COUNT(*) FROM STOK_HAREKETLERI WITH (NOLOCK) WHERE " + StokEvrakKosulu + " AND sth_evrakno_sira = @sira", prm.ToArray()) ?? 0) > 0;
         }
 
         private const string StokEvrakKosulu = "sth_tip = @tip AND sth_normal_iade = @iade AND sth_evraktip = @evraktip AND sth_evrakno_seri = @seri AND sth_firmano = @firmano AND sth_subeno = @subeno";
@@ -345,20 +352,13 @@ namespace LorneRex.Database.MikroV15
         }
 
         /// <summary>
-        /// Next number after the largest found (1 when none). Read uncommitted, so the rows that
-        /// the caller's open transaction has already written count and do not block the read.
+        /// Next number after the largest found (1 when none). The queries read with NOLOCK on their
+        /// own connection, so rows that the caller's open transaction holds do not block them.
         /// </summary>
         private int SonrakiSira(string sorgu, params SqlParameter[] prm)
         {
-            object sonuc = Sorgula(sorgu, prm);
+            object sonuc = DbEntegreHelper.GetLayer.ExecScalar(sorgu, prm);
             return (sonuc == null || sonuc == DBNull.Value) ? 1 : Convert.ToInt32(sonuc) + 1;
-        }
-
-        private object Sorgula(string sorgu, params SqlParameter[] prm)
-        {
-            SqlTransaction trn = DbEntegreHelper.GetLayer.OpenTransaction(IsolationLevel.ReadUncommitted);
-            using (SqlConnection cnn = trn.Connection)
-                return DbEntegreHelper.GetLayer.ExecScalar(sorgu, trn, prm);
         }
 
         #endregion
