@@ -311,7 +311,7 @@ CREATE TEMP VIEW information_schema_routines AS SELECT 'dbo' AS ROUTINE_SCHEMA, 
         {
             var c = Conn; Run(c, "DELETE FROM sys_databases");
             foreach (var n in new[] { "master", "tempdb", "model", "msdb" }.Concat(Databases()))
-                Run(c, "INSERT INTO sys_databases VALUES (@a0, @a1, '2000-01-01 00:00:00.000', 'SQL_Latin1_General_CP1_CI_AS', 0)", n, DbId(n));
+                Run(c, "INSERT INTO sys_databases VALUES (@a0, @a1, '2000-01-01 00:00:00.000', 'Turkish_CI_AS', 0)", n, DbId(n));
         }
 
         static object Get(SqliteDataReader r, int i)
@@ -329,7 +329,7 @@ CREATE TEMP VIEW information_schema_routines AS SELECT 'dbo' AS ROUTINE_SCHEMA, 
             {
                 int n = r.FieldCount;
                 var names = new List<string>(); var decl = new List<string>();
-                for (int i = 0; i < n; i++) { names.Add(r.GetName(i)); string d = null; try { d = r.GetDataTypeName(i); } catch { } decl.Add(d); }
+                for (int i = 0; i < n; i++) { var nm = r.GetName(i) ?? ""; names.Add(nm.Contains("(") || nm.Length > 128 ? "" : nm); string d = null; try { d = r.GetDataTypeName(i); } catch { } decl.Add(d); }
                 var rows = new List<object[]>();
                 while (!fmtOnly && r.Read()) { var row = new object[n]; for (int i = 0; i < n; i++) row[i] = Get(r, i); rows.Add(row); }
                 var types = ResultTypes(st, names, decl, rows);

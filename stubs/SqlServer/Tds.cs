@@ -73,7 +73,7 @@ namespace SqlServerStandIn
     /// <summary>Builds a TDS response: tokens into a buffer, then sent as packets.</summary>
     class TdsWriter
     {
-        public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+        public static readonly byte[] Collation = { 0x1F, 0x04, 0xD0, 0x00, 0x00 };
         public MemoryStream Buf = new MemoryStream();
 
         public void B(int b) => Buf.WriteByte((byte)b);

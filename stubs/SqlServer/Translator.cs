@@ -375,7 +375,7 @@ namespace SqlServerStandIn
                 case "SERVERPROPERTY":
                     {
                         string p = args[0][0].S.ToUpperInvariant();
-                        r = p == "ENGINEEDITION" ? "3" : p == "PRODUCTVERSION" ? "'11.0.2100.60'" : p == "EDITION" ? "'Express Edition'" : p == "COLLATION" ? "'SQL_Latin1_General_CP1_CI_AS'" : "NULL"; break;
+                        r = p == "ENGINEEDITION" ? "3" : p == "PRODUCTVERSION" ? "'11.0.2100.60'" : p == "EDITION" ? "'Express Edition'" : p == "COLLATION" ? "'Turkish_CI_AS'" : "NULL"; break;
                     }
                 case "DB_NAME": r = "'" + cat.DbName + "'"; break;
                 case "DB_ID": { var id = cat.DbId(args.Count > 0 ? args[0][0].S : cat.DbName); r = id == null ? "NULL" : id.ToString(); break; }
