@@ -71,7 +71,7 @@ namespace SqlServerStandIn
             c = new SqliteConnection("Data Source=" + file + ";Version=3;");
             c.Open();
             Run(c, master ? "CREATE TABLE sys_databases(name TEXT COLLATE NOCASE, database_id INTEGER, create_date TEXT, collation_name TEXT, state INTEGER)" : @"
-PRAGMA journal_mode=WAL; PRAGMA busy_timeout=20000;
+PRAGMA journal_mode=WAL; PRAGMA synchronous=NORMAL; PRAGMA busy_timeout=20000;
 CREATE TABLE IF NOT EXISTS __ss_cols(tbl TEXT COLLATE NOCASE, col TEXT COLLATE NOCASE, ord INTEGER, type TEXT, ident INTEGER);
 CREATE TABLE IF NOT EXISTS __ss_objects(name TEXT COLLATE NOCASE PRIMARY KEY, type TEXT, def TEXT, created TEXT);
 CREATE TEMP VIEW sys_tables AS SELECT name, rowid AS object_id, 1 AS schema_id, 'U' AS type, 'USER_TABLE' AS type_desc, 0 AS is_ms_shipped, '2000-01-01 00:00:00.000' AS create_date, '2000-01-01 00:00:00.000' AS modify_date FROM main.sqlite_master WHERE type='table' AND name NOT LIKE 'sqlite%' AND substr(name,1,5) <> '__ss_';
