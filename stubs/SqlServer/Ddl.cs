@@ -113,7 +113,7 @@ namespace SqlServerStandIn
             if (verb == "CREATE")
             {
                 if (Exists(n)) throw new SqlErr(1801, "Database '" + n + "' already exists. Choose a different database name.");
-                var c = new SqliteConnection("Data Source=" + Path.Combine(Dir, n + ".sqlite") + ";Version=3;");
+                var c = new SqliteConnection("Data Source=" + Path.Combine(Dir, n + ".sqlite") + ";Version=3;Journal Mode=Wal;");
                 c.Open(); c.Dispose();
                 Log("created database " + n);
                 return;

@@ -68,12 +68,18 @@ namespace SqlServerStandIn
             if (conns.TryGetValue(db, out var c)) return c;
             bool master = IsMaster(db);
             string file = master ? ":memory:" : DbFile(db) ?? throw new SqlErr(911, "Database '" + db + "' does not exist. Make sure that the name is entered correctly.");
-            c = new SqliteConnection("Data Source=" + file + ";Version=3;");
+            c = new SqliteConnection("Data Source=" + file + ";Version=3;" + (master ? "" : "Journal Mode=Wal;"));
             c.Open();
+            object Pragma(string p) { using (var cmd = new SqliteCommand(p, c)) return cmd.ExecuteScalar(); }
+            if (!master)
+            {
+                Pragma("PRAGMA busy_timeout=20000"); Pragma("PRAGMA synchronous=NORMAL");
+                if (!"wal".Equals(Pragma("PRAGMA journal_mode") as string, StringComparison.OrdinalIgnoreCase)) Pragma("PRAGMA journal_mode=WAL");
+                if (Convert.ToInt64(Pragma("SELECT COUNT(*) FROM sqlite_master WHERE name = '__ss_objects'")) == 0)
+                    Run(c, @"CREATE TABLE IF NOT EXISTS __ss_cols(tbl TEXT COLLATE NOCASE, col TEXT COLLATE NOCASE, ord INTEGER, type TEXT, ident INTEGER);
+CREATE TABLE IF NOT EXISTS __ss_objects(name TEXT COLLATE NOCASE PRIMARY KEY, type TEXT, def TEXT, created TEXT);");
+            }
             Run(c, master ? "CREATE TABLE sys_databases(name TEXT COLLATE NOCASE, database_id INTEGER, create_date TEXT, collation_name TEXT, state INTEGER)" : @"
-PRAGMA journal_mode=WAL; PRAGMA synchronous=NORMAL; PRAGMA busy_timeout=20000;
-CREATE TABLE IF NOT EXISTS __ss_cols(tbl TEXT COLLATE NOCASE, col TEXT COLLATE NOCASE, ord INTEGER, type TEXT, ident INTEGER);
-CREATE TABLE IF NOT EXISTS __ss_objects(name TEXT COLLATE NOCASE PRIMARY KEY, type TEXT, def TEXT, created TEXT);
 CREATE TEMP VIEW sys_tables AS SELECT name, rowid AS object_id, 1 AS schema_id, 'U' AS type, 'USER_TABLE' AS type_desc, 0 AS is_ms_shipped, '2000-01-01 00:00:00.000' AS create_date, '2000-01-01 00:00:00.000' AS modify_date FROM main.sqlite_master WHERE type='table' AND name NOT LIKE 'sqlite%' AND substr(name,1,5) <> '__ss_';
 CREATE TEMP VIEW sys_views AS SELECT name, rowid AS object_id, 1 AS schema_id, 'V' AS type, 'VIEW' AS type_desc FROM main.sqlite_master WHERE type='view';
 CREATE TEMP VIEW sys_procedures AS SELECT name, 100000+rowid AS object_id, 1 AS schema_id, 'P' AS type, 'SQL_STORED_PROCEDURE' AS type_desc FROM __ss_objects WHERE type='P';
@@ -144,7 +150,7 @@ CREATE TEMP VIEW information_schema_routines AS SELECT 'dbo' AS ROUTINE_SCHEMA, 
         {
             vars = new Dictionary<string, object>(prm ?? new Dictionary<string, object>(), StringComparer.OrdinalIgnoreCase);
             varTypes = new Dictionary<string, SqlType>(ptypes ?? new Dictionary<string, SqlType>(), StringComparer.OrdinalIgnoreCase);
-            doneTok = rpc ? 0xFF : 0xFD;
+            doneTok = rpc ? 0xFF : 0xFD; lastDone = -1;
             if (Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") != null) Log("[" + Db + "] " + sql);
             List<List<Tok>> stmts;
             try { stmts = Lexer.Split(Lexer.Lex(sql)); }
@@ -278,6 +284,7 @@ CREATE TEMP VIEW information_schema_routines AS SELECT 'dbo' AS ROUTINE_SCHEMA, 
             string m = e.Message; int i;
             if ((i = m.IndexOf("no such table: ")) >= 0) return new SqlErr(208, "Invalid object name '" + m.Substring(i + 15).Trim().Replace("main.", "") + "'.");
             if ((i = m.IndexOf("no such column: ")) >= 0) return new SqlErr(207, "Invalid column name '" + m.Substring(i + 16).Trim() + "'.");
+            if ((i = m.IndexOf("no such function: ")) >= 0) return new SqlErr(4121, "Cannot find either column \"dbo\" or the user-defined function or aggregate \"dbo." + m.Substring(i + 18).Trim() + "\", or the name is ambiguous.");
             if (m.Contains("UNIQUE constraint failed")) return new SqlErr(2601, "Cannot insert duplicate key row. " + m, 14);
             if ((i = m.IndexOf("NOT NULL constraint failed: ")) >= 0) return new SqlErr(515, "Cannot insert the value NULL into column '" + m.Substring(i + 28).Trim() + "'; column does not allow nulls.");
             if (m.Contains("already exists")) return new SqlErr(2714, "There is already an object with that name in the database. " + m);

@@ -218,7 +218,6 @@ namespace SqlServerStandIn
                         {
                             var f = cat.Function(names[0]);
                             if (f != null) { int c = Lexer.Close(t, i + 1); o.Add(Inline(f, Lexer.Args(t, i + 2, c))); i = c; continue; }
-                            if (k.K != K.QId) throw new UnsupportedException("function " + names[0]);
                         }
                         o.Add(string.Join(".", names.Select(x => x == "*" ? x : "\"" + x.Replace("\"", "\"\"") + "\"")));
                         textAtom = IsTextCol(names.Last());
