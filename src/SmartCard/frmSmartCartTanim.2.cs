@@ -4,9 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using EntityFramework.SqlCommands.Concrete;
-using LorneRex.Database.Command;
-using LorneRex.Database.Constant;
 using LorneRex.Database.EntityMain;
 using LorneRex.Database.Model.Cari;
 using LorneRex.Database.Model.Evrak;
@@ -15,9 +12,7 @@ using LorneRex.Database.Model.Magaza;
 using LorneRex.Database.Model.Sablon_Yetkileri;
 using LorneRex.Database.Model.SmartCard;
 using LorneRex.Database.Model.Tools;
-using LorneRex.Database.QueryHelpers;
 using LorneRex.Database.Tasarim;
-using LorneRex.Database.Model.Firma_Sube;
 using LorneRex.Database.Helpers;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
@@ -188,7 +183,7 @@ namespace LorneRex.Database.SmartCard
                     // A deposit card is booked to the cash desk's own customer account, so
                     // customer picking is locked. A non-deposit card needs a picked customer, and
                     // the name boxes are cleared and locked.
-                    if ((int)(cmbKartTipi.SelectedItem as ComboBoxItem).Value == (int)SmartCardTipi.Depozitolu)
+                    if ((int)(cmbKartTipi.SelectedItem as ComboBoxItem).Value == (int)SmartCardTipi.GunuBirlik)
                     {
                         using (FSContext ctx = new FSContext(FSContext.FSYonetimConnection))
                         {
@@ -198,7 +193,7 @@ namespace LorneRex.Database.SmartCard
                         txtAdi.Enabled = true;
                         txtSoyadi.Enabled = true;
                     }
-                    else if ((int)(cmbKartTipi.SelectedItem as ComboBoxItem).Value == (int)SmartCardTipi.Depozitosuz)
+                    else if ((int)(cmbKartTipi.SelectedItem as ComboBoxItem).Value == (int)SmartCardTipi.Diger)
                     {
                         btnCariSec.Text = string.Empty;
                         btnCariSec.Enabled = true;

@@ -7,13 +7,7 @@ using LorneRex.Database.Model.Evrak;
 using LorneRex.Database.Model.Magaza;
 using LorneRex.Database.Model.Sablon_Yetkileri;
 using LorneRex.Database.Model.Tools;
-using LorneRex.Database.Printing;
-using LorneRex.Database.Repository;
-using LorneRex.Database.Repository.Eticaret;
-using LorneRex.Database.SmartCard.ToolsTransfer;
-using LorneRex.Database.Sqlite;
 using LorneRex.Database.Tasarim;
-using LorneRex.Database.Tasarim.Base;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -132,8 +126,8 @@ namespace LorneRex.Database.SmartCard
 
         private void KartTipiListesiAta()
         {
-            cmbKartTipi.Properties.Items.Add(new ComboBoxItem { DisplayItem = "Günü Birlik", Value = SmartCardTipi.GunuBirlik });
-            cmbKartTipi.Properties.Items.Add(new ComboBoxItem { DisplayItem = "Diğer", Value = SmartCardTipi.Diger });
+            cmbKartTipi.Properties.Items.Add(new ComboBoxItem { DisplayItem = "Günü Birlik", Value = (int)SmartCardTipi.GunuBirlik });
+            cmbKartTipi.Properties.Items.Add(new ComboBoxItem { DisplayItem = "Diğer", Value = (int)SmartCardTipi.Diger });
         }
 
 
