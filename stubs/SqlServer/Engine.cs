@@ -50,7 +50,7 @@ namespace SqlServerStandIn
         }
         public static bool Exists(string name) => IsMaster(name) || DbFile(name) != null;
         static bool IsMaster(string name) => new[] { "master", "tempdb", "model", "msdb" }.Contains(name.ToLowerInvariant());
-        static List<string> Databases() => Directory.GetFiles(Dir, "*.sqlite").Select(Path.GetFileNameWithoutExtension).OrderBy(x => x, StringComparer.OrdinalIgnoreCase).ToList();
+        static List<string> Databases() => Directory.CreateDirectory(Dir).GetFiles("*.sqlite").Select(f => f.FullName).Select(Path.GetFileNameWithoutExtension).OrderBy(x => x, StringComparer.OrdinalIgnoreCase).ToList();
         public object DbId(string name)
         {
             var sys = new[] { "master", "tempdb", "model", "msdb" }; int i = Array.IndexOf(sys, name.ToLowerInvariant());
@@ -273,7 +273,8 @@ CREATE TEMP VIEW information_schema_routines AS SELECT 'dbo' AS ROUTINE_SCHEMA, 
         void Fail(TdsWriter w, Exception e, string tsql, string sql)
         {
             var err = e as SqlErr ?? MapError(e);
-            Log((e is UnsupportedException ? "UNSUPPORTED " : "ERROR ") + err.Number + ": " + err.Message + "\n    T-SQL: " + tsql + (sql != null ? "\n    SQLite: " + sql : ""));
+            if (err.Number == 208 || err.Number == 207) Log("error " + err.Number + ": " + err.Message); // also what SQL Server answers to EF's probes
+            else Log((e is UnsupportedException ? "UNSUPPORTED " : "ERROR ") + err.Number + ": " + err.Message + "\n    T-SQL: " + tsql + (sql != null ? "\n    SQLite: " + sql : ""));
             w.Error(err.Number, err.Class, err.Message);
             lastDone = w.Buf.Length; w.Done(doneTok, 0x02 | 1, 0, 0);
         }

@@ -384,7 +384,7 @@ namespace SqlServerStandIn
                 case "SPACE": r = "substr('                                                                                ',1," + A(args[0]) + ")"; text = true; break;
                 case "STR": r = "CAST(" + A(args[0]) + " AS TEXT)"; text = true; break;
                 default:
-                    if (cat.Function(t[i].S) is Func f) { r = Inline(f, args); break; }
+                    if (cat.Function(t[i].S) != null) throw new SqlErr(195, "'" + t[i].S + "' is not a recognized built-in function name.", 15);
                     if (new[] { "EXISTS", "IN", "VALUES", "AS", "ON", "AND", "OR", "NOT", "WHERE", "FROM", "JOIN", "SELECT", "THEN", "WHEN", "ELSE", "KEY", "INTO", "UNIQUE", "TABLE", "OVER", "CHECK", "DEFAULT" }.Contains(name) || t[i].K == K.QId) return false;
                     return false;
             }
