@@ -126,9 +126,22 @@ namespace SqlServerStandIn
             Log("dropped database " + n);
         }
 
+        /// <summary>Creates the database named as the script file and runs the script's batches (split at GO lines) in it.</summary>
+        public static void Install(string script)
+        {
+            string db = Path.GetFileNameWithoutExtension(script);
+            if (Exists(db)) return;
+            using (var c = new SqliteConnection("Data Source=" + Path.Combine(Dir, db + ".sqlite") + ";Version=3;Journal Mode=Wal;")) c.Open();
+            var ex = new Exec(db); var w = new TdsWriter();
+            foreach (var batch in System.Text.RegularExpressions.Regex.Split(File.ReadAllText(script), @"^\s*GO\s*$", System.Text.RegularExpressions.RegexOptions.Multiline | System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                ex.Batch(w, batch, null, null, false);
+            ex.Close();
+            Log("created database " + db + " from " + script);
+        }
+
         static readonly string[] ColStop = { "NOT", "NULL", "IDENTITY", "DEFAULT", "CONSTRAINT", "PRIMARY", "UNIQUE", "COLLATE", "REFERENCES", "CHECK", "ROWGUIDCOL", "SPARSE", "FOREIGN", "FILESTREAM" };
 
-        class ColDef { public string Name; public SqlType Type; public bool NotNull, Ident, Pk, Unique; public List<Tok> Default; }
+        class ColDef { public string Name; public SqlType Type; public bool NotNull, Ident, Pk, Unique, NewId; public List<Tok> Default; }
 
         ColDef ParseCol(List<Tok> d)
         {
@@ -145,6 +158,7 @@ namespace SqlServerStandIn
                     int k = j + 1, end = d[k].IsOp("(") ? Lexer.Close(d, k) + 1 : k + 1;
                     if (d[k].IsOp("-")) end = k + 2;
                     c.Default = d.GetRange(k, end - k); j = end - 1;
+                    if (c.Default.Any(x => x.IsAny("NEWID", "NEWSEQUENTIALID"))) { c.NewId = true; c.Default = null; }
                 }
                 else if (d[j].Is("PRIMARY")) c.Pk = true;
                 else if (d[j].Is("UNIQUE")) c.Unique = true;
@@ -158,7 +172,7 @@ namespace SqlServerStandIn
         string ColSql(ColDef c, bool forAdd)
         {
             var s = Q(c.Name) + " " + c.Type.SqliteDecl();
-            if (c.NotNull && !(forAdd && c.Default == null)) s += " NOT NULL";
+            if (c.NotNull && !c.NewId && !(forAdd && c.Default == null)) s += " NOT NULL";
             if (c.Default != null)
             {
                 string dv = tr.Tr(c.Default);
@@ -199,6 +213,9 @@ namespace SqlServerStandIn
             else if (ident == null && pk.Count > 0) defs.Add("PRIMARY KEY (" + string.Join(",", pk.Select(Q)) + ")");
             foreach (var u in uniques) defs.Add("UNIQUE (" + string.Join(",", u.Select(Q)) + ")");
             NonQuery("CREATE TABLE " + Q(t) + " (" + string.Join(", ", defs) + ")");
+            foreach (var c in cols.Where(c => c.NewId)) // SQLite takes no random default
+
+                NonQuery("CREATE TRIGGER " + Q(t + "__" + c.Name + "_newid") + " AFTER INSERT ON " + Q(t) + " WHEN NEW." + Q(c.Name) + " IS NULL BEGIN UPDATE " + Q(t) + " SET " + Q(c.Name) + " = " + tr.Tr(Lexer.Lex("NEWID()")) + " WHERE rowid = NEW.rowid; END");
             Run(Conn, "DELETE FROM __ss_cols WHERE tbl = @a0", t);
             for (int k = 0; k < cols.Count; k++) Run(Conn, "INSERT INTO __ss_cols VALUES (@a0, @a1, @a2, @a3, @a4)", t, cols[k].Name, k + 1, cols[k].Type.ToString(), cols[k].Ident);
         }

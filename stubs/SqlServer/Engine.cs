@@ -151,7 +151,7 @@ CREATE TEMP VIEW information_schema_routines AS SELECT 'dbo' AS ROUTINE_SCHEMA, 
             vars = new Dictionary<string, object>(prm ?? new Dictionary<string, object>(), StringComparer.OrdinalIgnoreCase);
             varTypes = new Dictionary<string, SqlType>(ptypes ?? new Dictionary<string, SqlType>(), StringComparer.OrdinalIgnoreCase);
             doneTok = rpc ? 0xFF : 0xFD; lastDone = -1;
-            if (Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") != null) Log("[" + Db + "] " + sql);
+            if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE"))) Log("[" + Db + "] " + sql);
             List<List<Tok>> stmts;
             try { stmts = Lexer.Split(Lexer.Lex(sql)); }
             catch (Exception e) { Fail(w, new SqlErr(102, "Incorrect syntax: " + e.Message), sql, null); stmts = null; }

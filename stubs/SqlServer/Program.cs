@@ -1,9 +1,11 @@
 // Stand-in for SQL Server: listens on 127.0.0.1:<port> and serves each client connection over
 // TDS (prelogin without encryption, login7, SQL batches, RPC, transaction manager requests,
-// bulk load). Start: mono SqlServer.exe <port> <dataDir>
+// bulk load). Start: mono SqlServer.exe <port> <dataDir> [<Database>.sql ...]; each script given
+// creates its database (named as the file) when the data dir does not hold it yet.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -18,6 +20,7 @@ namespace SqlServerStandIn
             int port = args.Length > 0 ? int.Parse(args[0]) : 1433;
             Exec.Dir = Path.GetFullPath(args.Length > 1 ? args[1] : "data");
             Directory.CreateDirectory(Exec.Dir);
+            foreach (var script in args.Skip(2)) Exec.Install(script);
             var l = new TcpListener(IPAddress.Loopback, port);
             l.Start();
             Exec.Log("SQL Server stand-in listening on 127.0.0.1:" + port + ", databases in " + Exec.Dir);
