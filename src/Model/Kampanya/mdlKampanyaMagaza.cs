@@ -14,7 +14,7 @@ namespace LorneRex.Database.Model.Kampanya
 	/// </summary>
 	[Serializable]
 	[FS(Version = "v1.a", Tag = "km_")]
-	[Table("KAMPANYA_MAGAZALARI", Schema = null)]
+	[Table("KAMPANYA_MAGAZALARI")]
 	public class mdlKampanyaMagaza : mdlBase, IInsertUpdateHelper
 	{
 		public string kampanya_kod { get; set; }

@@ -16,7 +16,7 @@ namespace LorneRex.Database.Model.Kampanya
 	/// </summary>
 	[Serializable]
 	[FS(Version = "v1.a", Tag = "ks_")]
-	[Table("KAMPANYA_SARTLARI", Schema = null)]
+	[Table("KAMPANYA_SARTLARI")]
 	public class mdlKampanyaSart : mdlBase, IInsertUpdateHelper
 	{
 		public string kampanya_kodu { get; set; }

@@ -11,7 +11,7 @@ namespace LorneRex.Database.Model.Kasa
 {
 	[Serializable]
 	[FS(Version = "v1.a", Tag = "ksyh_")]
-	[Table("KASA_YETKI_HAREKETLERI", Schema = null)]
+	[Table("KASA_YETKI_HAREKETLERI")]
 	public class mdlKasaYetkiHareket : mdlBase, IInsertUpdateHelper
 	{
 		public Guid yetkiGuid { get; set; }
