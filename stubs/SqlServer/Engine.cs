@@ -361,8 +361,7 @@ CREATE TEMP VIEW information_schema_routines AS SELECT 'dbo' AS ROUTINE_SCHEMA, 
                 if (t == null && byAlias.TryGetValue(names[i], out var a)) t = a;
                 if (t == null && (decl[i] ?? "").ToUpperInvariant() == "INTEGER") t = ColumnType(names[i]);
                 if (t == null) t = FromValues(rows.Select(x => x[i]));
-                if (t.Identity && real) { }
-                else if (real && ColumnType(names[i]) is SqlType ct && ct.Identity) t.Identity = true;
+                if (real && !t.Identity && ColumnType(names[i]) is SqlType ct && ct.Identity) t.Identity = true;
                 res.Add(t);
             }
             return res;

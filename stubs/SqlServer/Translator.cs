@@ -205,7 +205,7 @@ namespace SqlServerStandIn
                 {
                     // multi-part names
                     var parts = new List<Tok> { k }; int j = i;
-                    while (j + 2 < b + 1 && j + 1 < b && t[j + 1].IsOp(".") && (j + 2 < b && (t[j + 2].IsName || t[j + 2].IsOp("*") || t[j + 2].IsOp(".")))) { if (t[j + 2].IsOp(".")) { j++; continue; } parts.Add(t[j + 2]); j += 2; }
+                    while (j + 2 < b && t[j + 1].IsOp(".") && (t[j + 2].IsName || t[j + 2].IsOp("*") || t[j + 2].IsOp("."))) { if (t[j + 2].IsOp(".")) { j++; continue; } parts.Add(t[j + 2]); j += 2; }
                     if (parts.Count > 1 || k.K == K.QId)
                     {
                         i = j;
@@ -379,6 +379,7 @@ namespace SqlServerStandIn
                 case "DB_NAME": r = "'" + cat.DbName + "'"; break;
                 case "DB_ID": { var id = cat.DbId(args.Count > 0 ? args[0][0].S : cat.DbName); r = id == null ? "NULL" : id.ToString(); break; }
                 case "OBJECT_ID": r = "(SELECT object_id FROM sys_objects WHERE name = " + "'" + args[0][0].S.Split('.').Last().Trim('[', ']').Replace("'", "''") + "')"; break;
+                case "COL_NAME": r = "(SELECT name FROM sys_columns WHERE object_id = " + A(args[0]) + " AND column_id = " + A(args[1]) + ")"; break;
                 case "SCHEMA_NAME": r = "'dbo'"; break;
                 case "USER_NAME": case "SUSER_SNAME": r = "'dbo'"; break;
                 case "SPACE": r = "substr('                                                                                ',1," + A(args[0]) + ")"; text = true; break;
@@ -507,7 +508,6 @@ namespace SqlServerStandIn
                 }
                 if (positional == null) positional = new List<SqlType>(list.Select(x => (SqlType)null));
                 items.AddRange(list);
-                if (positional.Count == list.Count && items.Count == list.Count) { }
             }
             var map = new Dictionary<string, List<List<Tok>>>(StringComparer.OrdinalIgnoreCase);
             foreach (var it in items) if (it.alias != null) { if (!map.ContainsKey(it.alias)) map[it.alias] = new List<List<Tok>>(); map[it.alias].Add(it.expr); }
