@@ -123,6 +123,7 @@ namespace SqlServerStandIn
             SqliteConnection.ClearAllPools();
             foreach (var x in new[] { f, f + "-wal", f + "-shm" }) if (File.Exists(x)) File.Delete(x);
             lock (metas) metas.Remove(n);
+            Gen(n, 1);
             Log("dropped database " + n);
         }
 

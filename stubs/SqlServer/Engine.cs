@@ -32,6 +32,9 @@ namespace SqlServerStandIn
 
         public string Db, LoginDb;
         readonly Dictionary<string, SqliteConnection> conns = new Dictionary<string, SqliteConnection>(StringComparer.OrdinalIgnoreCase);
+        readonly Dictionary<string, int> connGen = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+        static readonly Dictionary<string, int> gens = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+        static int Gen(string db, int add = 0) { lock (gens) { gens.TryGetValue(db, out int g); return gens[db] = g + add; } }
         int tranCount; SqliteConnection txConn; byte[] txId = new byte[8];
         bool fmtOnly; int doneTok = 0xFD;
         Dictionary<string, object> vars = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
@@ -65,7 +68,11 @@ namespace SqlServerStandIn
 
         SqliteConnection Open(string db)
         {
-            if (conns.TryGetValue(db, out var c)) return c;
+            if (conns.TryGetValue(db, out var c))
+            {
+                if (Gen(db) == connGen[db]) return c;
+                c.Dispose(); conns.Remove(db); // the database was dropped since
+            }
             bool master = IsMaster(db);
             string file = master ? ":memory:" : DbFile(db) ?? throw new SqlErr(911, "Database '" + db + "' does not exist. Make sure that the name is entered correctly.");
             c = new SqliteConnection("Data Source=" + file + ";Version=3;" + (master ? "" : "Journal Mode=Wal;"));
@@ -97,7 +104,7 @@ CREATE TEMP VIEW information_schema_tables AS SELECT '" + db.Replace("'", "''") 
   FROM main.sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite%' AND substr(name,1,5) <> '__ss_';
 CREATE TEMP VIEW information_schema_columns AS SELECT 'dbo' AS TABLE_SCHEMA, tbl AS TABLE_NAME, col AS COLUMN_NAME, ord AS ORDINAL_POSITION, type AS DATA_TYPE, 'YES' AS IS_NULLABLE FROM __ss_cols;
 CREATE TEMP VIEW information_schema_routines AS SELECT 'dbo' AS ROUTINE_SCHEMA, name AS ROUTINE_NAME, CASE type WHEN 'P' THEN 'PROCEDURE' ELSE 'FUNCTION' END AS ROUTINE_TYPE FROM __ss_objects WHERE type IN ('P','FN','IF');");
-            conns[db] = c;
+            conns[db] = c; connGen[db] = Gen(db);
             return c;
         }
 
