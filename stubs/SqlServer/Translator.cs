@@ -143,7 +143,7 @@ namespace SqlServerStandIn
             if (k.Is("SELECT")) return !(first.Is("INSERT") && !cur.Any(x => x.Is("VALUES")));
             if (k.Is("SET")) return !(first.Is("UPDATE") && !cur.Skip(1).Any(x => x.Is("SET")));
             if (k.Is("WITH")) return t.Count > i + 2 && t[i + 1].IsName && (t[i + 2].Is("AS") || t[i + 2].IsOp("("));
-            if (first.Is("ALTER") && k.IsAny("DROP", "SET")) return false;
+            if (first.Is("ALTER") && k.IsAny("DROP", "SET") && (cur.Count < 3 || cur[cur.Count - 2].IsOp(".") || cur[cur.Count - 2].IsAny("TABLE", "DATABASE"))) return false;
             if (first.Is("CREATE") && k.Is("SET")) return false;
             return true;
         }
