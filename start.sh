@@ -1,8 +1,18 @@
 #!/usr/bin/env bash
-# Builds the program and starts it (under Xvfb where there is no display).
+# Builds the program and the SQL Server stand-in, starts the stand-in on 127.0.0.1:14330 (the
+# port App.config names) with its databases in "data" beside the program, then starts the program
+# (under Xvfb where there is no display). The stand-in stops when the program ends.
 set -e
 cd "$(dirname "$0")"
 dotnet build src -v q -nologo
+dotnet build stubs/SqlServer -v q -nologo
+program=src/bin/Debug/net48
+mono stubs/SqlServer/bin/Debug/net48/SqlServer.exe 14330 "$program/data" \
+    stubs/SqlServer/Schema/MikroFirma.sql stubs/SqlServer/Schema/MikroWorkData.sql 2>>"$program/data.log" &
+sunucu=$!
+trap 'kill $sunucu 2>/dev/null' EXIT
+for i in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 0.2; done
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then run="xvfb-run -a"; else run=""; fi
-exec $run mono src/bin/Debug/net48/LorneRex.Database.exe
+cd "$program"
+$run mono LorneRex.Database.exe

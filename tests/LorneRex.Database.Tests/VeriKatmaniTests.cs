@@ -1,0 +1,104 @@
+using LorneRex.Database.EntityMain;
+using LorneRex.Database.Model;
+using LorneRex.Database.Model.Cari.CustomModels;
+using LorneRex.Database.Model.Evrak;
+using LorneRex.Database.Model.Kasa;
+using LorneRex.Database.Model.Kullanici;
+using LorneRex.Database.Model.Magaza;
+using LorneRex.Database.Model.Tools;
+using LorneRex.Database.Model.Urun;
+using LorneRex.Database.Tasarim;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace LorneRex.Database.Tests
+{
+    [Collection("Veritabani")]
+    public class VeriKatmaniTests
+    {
+        private readonly DataYonetim dataYonetim = new DataYonetim();
+
+        [Fact]
+        public void YeniVeritabaniBirKezTohumlanirVeFonksiyonlariKurulur()
+        {
+            using (var context = new FSContext())
+            {
+                Assert.Equal(new[] { "Administrator", "Kasiyer Genel" }, context.Kullanicilar.OrderBy(x => x.no).Select(x => x.isim).ToArray());
+                Assert.Equal(169, context.DovizCinsleri.Count());
+                Assert.Equal("1", context.Kasalar.Single().no);
+                Assert.Equal(5, (int)DbHelper.GetLayer.ExecScalar("Select Count(*) From sys.objects WHERE type_desc like '%function%'"));
+
+                // A second start finds the database and adds no default records again.
+                context.Database.Initialize(true);
+                Assert.Equal(2, context.Kullanicilar.Count());
+                Assert.Equal(5, context.Vergiler.Count());
+            }
+        }
+
+        [Fact]
+        public void VergiKaydedilirGuncellenirBulunurSilinir()
+        {
+            Assert.True(dataYonetim.SetTax(new mdlVergi { no = 40, aciklama = "Test", oran = 4 }));
+            Assert.True(dataYonetim.SetTax(new mdlVergi { no = 40, aciklama = "Test", oran = 5 }));
+            Assert.Equal(5, dataYonetim.GetTaxNo("40").oran);
+
+            Assert.True(dataYonetim.DeleteTax(new mdlVergi { no = 40 }));
+            Assert.Null(dataYonetim.GetTaxNo("40"));
+        }
+
+        [Fact]
+        public void StokKartiBarkodlariylaKaydedilirVeListelenir()
+        {
+            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-J2", isim = "Deneme", per_vergi = 3, top_vergi = 3, aktif_pasif = true }));
+            Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "8690000000011", stokkodu = "STK-J2", depono = "1", birim_fiyat1 = 12.5 }));
+            Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "8690000000028", stokkodu = "STK-J2", depono = "1", birim_fiyat1 = 20 }));
+
+            Assert.Equal("Deneme", dataYonetim.GetStockCode("STK-J2").isim);
+            Assert.Equal(2, dataYonetim.GetStockBarcodes("STK-J2").Count);
+            Assert.Contains(dataYonetim.GetStocks(), x => x.Barkod != null && x.Barkod.barkodu == "8690000000028");
+
+            Assert.True(dataYonetim.DeleteStock(dataYonetim.GetStockCode("STK-J2")));
+            Assert.Null(dataYonetim.GetStockCode("STK-J2"));
+            Assert.Empty(dataYonetim.GetStockBarcodes("STK-J2"));
+        }
+
+        [Fact]
+        public void KullaniciKaydedilirVeBulunur()
+        {
+            Assert.True(dataYonetim.SetUser(new mdlKullanici { GuidNo = Guid.NewGuid(), no = "77", isim = "Deneme Kasiyer", sifre = "7", kullaniciTipi = KullaniciTipi.Kasiyer, yetkiTanımKodu = "000" }));
+            Assert.Equal("Deneme Kasiyer", dataYonetim.GetUserID("77").isim);
+        }
+
+        [Fact]
+        public void DepoMiktariEvraklarinHareketlerindenGelir()
+        {
+            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-J4", isim = "Miktar", per_vergi = 2, top_vergi = 2 }));
+            Assert.True(dataYonetim.DocumentSave(Evrak(EvrakTipi.DepoGiris, "STK-J4", 10)));
+            Assert.True(dataYonetim.DocumentSave(Evrak(EvrakTipi.Fis, "STK-J4", 3)));
+
+            Assert.Equal(7, mdlStok.stokDepoMiktarGetir(ErisimTipi.Yonetim, "STK-J4", "1", DateTime.Now.AddMinutes(1)));
+            Assert.Equal(7, mdlStok.stokEldekiMiktarGetir(ErisimTipi.Yonetim, "STK-J4"));
+        }
+
+        private static Fis Evrak(EvrakTipi tip, string stokKod, double miktar)
+        {
+            using (var context = new FSContext())
+            {
+                var stok = context.Stoklar.Single(x => x.kod == stokKod);
+                var vergi = context.Vergiler.Single(x => x.no == stok.per_vergi);
+                return new Fis
+                {
+                    BelgeTuru = tip,
+                    Tarih = DateTime.Now,
+                    Musteri = new mdlMusteriInfo { Musteri = context.Cariler.Single(x => x.kodu == "0"), MusteriAdres = new Model.Cari.mdlCariAdres() },
+                    Magaza = context.Magazalar.Single(x => x.kod == "1"),
+                    Kasa = context.Kasalar.Single(x => x.no == "1"),
+                    Kasiyer = context.Kullanicilar.Single(x => x.no == "2"),
+                    FisHareketleri = new List<FisHareket> { new FisHareket { barkod = stokKod, miktar = miktar, fiyat = 1, stok = stok, vergi_tanim = vergi } },
+                };
+            }
+        }
+    }
+}
