@@ -16,7 +16,7 @@ namespace LorneRex.Database.Helpers
     {
         /// <summary>
         /// Builds a random barcode that starts with kod and is not yet in Barkodlar. Returns empty
-        /// when kod is too long (7 or more characters for Ean13, 4 or more for Ean8) or for any
+        /// when kod is too long (7 or more characters for Ean13 or Ean8) or for any
         /// other type. kod must be all digits, or the check-digit step throws FormatException.
         /// </summary>
         public static string BarkodOlustur(string kod, BarkodCins barkodCinsi)
@@ -81,7 +81,7 @@ namespace LorneRex.Database.Helpers
             }
             else if (barkodCinsi == BarkodCins.Ean8)
             {
-                for (mod = 0; mod < (4 - kod.Length); mod++)
+                for (mod = 0; mod < (7 - kod.Length); mod++)
                 {
                     format += "0";
                     modeGenerate += "1";
