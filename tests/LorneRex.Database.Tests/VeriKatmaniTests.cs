@@ -82,7 +82,26 @@ namespace LorneRex.Database.Tests
             Assert.Equal(7, mdlStok.stokEldekiMiktarGetir(ErisimTipi.Yonetim, "STK-J4"));
         }
 
-        private static Fis Evrak(EvrakTipi tip, string stokKod, double miktar)
+        [Fact]
+        public void MaliyetSonAlisFiyatiVeSadakatPuaniFonksiyonlardanGelir()
+        {
+            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-MAL", isim = "Maliyet", per_vergi = 3, top_vergi = 3 }));
+            Assert.True(dataYonetim.DocumentSave(Evrak(EvrakTipi.AlisFaturasi, "STK-MAL", 10, 2)));
+            Assert.True(dataYonetim.DocumentSave(Evrak(EvrakTipi.AlisFaturasi, "STK-MAL", 30, 4)));
+
+            Assert.Equal(3.5, mdlStok.stokMaliyetGetir(ErisimTipi.Yonetim, "1", DateTime.Now.AddMinutes(1), stokKod: "STK-MAL"));
+            Assert.Equal(4, mdlStok.stokSonAlisFiyatGetir("STK-MAL", false));
+
+            var kart = new mdlMusteriSadakatKarti { GuidNo = Guid.NewGuid(), kod = "SK1", kart_no = "9000000000001", puan_orani = 10, cari_kod = "0", puan_hesap_baslangic_tarih = DateTime.Today, puan_hesap_btis_tarih = DateTime.Today.AddDays(1) };
+            Assert.True(dataYonetim.SetMusteriSadakatKarti(kart));
+            Fis satis = Evrak(EvrakTipi.Fis, "STK-MAL", 1, 200);
+            satis.Yekun = 200;
+            satis.SadakatKartNo = kart.kart_no;
+            Assert.True(dataYonetim.DocumentSave(satis));
+            Assert.Equal(20, mdlMusteriSadakatKarti.PuanTutarGetir(ErisimTipi.Yonetim, kart));
+        }
+
+        private static Fis Evrak(EvrakTipi tip, string stokKod, double miktar, double fiyat = 1)
         {
             using (var context = new FSContext())
             {
@@ -96,7 +115,7 @@ namespace LorneRex.Database.Tests
                     Magaza = context.Magazalar.Single(x => x.kod == "1"),
                     Kasa = context.Kasalar.Single(x => x.no == "1"),
                     Kasiyer = context.Kullanicilar.Single(x => x.no == "2"),
-                    FisHareketleri = new List<FisHareket> { new FisHareket { barkod = stokKod, miktar = miktar, fiyat = 1, stok = stok, vergi_tanim = vergi } },
+                    FisHareketleri = new List<FisHareket> { new FisHareket { barkod = stokKod, miktar = miktar, fiyat = fiyat, stok = stok, vergi_tanim = vergi } },
                 };
             }
         }
