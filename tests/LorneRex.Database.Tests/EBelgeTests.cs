@@ -57,11 +57,16 @@ namespace LorneRex.Database.Tests
         [Fact]
         public void EntegratorServisModelleriFaturayiTasir()
         {
-            var uyumsoft = EBelge.Instance.UyumCreateSchema(Fatura(true));
-            Assert.Equal(163m, uyumsoft.Invoice.LegalMonetaryTotal.PayableAmount.Value);
-            Assert.Equal("ABC2024000000001", uyumsoft.Invoice.ID.Value);
+            var uyumsoft = EBelge.Instance.UyumCreateSchema(Fatura(true)).Invoice;
+            Assert.Equal("ABC2024000000001", uyumsoft.ID.Value);
+            Assert.Equal(163m, uyumsoft.LegalMonetaryTotal.PayableAmount.Value);
+            Assert.Contains(uyumsoft.AccountingSupplierParty.Party.PartyIdentification, x => x.ID.Value == "1234567890");
+            Assert.Contains(uyumsoft.AccountingCustomerParty.Party.PartyIdentification, x => x.ID.Value == "12345678901");
 
             var hizli = EBelge.Instance.HizliServiceSchema(Fatura(false));
+            Assert.Equal("ABC2024000000001", hizli.invoiceheader.Invoice_ID);
+            Assert.Equal(163m, hizli.invoiceheader.PayableAmount);
+            Assert.Equal("12345678901", hizli.customer.IdentificationID);
             Assert.Equal(2, hizli.invoiceLines.Length);
         }
     }
