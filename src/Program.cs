@@ -1,16 +1,23 @@
 using LorneRex.Database;
 using LorneRex.Database.EntityMain;
+using LorneRex.Database.Helpers;
+using LorneRex.Database.Model;
+using LorneRex.Database.Model.Ayar;
+using LorneRex.Database.Model.Tools;
+using LorneRex.Yonetim.ProgramAkisParametreleri;
 using System;
+using System.Collections.Specialized;
 using System.Configuration;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace LorneRex
 {
-    static class Program
+    public static class Program
     {
         /// <summary>
-        /// Reads the four connection strings, creates or opens the program's own database and shows
-        /// the main window.
+        /// Reads the four connection strings, creates or opens the program's own database, writes the
+        /// settings App.config names and shows the main window.
         /// </summary>
         [STAThread]
         static void Main()
@@ -22,10 +29,36 @@ namespace LorneRex
 
             using (FSContext context = new FSContext())
                 context.Database.Initialize(false);
+            AyarlariYukle(ConfigurationManager.AppSettings);
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new FrmAnaMenu());
+        }
+
+        /// <summary>
+        /// Writes each "AyarYonetim.name" setting as a general one (empty till number), each
+        /// "AyarSatis.name" one as a setting of the till "KasaNo", and each
+        /// "ProgramAkisParametre.name" as a program parameter; then loads this till's settings
+        /// and the program parameters that the jobs read.
+        /// </summary>
+        public static void AyarlariYukle(NameValueCollection ayarlar)
+        {
+            var dataYonetim = new DataYonetim();
+            string kasaNo = ayarlar["KasaNo"];
+            foreach (string anahtar in ayarlar.AllKeys)
+            {
+                string[] ad = anahtar.Split('.');
+                if (ad[0] == nameof(AyarYonetim))
+                    dataYonetim.SetSafe(new mdlAyar { kasaNo = string.Empty, tipi = Convert.ToInt32(Enum.Parse(typeof(AyarYonetim), ad[1])), deger = ayarlar[anahtar] });
+                else if (ad[0] == nameof(AyarSatis))
+                    dataYonetim.SetSafe(new mdlAyar { kasaNo = kasaNo, tipi = Convert.ToInt32(Enum.Parse(typeof(AyarSatis), ad[1])), deger = ayarlar[anahtar] });
+                else if (ad[0] == nameof(ProgramAkisParametre))
+                    dataYonetim.SetProgramParametre(new mdlProgramParametre { tipi = Convert.ToInt32(Enum.Parse(typeof(ProgramAkisParametre), ad[1])), deger = ayarlar[anahtar] });
+            }
+            using (var context = new FSContext())
+                AyarHelper.ayarSatisListe = context.Ayarlar.Where(x => x.kasaNo == kasaNo).ToList().ToDictionary(x => (AyarSatis)x.tipi, x => x.deger);
+            ProgramAkisParametreleriYonetimi.Instance.programAkisParametreListeyeYukle();
         }
     }
 }

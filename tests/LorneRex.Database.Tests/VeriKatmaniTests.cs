@@ -1,4 +1,5 @@
 using LorneRex.Database.EntityMain;
+using LorneRex.Database.Helpers;
 using LorneRex.Database.Model;
 using LorneRex.Database.Model.Cari.CustomModels;
 using LorneRex.Database.Model.Evrak;
@@ -8,8 +9,11 @@ using LorneRex.Database.Model.Magaza;
 using LorneRex.Database.Model.Tools;
 using LorneRex.Database.Model.Urun;
 using LorneRex.Database.Tasarim;
+using LorneRex.Yonetim.ProgramAkisParametreleri;
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Configuration;
 using System.Linq;
 using Xunit;
 
@@ -99,6 +103,28 @@ namespace LorneRex.Database.Tests
             satis.SadakatKartNo = kart.kart_no;
             Assert.True(dataYonetim.DocumentSave(satis));
             Assert.Equal(20, mdlMusteriSadakatKarti.PuanTutarGetir(ErisimTipi.Yonetim, kart));
+        }
+
+        [Fact]
+        public void BaslangicYapilandirmadakiAyarlariYazarVeYukler()
+        {
+            Program.AyarlariYukle(ConfigurationManager.AppSettings);
+            Assert.Equal("RafEtiketiEan13.frx", AyarHelper.yonetimAyarGetir(AyarYonetim.db_VarsayilanEan13RafEtiketi, ErisimTipi.Yonetim));
+            Assert.False(AyarHelper.entegreMi(ErisimTipi.Yonetim));
+            Assert.Equal(bool.FalseString, AyarHelper.satisAyarGetir(AyarSatis.db_PLUKasadaBelirlensin));
+            Assert.Equal("1", ProgramAkisParametreleriYonetimi.Instance.programAkisParametreGetir(ProgramAkisParametre.KisaStokTanimKartiGirisEvrakDepo));
+
+            // A value changed in the configuration replaces the stored one at the next start;
+            // another till's settings are not this till's.
+            Program.AyarlariYukle(new NameValueCollection { { "KasaNo", "1" }, { "AyarYonetim.db_VarsayilanEan13RafEtiketi", "Yeni.frx" }, { "AyarSatis.db_PLUKasadaBelirlensin", bool.TrueString }, { "ProgramAkisParametre.KisaStokTanimKartiGirisEvrakDepo", "2" } });
+            Program.AyarlariYukle(new NameValueCollection { { "KasaNo", "9" }, { "AyarSatis.db_KasaFisYazici", "Fis" } });
+            Assert.Equal("Yeni.frx", AyarHelper.yonetimAyarGetir(AyarYonetim.db_VarsayilanEan13RafEtiketi, ErisimTipi.Yonetim));
+            Assert.Equal(string.Empty, AyarHelper.satisAyarGetir(AyarSatis.db_PLUKasadaBelirlensin));
+            Assert.Equal("Fis", AyarHelper.satisAyarGetir(AyarSatis.db_KasaFisYazici));
+            Program.AyarlariYukle(new NameValueCollection { { "KasaNo", "1" } });
+            Assert.Equal(bool.TrueString, AyarHelper.satisAyarGetir(AyarSatis.db_PLUKasadaBelirlensin));
+            Assert.Equal("2", ProgramAkisParametreleriYonetimi.Instance.programAkisParametreGetir(ProgramAkisParametre.KisaStokTanimKartiGirisEvrakDepo));
+            Program.AyarlariYukle(ConfigurationManager.AppSettings);
         }
 
         private static Fis Evrak(EvrakTipi tip, string stokKod, double miktar, double fiyat = 1)
