@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Builds the program and the SQL Server stand-in, starts the stand-in on 127.0.0.1:14330 (the
 # port App.config names) with its databases in "data" beside the program, then starts the program
-# (under Xvfb where there is no display). The stand-in stops when the program ends.
+# (under Xvfb where there is no display) in the Turkish culture its forms parse typed amounts in
+# ("12,50"). The stand-in stops when the program ends.
 set -e
 cd "$(dirname "$0")"
 dotnet build src -v q -nologo
@@ -15,4 +16,4 @@ for i in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null && break;
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then run="xvfb-run -a"; else run=""; fi
 cd "$program"
-$run mono LorneRex.Database.exe
+LANG=tr_TR.UTF-8 $run mono LorneRex.Database.exe

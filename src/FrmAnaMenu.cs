@@ -1,9 +1,14 @@
+using DevExpress.XtraEditors;
 using LorneRex.Database.EntityMain;
+using LorneRex.Database.Evraklar;
 using LorneRex.Database.Evraklar.FiyatDegisiklikFisi;
 using LorneRex.Database.Helpers;
 using LorneRex.Database.Kartlar;
+using LorneRex.Database.Model.Evrak;
 using LorneRex.Database.Model.Tools;
+using LorneRex.Database.Properties;
 using LorneRex.Database.SmartCard;
+using LorneRex.Yonetim.ProgramAkisParametreleri;
 using LorneRex.Yonetim.Terazi;
 using System;
 using System.Linq;
@@ -19,17 +24,25 @@ namespace LorneRex.Database
     {
         private FlowLayoutPanel pnlIslemler;
         private TextBox txtFisTutar;
+        private TextBox txtFiyatDegisiklikTarihi;
 
         public FrmAnaMenu()
         {
             InitializeComponent();
             Ekle("Kısa Stok Tanımı", (s, e) => new FrmKisaStokTanim().ShowDialog(this));
-            Ekle("Toplu Fiyat Değişikliği", (s, e) => new FrmTopluFiyatDegisiklik(MagazaKod()).ShowDialog(this));
+            Ekle("Toplu Fiyat Değişikliği (fiş tarihi)", (s, e) => TopluFiyatDegisikligi());
+            pnlIslemler.Controls.Add(txtFiyatDegisiklikTarihi);
             Ekle("Smart Kart Tanımı", (s, e) => new frmSmartCartTanim(MagazaKod(), KasiyerKod(), KasaKod()).ShowDialog(this));
             Ekle("Smart Kart Okut (fiş tutarı)", (s, e) => new frmSmartCardOku(double.Parse(txtFisTutar.Text)).ShowDialog(this));
             pnlIslemler.Controls.Add(txtFisTutar);
             Ekle("Teraziye Bilgi Gönder", (s, e) => new FrmTeraziBilgiGonder().ShowDialog(this));
             Ekle("Destek", (s, e) => new FrmDestek(AyarHelper.yonetimAyarGetir(AyarYonetim.db_DestekProgramYolu, ErisimTipi.Yonetim)).ShowDialog(this));
+            Ekle("Günü Gelen Fiyat Değişikliklerini Uygula", (s, e) =>
+            {
+                int bekleyen = BekleyenFiyatDegisikligi();
+                bool sonuc = FiyatDegisiklikAktarim.fiyatDegisiklikleriniBarkodTablosunaAktar(FSContext.FSConnection);
+                XtraMessageBox.Show(sonuc ? string.Format("Barkodlara aktarılan: {0}, bekleyen: {1}", bekleyen - BekleyenFiyatDegisikligi(), BekleyenFiyatDegisikligi()) : Resources.Hata);
+            });
         }
 
         private void Ekle(string baslik, EventHandler islem)
@@ -37,6 +50,37 @@ namespace LorneRex.Database
             var buton = new Button { Text = baslik, Width = 260, Height = 32 };
             buton.Click += islem;
             pnlIslemler.Controls.Add(buton);
+        }
+
+        /// <summary>
+        /// Writes the prices the bulk change computed as the lines of one price-change slip of the
+        /// default series, due on the date typed below the entry, and lists them.
+        /// </summary>
+        private void TopluFiyatDegisikligi()
+        {
+            var frm = new FrmTopluFiyatDegisiklik(MagazaKod());
+            if (frm.ShowDialog(this) != DialogResult.OK) return;
+            if (frm.degisimListesi.Count == 0) { XtraMessageBox.Show("Fiyatı değişecek stok seçilmedi."); return; }
+            string seri = ProgramAkisParametreleriYonetimi.Instance.programAkisParametreGetir(ProgramAkisParametre.FiyatDegisiklikFisiVarsayilanSeri);
+            DateTime tarih = DateTime.Parse(txtFiyatDegisiklikTarihi.Text);
+            int sira;
+            using (var context = new FSContext())
+                sira = (context.FiyatDegisiklikFisleri.Where(x => x.seri == seri).Max(x => (int?)x.sira) ?? 0) + 1;
+            var fis = frm.degisimListesi.Select((x, i) => new mdlFiyatDegisiklikFisi
+            {
+                seri = seri, sira = sira, satirNo = i + 1, belgeNo = string.Empty, degisiklikTarihi = tarih,
+                degisiklikNedeni = "Toplu Fiyat Değişikliği", depoKod = x.Item1.depono, barkod = x.Item1.barkodu, GuidNo = Guid.NewGuid(),
+                eskiFiyat1 = x.Item1.birim_fiyat1, eskiFiyat2 = x.Item1.birim_fiyat2, eskiFiyat3 = x.Item1.birim_fiyat3, eskiFiyat4 = x.Item1.birim_fiyat4, eskiFiyat5 = x.Item1.birim_fiyat5,
+                yeniFiyat1 = x.Item2[0], yeniFiyat2 = x.Item2[1], yeniFiyat3 = x.Item2[2], yeniFiyat4 = x.Item2[3], yeniFiyat5 = x.Item2[4]
+            }).ToList();
+            XtraMessageBox.Show(!new mdlFiyatDegisiklikFisi().Set(fis) ? Resources.Kaydedilemedi : string.Format("Fiş {0}-{1}, {2:d}:", seri, sira, tarih) + string.Concat(fis.Select(x =>
+                string.Format("\n{0}: {1} {2} {3} {4} {5} -> {6} {7} {8} {9} {10}", x.barkod, x.eskiFiyat1, x.eskiFiyat2, x.eskiFiyat3, x.eskiFiyat4, x.eskiFiyat5, x.yeniFiyat1, x.yeniFiyat2, x.yeniFiyat3, x.yeniFiyat4, x.yeniFiyat5))));
+        }
+
+        private static int BekleyenFiyatDegisikligi()
+        {
+            using (var context = new FSContext())
+                return context.FiyatDegisiklikFisleri.Count(x => !x.degisiklikUygulandi);
         }
 
         private static string MagazaKod()
@@ -61,6 +105,7 @@ namespace LorneRex.Database
         {
             this.pnlIslemler = new FlowLayoutPanel();
             this.txtFisTutar = new TextBox();
+            this.txtFiyatDegisiklikTarihi = new TextBox();
             this.SuspendLayout();
             // 
             // pnlIslemler
@@ -75,6 +120,12 @@ namespace LorneRex.Database
             this.txtFisTutar.Name = "txtFisTutar";
             this.txtFisTutar.Width = 260;
             this.txtFisTutar.Text = "0";
+            // 
+            // txtFiyatDegisiklikTarihi
+            // 
+            this.txtFiyatDegisiklikTarihi.Name = "txtFiyatDegisiklikTarihi";
+            this.txtFiyatDegisiklikTarihi.Width = 260;
+            this.txtFiyatDegisiklikTarihi.Text = DateTime.Today.ToShortDateString();
             // 
             // FrmAnaMenu
             // 

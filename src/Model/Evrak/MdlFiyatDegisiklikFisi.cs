@@ -63,9 +63,25 @@ namespace LorneRex.Database.Model.Evrak
             throw new NotSupportedException();
         }
 
+        /// <summary>
+        /// Saves the lines of one slip together; false, saving none, after a logged exception.
+        /// </summary>
         public bool Set<T>(List<T> items)
         {
-            return false;
+            try
+            {
+                using (var ent = new FSContext())
+                {
+                    ent.FiyatDegisiklikFisleri.AddRange(items.Cast<mdlFiyatDegisiklikFisi>());
+                    ent.SaveChanges();
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                ExceptionHelpers.ErrorRegister(e);
+                return false;
+            }
         }
 
         public bool Update<T>()
