@@ -10,6 +10,7 @@ namespace LorneRex.Database
         public string DosyaYolu { get; set; }
         public string YardimciProgramYolu { get; set; }
         public byte FiyatNo { get; set; }
+        public string TeraziPort { get; set; }
 
         public override int GetHashCode()
         {

@@ -30,6 +30,8 @@ namespace LorneRex.Database
             if (_terazi != null)
             {
                 _serial = new System.IO.Ports.SerialPort();
+                if (_terazi.TeraziPort != null)
+                    _serial.PortName = _terazi.TeraziPort;
                 _serial.ReadTimeout = 3000;
                 _serial.WriteTimeout = 3000;
                 terazi = _terazi;

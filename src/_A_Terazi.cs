@@ -61,7 +61,7 @@ namespace LorneRex.Database
                 while (true)
                 {
                     if (!string.IsNullOrEmpty(_veri) && _veri.Contains("S"))
-                        parca = _veri.Substring(_veri.LastIndexOf("S"), _veri.LastIndexOf("kg"));
+                        parca = _veri.Substring(_veri.LastIndexOf("S"), _veri.LastIndexOf("kg") - _veri.LastIndexOf("S"));
 
                     if (parca != "" || (sayac == 10))
                     {
@@ -165,10 +165,13 @@ namespace LorneRex.Database
         {
             string data = "";
 
-            // With the port open it blocks on ReadLine until a line arrives or the port read
-            // timeout throws. The polling branch below runs only when the port is closed.
+            // With the port open it polls and blocks on ReadLine until a line arrives or the port
+            // read timeout throws.
             if (_serial.IsOpen)
+            {
+                _serial.WriteLine("$");
                 data = _serial.ReadLine();
+            }
             else
             {
                 int sayac = 0;
@@ -363,7 +366,10 @@ namespace LorneRex.Database
             string data = "";
 
             if (_serial.IsOpen)
+            {
+                _serial.WriteLine("$");
                 data = _serial.ReadLine();
+            }
             else
             {
                 int sayac = 0;
@@ -412,10 +418,10 @@ namespace LorneRex.Database
 
                 if (data.IndexOf("ST,GS") > -1 && data.IndexOf(",kg") > -1)
                 {
-                    // Skips a 5-character prefix and keeps 8 characters, then swaps '.' for ',' so
-                    // the number can be parsed with a comma decimal separator. A line shorter than
-                    // 13 characters throws here and the exception is not caught.
-                    terazi = data.Substring(5, 8).Replace('.', ',').Trim();
+                    // Skips the 6-character prefix "ST,GS," and keeps 8 characters, then swaps '.'
+                    // for ',' so the number can be parsed with a comma decimal separator. A line
+                    // shorter than 14 characters throws here and the exception is not caught.
+                    terazi = data.Substring(6, 8).Replace('.', ',').Trim();
                     break;
 
                 }
@@ -586,10 +592,10 @@ namespace LorneRex.Database
 
                 if (data.StartsWith("ST,GS"))
                 {
-                    // Same cut as the other ST,GS reader: characters 5 to 12, with '.' turned into
-                    // ','. A matching line shorter than 13 characters throws
+                    // Same cut as the other ST,GS reader: characters 6 to 13, with '.' turned into
+                    // ','. A matching line shorter than 14 characters throws
                     // ArgumentOutOfRangeException out of this method.
-                    terazi = data.Substring(5, 8).Replace('.', ',').Trim();
+                    terazi = data.Substring(6, 8).Replace('.', ',').Trim();
                     break;
 
                 }

@@ -1,0 +1,66 @@
+using LorneRex.Database.Model.Terazi;
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using Xunit;
+
+namespace LorneRex.Database.Tests
+{
+    /// <summary>
+    /// A socat pseudo-terminal pair with the device stand-in stubs/SeriPort/cihaz.py on one end;
+    /// Port is the program's end, Kayit what the device was sent.
+    /// </summary>
+    sealed class SeriCihaz : IDisposable
+    {
+        private readonly Process socat, cihaz;
+        public readonly string Port, Kayit;
+
+        public SeriCihaz(string cihazArgumanlari)
+        {
+            string kok = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(kok, "stubs", "SeriPort"))) kok = Path.GetDirectoryName(kok);
+            string klasor = Path.Combine(Path.GetTempPath(), "lornerex-seri-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(klasor);
+            Port = Path.Combine(klasor, "port");
+            Kayit = Path.Combine(klasor, "kayit");
+            socat = Process.Start("socat", $"pty,raw,echo=0,link={Port},ignoreeof pty,raw,echo=0,link={Port}.cihaz");
+            for (int i = 0; i < 50 && !File.Exists(Port + ".cihaz"); i++) Thread.Sleep(100);
+            cihaz = Process.Start("python3", $"{Path.Combine(kok, "stubs", "SeriPort", "cihaz.py")} {Port}.cihaz {Kayit} {cihazArgumanlari}");
+            Thread.Sleep(500);
+        }
+
+        public string Gelen => File.Exists(Kayit) ? File.ReadAllText(Kayit) : "";
+
+        public void Dispose()
+        {
+            cihaz.Kill();
+            socat.Kill();
+        }
+    }
+
+    public class CihazTests
+    {
+        [Theory]
+        [InlineData(Teraziler.Genel)]
+        [InlineData(Teraziler.TTB15)]
+        [InlineData(Teraziler.Cas)]
+        [InlineData(Teraziler.Densi)]
+        [InlineData(Teraziler.SnowRex)]
+        [InlineData(Teraziler.CasPD2)]
+        [InlineData(Teraziler.IsCale)]
+        [InlineData(Teraziler.CasSw)]
+        [InlineData(Teraziler.CasErJr)]
+        [InlineData(Teraziler.DIGI)]
+        [InlineData(Teraziler.TEM)]
+        [InlineData(Teraziler.AClassTS6)]
+        [InlineData(Teraziler.CasED15)]
+        [InlineData(Teraziler.AClasPS1)]
+        [InlineData(Teraziler.Seles)]
+        public void HerTeraziTipiKendiBicimindekiAgirligiOkur(Teraziler tip)
+        {
+            using (var terazi = new SeriCihaz("terazi " + tip + " 12.345"))
+                Assert.Equal(12.345m, TeraziOkuyucu.KgOku(new mdlTerazi { teraziTip = tip, teraziPort = terazi.Port, portOkumaSuresi = 300 }));
+        }
+    }
+}
