@@ -1,8 +1,10 @@
+using DevExpress.XtraEditors;
 using LorneRex.Database.EntityMain;
 using LorneRex.Database.Evraklar.FiyatDegisiklikFisi;
 using LorneRex.Database.Helpers;
 using LorneRex.Database.Kartlar;
 using LorneRex.Database.Model.Tools;
+using LorneRex.Database.Model.Urun;
 using LorneRex.Database.SmartCard;
 using LorneRex.Yonetim.Terazi;
 using System;
@@ -19,6 +21,9 @@ namespace LorneRex.Database
     {
         private FlowLayoutPanel pnlIslemler;
         private TextBox txtFisTutar;
+        private TextBox txtGostergeSatir1;
+        private TextBox txtGostergeSatir2;
+        private TextBox txtBarkod;
 
         public FrmAnaMenu()
         {
@@ -30,6 +35,16 @@ namespace LorneRex.Database
             pnlIslemler.Controls.Add(txtFisTutar);
             Ekle("Teraziye Bilgi Gönder", (s, e) => new FrmTeraziBilgiGonder().ShowDialog(this));
             Ekle("Destek", (s, e) => new FrmDestek(AyarHelper.yonetimAyarGetir(AyarYonetim.db_DestekProgramYolu, ErisimTipi.Yonetim)).ShowDialog(this));
+            Ekle("Terazi Oku", (s, e) => TeraziIslem(tanim => XtraMessageBox.Show(TeraziOkuyucu.KgOku(tanim).ToString("0.000") + " kg")));
+            Ekle("Terazi Dara", (s, e) => TeraziIslem(TeraziOkuyucu.DaraGonder));
+            pnlIslemler.Controls.Add(txtGostergeSatir1);
+            pnlIslemler.Controls.Add(txtGostergeSatir2);
+            Ekle("Müşteri Göstergesine Yaz", (s, e) => GostergeyeYaz());
+            pnlIslemler.Controls.Add(txtBarkod);
+            Ekle("EAN-13 Barkod (12 hane, 13 hane, önek)", (s, e) => BarkodGoster(BarkodCins.Ean13, 12));
+            Ekle("EAN-8 Barkod (7 hane, 8 hane, önek)", (s, e) => BarkodGoster(BarkodCins.Ean8, 7));
+            Ekle("Tartılı Barkod Oku", (s, e) => TartiliBarkodOku());
+            Ekle("Yeni Kod", (s, e) => XtraMessageBox.Show(CodeGenerator.getNewCode(txtBarkod.Text)));
         }
 
         private void Ekle(string baslik, EventHandler islem)
@@ -37,6 +52,63 @@ namespace LorneRex.Database
             var buton = new Button { Text = baslik, Width = 260, Height = 32 };
             buton.Click += islem;
             pnlIslemler.Controls.Add(buton);
+        }
+
+        /// <summary>
+        /// The scale of this till (setting db_AgirlikOkunacakTerazi); a port that does not answer is
+        /// reported with YonetimTerazi's message.
+        /// </summary>
+        private static void TeraziIslem(Action<Model.Terazi.mdlTerazi> islem)
+        {
+            try
+            {
+                islem(TeraziOkuyucu.KasaTerazisi());
+            }
+            catch (Exception ex)
+            {
+                ex.ErrorRegister();
+                XtraMessageBox.Show("Terazi ile iletişim kurulamadı !");
+            }
+        }
+
+        private void GostergeyeYaz()
+        {
+            var gosterge = new DisplayHelper(AyarHelper.satisAyarGetir(AyarSatis.db_MusteriGostergeBaglantiNoktasi));
+            if (AyarHelper.satisAyarGetir(AyarSatis.db_MusteriGostergeTipi) == "1")
+                gosterge.olivettiMusteriGostergeYaz(txtGostergeSatir1.Text, txtGostergeSatir2.Text);
+            else
+            {
+                gosterge.WriteFirstLine(txtGostergeSatir1.Text);
+                gosterge.WriteSecondLine(txtGostergeSatir2.Text);
+            }
+            gosterge.Dispose();
+        }
+
+        /// <summary>
+        /// A code of the given length gets its check digit, one a digit longer is checked, a shorter
+        /// one is the prefix of a new barcode; the result is drawn by the barcode control.
+        /// </summary>
+        private void BarkodGoster(BarkodCins cins, int hane)
+        {
+            string kod = txtBarkod.Text;
+            string barkod = kod.Length == hane ? kod + BarkodCevirim.CalculateChecksumDigit(kod) : kod.Length == hane + 1 ? kod : BarkodHelper.BarkodOlustur(kod, cins);
+            var kontrol = new BarCodeControl();
+            BarkodHelper.barkodGoruntuCiz(kontrol, barkod, cins);
+            var form = new Form { Text = barkod + (kontrol.Text == string.Empty ? " geçersiz" : " geçerli"), Width = 300, Height = 220, KeyPreview = true };
+            form.Controls.Add(kontrol);
+            form.Controls.Add(new Label { Text = form.Text, Dock = DockStyle.Bottom });
+            form.KeyDown += (s, e) => form.Close();
+            form.ShowDialog(this);
+        }
+
+        private void TartiliBarkodOku()
+        {
+            BarkodVeri veri = BarkodCevirim.Parse(txtBarkod.Text);
+            using (var context = new FSContext())
+            {
+                var stok = context.Barkodlar.Where(x => x.barkodu == veri.Barkod).Join(context.Stoklar, b => b.stokkodu, st => st.kod, (b, st) => st).FirstOrDefault();
+                XtraMessageBox.Show(veri.Barkod + " " + (stok == null ? string.Empty : stok.kod + " " + stok.isim) + ": " + veri.Miktar + " kg");
+            }
         }
 
         private static string MagazaKod()
@@ -61,6 +133,9 @@ namespace LorneRex.Database
         {
             this.pnlIslemler = new FlowLayoutPanel();
             this.txtFisTutar = new TextBox();
+            this.txtGostergeSatir1 = new TextBox { Name = "txtGostergeSatir1", Width = 260 };
+            this.txtGostergeSatir2 = new TextBox { Name = "txtGostergeSatir2", Width = 260 };
+            this.txtBarkod = new TextBox { Name = "txtBarkod", Width = 260 };
             this.SuspendLayout();
             // 
             // pnlIslemler

@@ -33,6 +33,7 @@ namespace LorneRex.Database.Tests
             Assert.True(BarkodHelper.ean8Dogrula(ean8));
 
             Assert.Equal(2, BarkodCevirim.CalculateChecksumDigit("869000000001"));
+            Assert.Equal(7, BarkodCevirim.CalculateChecksumDigit("5512345"));
             Assert.False(BarkodHelper.ean13Dogrula("8690000000011"));
         }
     }

@@ -1,7 +1,10 @@
+using LorneRex.Database.Helpers;
 using LorneRex.Database.Model.Terazi;
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Text;
 using System.Threading;
 using Xunit;
 
@@ -30,7 +33,7 @@ namespace LorneRex.Database.Tests
             Thread.Sleep(500);
         }
 
-        public string Gelen => File.Exists(Kayit) ? File.ReadAllText(Kayit) : "";
+        public string Gelen => File.Exists(Kayit) ? File.ReadAllText(Kayit, Encoding.GetEncoding(28591)) : "";
 
         public void Dispose()
         {
@@ -39,8 +42,42 @@ namespace LorneRex.Database.Tests
         }
     }
 
+    [Collection("Veritabani")]
     public class CihazTests
     {
+        [Fact]
+        public void KasaninTerazisiAyardakiTanimdanOkunurVeDaraKomutuGider()
+        {
+            using (var terazi = new SeriCihaz("terazi IsCale 2.5"))
+            {
+                // The setting db_AgirlikOkunacakTerazi names the definition T1 of this till.
+                new mdlTerazi { kodu = "T1", KasaNo = "1", teraziTip = Teraziler.IsCale, teraziPort = terazi.Port, portOkumaSuresi = 300 }.Set<mdlTerazi>();
+                Program.AyarlariYukle(ConfigurationManager.AppSettings);
+                mdlTerazi tanim = TeraziOkuyucu.KasaTerazisi();
+                Assert.Equal(2.5m, TeraziOkuyucu.KgOku(tanim));
+
+                TeraziOkuyucu.DaraGonder(tanim);
+                Thread.Sleep(300);
+                Assert.Equal("KEY17\u00af\r\n", terazi.Gelen);
+                tanim.teraziPort = terazi.Port + ".yok";
+                Assert.Throws<IOException>(() => TeraziOkuyucu.KgOku(tanim));
+            }
+        }
+
+        [Fact]
+        public void MusteriGostergesineIkiSatirYazilir()
+        {
+            using (var gosterge = new SeriCihaz("gosterge"))
+            {
+                var display = new DisplayHelper(gosterge.Port);
+                display.WriteFirstLine("Şeker Unu");
+                display.WriteSecondLine("TOPLAM: 12,50");
+                display.Dispose();
+                Thread.Sleep(300);
+                Assert.Equal("\f\u001f\u0003\v           Seker Unu\v\n       TOPLAM: 12,50", gosterge.Gelen);
+            }
+        }
+
         [Theory]
         [InlineData(Teraziler.Genel)]
         [InlineData(Teraziler.TTB15)]

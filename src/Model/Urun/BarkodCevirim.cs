@@ -135,9 +135,9 @@ namespace LorneRex.Database.Model.Urun
         }
 
         /// <summary>
-        /// Mod-10 check digit weighting even positions (1-based from the left) by 3 and odd
-        /// positions by 1. For "12" the sum is 1 + 2*3 = 7, giving 3. Any non-digit character
-        /// throws.
+        /// Mod-10 check digit weighting the last digit and every second one before it by 3 and the
+        /// others by 1, so 12 digits give the EAN-13 and 7 digits the EAN-8 check digit. For "12"
+        /// the sum is 1 + 2*3 = 7, giving 3. Any non-digit character throws.
         /// </summary>
         public static int CalculateChecksumDigit(string barkod)
         {
@@ -147,7 +147,7 @@ namespace LorneRex.Database.Model.Urun
             for (var i = digits.Length; i >= 1; i--)
             {
                 digit = Convert.ToInt32(digits.Substring(i - 1, 1));
-                if (i % 2 == 0)
+                if ((digits.Length - i) % 2 == 0)
                     sum += digit * 3;
                 else
                     sum += digit;
