@@ -17,13 +17,14 @@ namespace LorneRex.Database.Tests
     sealed class SeriCihaz : IDisposable
     {
         private readonly Process socat, cihaz;
+        private readonly string klasor;
         public readonly string Port, Kayit;
 
         public SeriCihaz(string cihazArgumanlari)
         {
             string kok = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(kok, "stubs", "SeriPort"))) kok = Path.GetDirectoryName(kok);
-            string klasor = Path.Combine(Path.GetTempPath(), "lornerex-seri-" + Guid.NewGuid().ToString("N"));
+            klasor = Path.Combine(Path.GetTempPath(), "lornerex-seri-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(klasor);
             Port = Path.Combine(klasor, "port");
             Kayit = Path.Combine(klasor, "kayit");
@@ -39,6 +40,8 @@ namespace LorneRex.Database.Tests
         {
             cihaz.Kill();
             socat.Kill();
+            socat.WaitForExit();
+            Directory.Delete(klasor, true);
         }
     }
 
