@@ -7,6 +7,7 @@ using LorneRex.Database.Kartlar;
 using LorneRex.Database.Model.Evrak;
 using LorneRex.Database.Model.Tools;
 using LorneRex.Database.Properties;
+using LorneRex.Database.Model.Urun;
 using LorneRex.Database.SmartCard;
 using LorneRex.Yonetim.ProgramAkisParametreleri;
 using LorneRex.Yonetim.Terazi;
@@ -25,6 +26,9 @@ namespace LorneRex.Database
         private FlowLayoutPanel pnlIslemler;
         private TextBox txtFisTutar;
         private TextBox txtFiyatDegisiklikTarihi;
+        private TextBox txtGostergeSatir1;
+        private TextBox txtGostergeSatir2;
+        private TextBox txtBarkod;
 
         public FrmAnaMenu()
         {
@@ -43,6 +47,16 @@ namespace LorneRex.Database
                 bool sonuc = FiyatDegisiklikAktarim.fiyatDegisiklikleriniBarkodTablosunaAktar(FSContext.FSConnection);
                 XtraMessageBox.Show(sonuc ? string.Format("Barkodlara aktarılan: {0}, bekleyen: {1}", bekleyen - BekleyenFiyatDegisikligi(), BekleyenFiyatDegisikligi()) : Resources.Hata);
             });
+            Ekle("Terazi Oku", (s, e) => TeraziIslem(tanim => XtraMessageBox.Show(TeraziOkuyucu.KgOku(tanim).ToString("0.000") + " kg")));
+            Ekle("Terazi Dara", (s, e) => TeraziIslem(TeraziOkuyucu.DaraGonder));
+            pnlIslemler.Controls.Add(txtGostergeSatir1);
+            pnlIslemler.Controls.Add(txtGostergeSatir2);
+            Ekle("Müşteri Göstergesine Yaz", (s, e) => GostergeyeYaz());
+            pnlIslemler.Controls.Add(txtBarkod);
+            Ekle("EAN-13 Barkod (12 hane, 13 hane, önek)", (s, e) => BarkodGoster(BarkodCins.Ean13, 12));
+            Ekle("EAN-8 Barkod (7 hane, 8 hane, önek)", (s, e) => BarkodGoster(BarkodCins.Ean8, 7));
+            Ekle("Tartılı Barkod Oku", (s, e) => TartiliBarkodOku());
+            Ekle("Yeni Kod", (s, e) => XtraMessageBox.Show(CodeGenerator.getNewCode(txtBarkod.Text)));
         }
 
         private void Ekle(string baslik, EventHandler islem)
@@ -83,6 +97,63 @@ namespace LorneRex.Database
                 return context.FiyatDegisiklikFisleri.Count(x => !x.degisiklikUygulandi);
         }
 
+        /// <summary>
+        /// The scale of this till (setting db_AgirlikOkunacakTerazi); a port that does not answer is
+        /// reported with YonetimTerazi's message.
+        /// </summary>
+        private static void TeraziIslem(Action<Model.Terazi.mdlTerazi> islem)
+        {
+            try
+            {
+                islem(TeraziOkuyucu.KasaTerazisi());
+            }
+            catch (Exception ex)
+            {
+                ex.ErrorRegister();
+                XtraMessageBox.Show("Terazi ile iletişim kurulamadı !");
+            }
+        }
+
+        private void GostergeyeYaz()
+        {
+            var gosterge = new DisplayHelper(AyarHelper.satisAyarGetir(AyarSatis.db_MusteriGostergeBaglantiNoktasi));
+            if (AyarHelper.satisAyarGetir(AyarSatis.db_MusteriGostergeTipi) == "1")
+                gosterge.olivettiMusteriGostergeYaz(txtGostergeSatir1.Text, txtGostergeSatir2.Text);
+            else
+            {
+                gosterge.WriteFirstLine(txtGostergeSatir1.Text);
+                gosterge.WriteSecondLine(txtGostergeSatir2.Text);
+            }
+            gosterge.Dispose();
+        }
+
+        /// <summary>
+        /// A code of the given length gets its check digit, one a digit longer is checked, a shorter
+        /// one is the prefix of a new barcode; the result is drawn by the barcode control.
+        /// </summary>
+        private void BarkodGoster(BarkodCins cins, int hane)
+        {
+            string kod = txtBarkod.Text;
+            string barkod = kod.Length == hane ? kod + BarkodCevirim.CalculateChecksumDigit(kod) : kod.Length == hane + 1 ? kod : BarkodHelper.BarkodOlustur(kod, cins);
+            var kontrol = new BarCodeControl();
+            BarkodHelper.barkodGoruntuCiz(kontrol, barkod, cins);
+            var form = new Form { Text = barkod + (kontrol.Text == string.Empty ? " geçersiz" : " geçerli"), Width = 300, Height = 220, KeyPreview = true };
+            form.Controls.Add(kontrol);
+            form.Controls.Add(new Label { Text = form.Text, Dock = DockStyle.Bottom });
+            form.KeyDown += (s, e) => form.Close();
+            form.ShowDialog(this);
+        }
+
+        private void TartiliBarkodOku()
+        {
+            BarkodVeri veri = BarkodCevirim.Parse(txtBarkod.Text);
+            using (var context = new FSContext())
+            {
+                var stok = context.Barkodlar.Where(x => x.barkodu == veri.Barkod).Join(context.Stoklar, b => b.stokkodu, st => st.kod, (b, st) => st).FirstOrDefault();
+                XtraMessageBox.Show(veri.Barkod + " " + (stok == null ? string.Empty : stok.kod + " " + stok.isim) + ": " + veri.Miktar + " kg");
+            }
+        }
+
         private static string MagazaKod()
         {
             using (var context = new FSContext())
@@ -106,6 +177,9 @@ namespace LorneRex.Database
             this.pnlIslemler = new FlowLayoutPanel();
             this.txtFisTutar = new TextBox();
             this.txtFiyatDegisiklikTarihi = new TextBox();
+            this.txtGostergeSatir1 = new TextBox { Name = "txtGostergeSatir1", Width = 260 };
+            this.txtGostergeSatir2 = new TextBox { Name = "txtGostergeSatir2", Width = 260 };
+            this.txtBarkod = new TextBox { Name = "txtBarkod", Width = 260 };
             this.SuspendLayout();
             // 
             // pnlIslemler
