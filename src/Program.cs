@@ -30,6 +30,9 @@ namespace LorneRex
             using (FSContext context = new FSContext())
                 context.Database.Initialize(false);
             AyarlariYukle(ConfigurationManager.AppSettings);
+            // The ERP's scripts follow the ERP setting just written.
+            using (FSContext context = new FSContext())
+                FSContextSeeder.prosedurOlustur(context);
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);

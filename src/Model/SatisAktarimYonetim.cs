@@ -1801,13 +1801,12 @@ namespace LorneRex.Database.Model
                             iskTutarT = ttoplam - iskTutar1 - iskTutar2;
                             decimal kdvT = iskTutarT * item.kdv_oran.ToDecimal() / 100;
 
-                            // On the retail path the VAT is taken back out of the discounted
-                            // total, e.g. 118 at 18% gives 118 − 100 = 18. kdvT above is not used
-                            // on this path.
+                            // iskTutarT is already net of VAT here, so the VAT is kdvT, e.g.
+                            // 100 at 18% gives 18.
                             if (kdv_tur.ContainsKey(myeKdvSirasi(Convert.ToDecimal(item.kdv_oran))))
-                                kdv_tur[myeKdvSirasi(Convert.ToDecimal(item.kdv_oran))] += iskTutarT - (iskTutarT / ((100 + item.kdv_oran.ToDecimal()) / 100)); //KDV
+                                kdv_tur[myeKdvSirasi(Convert.ToDecimal(item.kdv_oran))] += kdvT; //KDV
                             else
-                                kdv_tur.Add(myeKdvSirasi(item.kdv_oran.ToDecimal()), iskTutarT - (iskTutarT / ((100 + item.kdv_oran.ToDecimal()) / 100)));
+                                kdv_tur.Add(myeKdvSirasi(item.kdv_oran.ToDecimal()), kdvT);
                         }
 
                         dur = senkron.SharEkle(new FaturaLines

@@ -1,0 +1,1 @@
+$1 TYPE dbo.StringList AS TABLE (Item nvarchar(50))
