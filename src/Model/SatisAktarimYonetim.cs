@@ -2120,11 +2120,12 @@ namespace LorneRex.Database.Model
                         decimal iskTutarT2 = ttoplam - iskTutar1 - iskTutar2;
                         decimal kdvT = iskTutarT2 * item.kdv_oran.ToDecimal() / 100;
 
-                        // On retail lines only VAT is collected, and the base buckets stay zero.
+                        // On retail lines only VAT is collected (iskTutarT2 is net of VAT), and
+                        // the base buckets stay zero.
                         if (kdv_tur.ContainsKey(myeKdvSirasi(Convert.ToDecimal(item.kdv_oran))))
-                            kdv_tur[myeKdvSirasi(Convert.ToDecimal(item.kdv_oran))] = kdv_tur[myeKdvSirasi(Convert.ToDecimal(item.kdv_oran))] + (iskTutarT2 - (iskTutarT2 / ((100 + item.kdv_oran.ToDecimal()) / 100))); //KDV
+                            kdv_tur[myeKdvSirasi(Convert.ToDecimal(item.kdv_oran))] = kdv_tur[myeKdvSirasi(Convert.ToDecimal(item.kdv_oran))] + kdvT; //KDV
                         else
-                            kdv_tur.Add(myeKdvSirasi(Convert.ToDecimal(item.kdv_oran)), iskTutarT2 - (iskTutarT2 / ((100 + item.kdv_oran.ToDecimal()) / 100)));
+                            kdv_tur.Add(myeKdvSirasi(Convert.ToDecimal(item.kdv_oran)), kdvT);
                     }
 
                     sharListe.Add(new WorkDataLine
