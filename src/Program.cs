@@ -16,7 +16,8 @@ namespace LorneRex
     public static class Program
     {
         /// <summary>
-        /// Reads the four connection strings, creates or opens the program's own database, writes the
+        /// Reads the four connection strings, creates or opens the program's own database and the
+        /// head office's (FSYonetimConnection, which this till exchanges with), writes the
         /// settings App.config names and shows the main window.
         /// </summary>
         [STAThread]
@@ -29,6 +30,8 @@ namespace LorneRex
 
             using (FSContext context = new FSContext())
                 context.Database.Initialize(false);
+            using (FSContext yonetim = new FSContext(FSContext.FSYonetimConnection))
+                yonetim.Database.Initialize(false);
             AyarlariYukle(ConfigurationManager.AppSettings);
 
             Application.EnableVisualStyles();
@@ -55,6 +58,19 @@ namespace LorneRex
                     dataYonetim.SetSafe(new mdlAyar { kasaNo = kasaNo, tipi = Convert.ToInt32(Enum.Parse(typeof(AyarSatis), ad[1])), deger = ayarlar[anahtar] });
                 else if (ad[0] == nameof(ProgramAkisParametre))
                     dataYonetim.SetProgramParametre(new mdlProgramParametre { tipi = Convert.ToInt32(Enum.Parse(typeof(ProgramAkisParametre), ad[1])), deger = ayarlar[anahtar] });
+            }
+            // A till reads the general settings from the head office's database (ErisimTipi.Kasa,
+            // DbDataCompare's automatic update): they are written there too.
+            using (var yonetim = new FSContext(FSContext.FSYonetimConnection))
+            {
+                foreach (string anahtar in ayarlar.AllKeys.Where(x => x.StartsWith(nameof(AyarYonetim) + ".")))
+                {
+                    int tipi = Convert.ToInt32(Enum.Parse(typeof(AyarYonetim), anahtar.Split('.')[1]));
+                    var ayar = yonetim.Ayarlar.FirstOrDefault(x => x.kasaNo == string.Empty && x.tipi == tipi) ?? yonetim.Ayarlar.Add(new mdlAyar { GuidNo = Guid.NewGuid(), tipi = tipi });
+                    ayar.deger = ayarlar[anahtar];
+                    ayar.lastup_date = DateTime.Now;
+                }
+                yonetim.SaveChanges();
             }
             using (var context = new FSContext())
                 AyarHelper.ayarSatisListe = context.Ayarlar.Where(x => x.kasaNo == kasaNo).ToList().ToDictionary(x => (AyarSatis)x.tipi, x => x.deger);
