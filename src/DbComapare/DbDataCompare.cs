@@ -2041,7 +2041,7 @@ namespace LorneRex.Database.DbComapare
                         temp_musteri_unvan = evrakUstBilgi.temp_musteri_unvan,
                         temp_musteri_adres = evrakUstBilgi.temp_musteri_adres,
                         temp_musteri_vergi_daire = evrakUstBilgi.temp_musteri_vergi_daire,
-                        temp_musteri_vergi_no = evrakUstBilgi.cari_kod,
+                        temp_musteri_vergi_no = evrakUstBilgi.temp_musteri_vergi_no,
                         sadakat_kart_no = !string.IsNullOrWhiteSpace(evrakUstBilgi.sadakat_kart_no) ? evrakUstBilgi.sadakat_kart_no : string.Empty,
                     };
 
@@ -2106,6 +2106,7 @@ namespace LorneRex.Database.DbComapare
                             odeme_kod = item.odeme_kod,
                             TempID = item.RECno,
                             tutar = item.tutar,
+                            alinan_tutar = item.alinan_tutar,
                             doviz_kur = item.doviz_kur,
                             doviz_no = item.doviz_no,
                             kartId = item.kartId

@@ -3,6 +3,12 @@ using LorneRex.Database.EntityMain;
 using LorneRex.Database.Model;
 using LorneRex.Database.Model.Aktarim;
 using LorneRex.Database.Model.Cari;
+using LorneRex.Database.Model.Cari.CustomModels;
+using LorneRex.Database.Model.Evrak;
+using LorneRex.Database.Model.Kasa;
+using LorneRex.Database.Model.Rapor;
+using LorneRex.Database.Model.Sayim;
+using LorneRex.Database.Tasarim;
 using LorneRex.Database.Model.Tools;
 using LorneRex.Database.Model.Urun;
 using System;
@@ -75,6 +81,121 @@ namespace LorneRex.Database.Tests
                 Assert.Equal("1", kasa.Kasalar.Single().no);
                 Assert.Equal(2, kasa.Kullanicilar.Count());
                 Assert.Equal("Merkez Cari", kasa.Cariler.Single(x => x.kodu == "C-J5").unvan1);
+            }
+        }
+
+        [Fact]
+        public void FisSatirVeOdemeleriyleKaydedilirAlisFaturasiGuncellenirNumaralarIlerler()
+        {
+            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-J3", isim = "Fis", per_vergi = 3, top_vergi = 3 }));
+            using (var kasa = new FSContext())
+            {
+                if (!kasa.Znolar.Any(x => x.kasaID == "1")) kasa.Znolar.Add(new mdlZno { GuidNo = Guid.NewGuid(), kasaID = "1", Zno = 7 });
+                kasa.SaveChanges();
+            }
+            int fisNo = dataYonetim.GetMaxFisNo(), sira = dataYonetim.GetMaxBelgeNo("J3S");
+            Fis fis = Evrak(EvrakTipi.Fis, "STK-J3", "J3S", sira);
+            fis.FisNo = fisNo;
+            Assert.True(dataYonetim.DocumentSave(fis));
+
+            using (var kasa = new FSContext())
+            {
+                var ust = kasa.EvrakUstBilgileri.Single(x => x.GuidNo == fis.EvrakGuid);
+                Assert.Equal(new[] { fisNo, sira, kasa.Znolar.Where(x => x.kasaID == "1").Max(x => x.Zno) }, new[] { ust.fis_no, ust.belge_no_sira, ust.zno });
+                Assert.Equal(new[] { 2.0, 3.0 }, kasa.EvrakHareketBilgileri.Where(x => x.evrak_rec_id == ust.RECno).OrderBy(x => x.miktar).Select(x => x.miktar).ToArray());
+                Assert.Equal(25, kasa.EvrakOdemeBilgileri.Where(x => x.evrak_rec_id == ust.RECno).Sum(x => x.tutar));
+            }
+            Assert.Equal(fisNo + 1, dataYonetim.GetMaxFisNo());
+            Assert.Equal(sira + 1, dataYonetim.GetMaxBelgeNo("J3S"));
+
+            // A purchase invoice is updated in place: header totals, lines added.
+            Fis fatura = Evrak(EvrakTipi.AlisFaturasi, "STK-J3", "J3A", 1);
+            Assert.True(dataYonetim.DocumentSave(fatura));
+            fatura.Yekun = 99;
+            fatura.FisOdemeler.Clear();
+            fatura.FisHareketleri.RemoveAt(1);
+            Assert.True(dataYonetim.DocumentUpdate(fatura));
+            Assert.False(dataYonetim.DocumentUpdate(new Fis { EvrakGuid = Guid.NewGuid() }));
+            using (var kasa = new FSContext())
+            {
+                var ust = kasa.EvrakUstBilgileri.Single(x => x.GuidNo == fatura.EvrakGuid);
+                Assert.Equal(99, ust.yekun);
+                Assert.Equal(3, kasa.EvrakHareketBilgileri.Count(x => x.evrak_rec_id == ust.RECno));
+            }
+        }
+
+        [Fact]
+        public void KasaEvraklariVeSayimlariMerkezeBirKezGider()
+        {
+            using (var merkez = new FSContext(FSContext.FSYonetimConnection))
+            {
+                merkez.EvrakUstBilgileri.Add(new mdlEvrakUstBilgi { GuidNo = Guid.NewGuid(), belge_tur = EvrakTipi.Fis, belge_no_seri = "J6S", belge_no_sira = 40, evrak_tarih = DateTime.Now, ebelge_seri = "J6E", ebelge_sira = 120, ebelge_yili = DateTime.Now.Year, ebelge_kaydetme_tarihi = DateTime.Now });
+                merkez.SaveChanges();
+            }
+            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-J6", isim = "Gonderilen", per_vergi = 3, top_vergi = 3 }));
+            Fis fis = Evrak(EvrakTipi.Fis, "STK-J6", "J6S", 1);
+            fis.FisTempMusteriBilgi = new FisTempMusteriBilgi { AdSoyad = "Ali Veli", VergiNo = "1234567890" };
+            Assert.True(dataYonetim.DocumentSave(fis));
+
+            // One document a call, renumbered in the head office's series; a sent one is not sent again.
+            for (int i = 0; i < 100 && dbDataCompare.EvrakYonetimeAktarim(); i++) { }
+            Assert.False(dbDataCompare.EvrakYonetimeAktarim());
+            using (var merkez = new FSContext(FSContext.FSYonetimConnection))
+            using (var kasa = new FSContext())
+            {
+                var yerel = kasa.EvrakUstBilgileri.Single(x => x.GuidNo == fis.EvrakGuid);
+                var ust = merkez.EvrakUstBilgileri.Single(x => x.GuidNo == fis.EvrakGuid);
+                Assert.True(yerel.aktarildimi);
+                Assert.Equal(new[] { 41, yerel.RECno }, new[] { ust.belge_no_sira, ust.TempID });
+                Assert.Equal("1234567890", ust.temp_musteri_vergi_no);
+                Assert.Equal(2, merkez.EvrakHareketBilgileri.Count(x => x.evrak_rec_id == ust.RECno));
+                Assert.Equal(30, merkez.EvrakOdemeBilgileri.Where(x => x.evrak_rec_id == ust.RECno).Sum(x => x.alinan_tutar));
+            }
+
+            int sayimNo = dataYonetim.GetMaxSayimNo();
+            using (var kasa = new FSContext())
+            {
+                for (int satir = 1; satir <= 2; satir++)
+                    kasa.Sayim.Add(new mdlSayim { GuidNo = Guid.NewGuid(), tarih = DateTime.Today, magaza = "1", evrakno = sayimNo, satirno = satir, barkod = "J6-" + satir, miktar = satir });
+                kasa.SaveChanges();
+            }
+            Assert.Equal(sayimNo + 1, dataYonetim.GetMaxSayimNo());
+            Assert.True(dbDataCompare.sayimEvrakAktar());
+            Assert.False(dbDataCompare.sayimEvrakAktar());
+            using (var merkez = new FSContext(FSContext.FSYonetimConnection))
+                Assert.Equal(3, merkez.Sayim.Where(x => x.barkod.StartsWith("J6-")).Sum(x => x.miktar));
+
+            // The e-archive number: one above the till's start, its own and (when connected) the head office's.
+            fis.Kasa = new mdlKasa { no = "1", earsiv_seri = "J6E", earsiv_sira = 100 };
+            Assert.Equal(Tuple.Create("J6E", 121), dbDataCompare.EBelgeMaxSira(fis, true));
+            Assert.Equal(Tuple.Create("J6E", 101), dbDataCompare.EBelgeMaxSira(fis, false));
+            fis.FisOdemeler.RemoveAt(1);
+            Assert.Equal(Tuple.Create("", -1), dbDataCompare.EBelgeMaxSira(fis, true));
+        }
+
+        private static Fis Evrak(EvrakTipi tip, string stokKod, string seri, int sira)
+        {
+            using (var context = new FSContext())
+            {
+                var stok = context.Stoklar.Single(x => x.kod == stokKod);
+                var vergi = context.Vergiler.Single(x => x.no == stok.per_vergi);
+                var fis = new Fis
+                {
+                    BelgeTuru = tip,
+                    Tarih = DateTime.Now,
+                    BelgeNoSeri = seri,
+                    BelgeNoSira = sira,
+                    Yekun = 25,
+                    Musteri = new mdlMusteriInfo { Musteri = context.Cariler.Single(x => x.kodu == "0"), MusteriAdres = new mdlCariAdres() },
+                    Magaza = context.Magazalar.Single(x => x.kod == "1"),
+                    Kasa = context.Kasalar.Single(x => x.no == "1"),
+                    Kasiyer = context.Kullanicilar.Single(x => x.no == "2"),
+                };
+                fis.FisHareketleri.Add(new FisHareket { barkod = stokKod, miktar = 2, fiyat = 5, yekun = 10, stok = stok, vergi_tanim = vergi });
+                fis.FisHareketleri.Add(new FisHareket { barkod = stokKod, miktar = 3, fiyat = 5, yekun = 15, stok = stok, vergi_tanim = vergi });
+                fis.FisOdemeler.Add(new FisOdeme { Odeme = context.Odemeler.Single(x => x.kod == "1"), Tutar = 15, AlinanTutar = 20 });
+                fis.FisOdemeler.Add(new FisOdeme { Odeme = context.Odemeler.Single(x => x.kod == "2"), Tutar = 10, AlinanTutar = 10 });
+                return fis;
             }
         }
     }
