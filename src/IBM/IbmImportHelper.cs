@@ -2,6 +2,7 @@
 
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -94,15 +95,12 @@ namespace LorneRex.Database.IBM
                             sto_kod = fields[1];
                             sto_isim = fields[2].Mid(0, 50);
                             bar_icerigi = Convert.ToByte(fields[10]);
-                            // The tax field is used as a value in the Contains check but as an
-                            // index in the lookup; with tax numbers 0, 1, 8 and 18, field "8"
-                            // passes the check but reads KdvList[8], which throws and drops the
-                            // line.
+                            // The tax field is a tax number; one not in Vergiler gives 0.
                             sto_toptan_vergi = this.KdvList.Contains(Convert.ToByte(fields[11]))
-                                ? this.KdvList[Convert.ToInt32(fields[11])]
+                                ? Convert.ToByte(fields[11])
                                 : (byte) 0;
                             sto_perakende_vergi = this.KdvList.Contains(Convert.ToByte(fields[11]))
-                                ? this.KdvList[Convert.ToInt32(fields[11])]
+                                ? Convert.ToByte(fields[11])
                                 : (byte) 0;
 
                             var sto_lastup_date = DateTime.Now;
@@ -185,10 +183,9 @@ namespace LorneRex.Database.IBM
                         else if (fields[0] == "4")
                         {
                             bar_fiyatno = Convert.ToByte(fields[3]);
-                            // Dots are turned into commas before the conversion, so "12.50" is
-                            // read as 12.50 only where the thread culture uses a comma decimal
-                            // separator.
-                            var fiyat = Convert.ToDouble(fields[4].Replace('.', ','));
+                            // Dots are turned into commas and read as Turkish decimals, so
+                            // "12.50" is 12.50 whatever the thread culture.
+                            var fiyat = Convert.ToDouble(fields[4].Replace('.', ','), new CultureInfo("tr-TR"));
                             foreach (var item in fiyatNo)
                             {
                                 if (item.Value == bar_fiyatno)
@@ -628,9 +625,9 @@ namespace LorneRex.Database.IBM
                             ReadGeniusOpen2(fileFullName,depolar).ToList();
 
                             // The file is renamed so it is not picked up again; the name keeps the
-                            // part before the first dot and adds the file time with colons changed
-                            // to dots.
-                            string newFilePath = fileFullName.Split('.').First() + "-OK-" + fileTarih.ToString().Replace(":", ".") + ".GTF";
+                            // part before the first dot and adds the file time, written the Turkish
+                            // way (no '/') with colons changed to dots.
+                            string newFilePath = fileFullName.Split('.').First() + "-OK-" + fileTarih.ToString(new CultureInfo("tr-TR")).Replace(":", ".") + ".GTF";
                             File.Move(fileFullName, newFilePath);
 
                             // The file's own time is saved, not the current time, so the next run

@@ -2,6 +2,7 @@ using LorneRex.Database.DbComapare;
 using LorneRex.Database.EntityMain;
 using LorneRex.Database.Model;
 using LorneRex.Database.Model.Aktarim;
+using LorneRex.Database.IBM;
 using LorneRex.Database.Model.Cari;
 using LorneRex.Database.Model.Cari.CustomModels;
 using LorneRex.Database.Model.Evrak;
@@ -14,6 +15,8 @@ using LorneRex.Database.Model.Urun;
 using System;
 using System.Collections.Specialized;
 using System.Configuration;
+using System.IO;
+using System.Text;
 using System.Linq;
 using Xunit;
 
@@ -197,6 +200,43 @@ namespace LorneRex.Database.Tests
                 fis.FisOdemeler.Add(new FisOdeme { Odeme = context.Odemeler.Single(x => x.kod == "2"), Tutar = 10, AlinanTutar = 10 });
                 return fis;
             }
+        }
+
+        [Fact]
+        public void IbmDosyalariStokVeBarkodOlarakAktarilirZamanliAktarimBirKezCalisir()
+        {
+            string klasor = Path.Combine(Path.GetTempPath(), "ibm" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(klasor);
+            string noktali = Path.Combine(klasor, "STOK.TXT");
+            File.WriteAllLines(noktali, new[] { "1;IBM-S1;Noktali Urun;;;;;;;;0;3", "3;1;2900000000914;;;1;ADET", "4;1;1;1;12.50", "5;1;IBMG;;;Ibm Grup" });
+            var satirlar = new IbmImportHelper().ReadGeniusOpen(noktali, "1").ToList();
+            Assert.Equal(new[] { "Record1", "Stok Aktarılıyor" }, satirlar.Take(2));
+            Assert.Equal(3, dataYonetim.GetStockCode("IBM-S1").per_vergi);
+            Assert.Equal("IBMG", dataYonetim.GetStockCode("IBM-S1").ana_grup_kodu);
+            Assert.Equal(12.5, dataYonetim.GetStockBarcodes("IBM-S1").Single().birim_fiyat1);
+            Assert.Equal(new[] { "Dosya Bulunamadı" }, new IbmImportHelper().ReadGeniusOpen(noktali + "X", "1"));
+
+            // The fixed-width file, on the path of the program parameters, is imported once and renamed.
+            string gtf = Path.Combine(klasor, "STOK.GTF");
+            var stok = new StringBuilder(new string(' ', 540)).Insert(0, "01").Insert(5, "IBM-G1").Insert(53, "Sabit Genislik");
+            for (int i = 355; i < 430; i += 15) stok.Remove(i, 4).Insert(i, i == 355 ? "4.75" : "0   ");
+            stok.Remove(531, 6).Insert(531, "3  3  ");
+            var barkod = new StringBuilder(new string(' ', 90)).Insert(0, "02").Insert(29, "2900000000921").Remove(83, 3).Insert(83, "1 1");
+            File.WriteAllLines(gtf, new[] { stok.ToString(), barkod.ToString() });
+            Program.AyarlariYukle(new NameValueCollection { { "ProgramAkisParametre.IbmStokIceAktarDosyaYolu", gtf } });
+            new IbmImportHelper().ibmStokDosyaSonAktarimZamaninaGoreIceAktar();
+            Assert.Equal("Sabit Genislik", dataYonetim.GetStockCode("IBM-G1").isim);
+            Assert.Equal(4.75, dataYonetim.GetStockBarcodes("IBM-G1").Single(x => x.depono == "1").birim_fiyat1);
+            Assert.False(File.Exists(gtf));
+            Assert.Single(Directory.GetFiles(klasor, "STOK-OK-*.GTF"));
+
+            // A file no newer than the last import is left alone.
+            File.WriteAllLines(gtf, new[] { stok.ToString().Replace("Sabit Genislik", "Eski Dosya    ") });
+            File.SetLastWriteTime(gtf, DateTime.Now.AddDays(-1));
+            new IbmImportHelper().ibmStokDosyaSonAktarimZamaninaGoreIceAktar();
+            Program.AyarlariYukle(ConfigurationManager.AppSettings);
+            Assert.True(File.Exists(gtf));
+            Assert.Equal("Sabit Genislik", dataYonetim.GetStockCode("IBM-G1").isim);
         }
     }
 }
