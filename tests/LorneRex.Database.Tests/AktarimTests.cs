@@ -1,5 +1,6 @@
 using LorneRex.Database.DbComapare;
 using LorneRex.Database.EntityMain;
+using LorneRex.Database.Helpers;
 using LorneRex.Database.Model;
 using LorneRex.Database.Model.Aktarim;
 using LorneRex.Database.IBM;
@@ -15,6 +16,7 @@ using LorneRex.Database.Model.Urun;
 using System;
 using System.Collections.Specialized;
 using System.Configuration;
+using System.Data.SqlClient;
 using System.IO;
 using System.Text;
 using System.Linq;
@@ -237,6 +239,20 @@ namespace LorneRex.Database.Tests
             Program.AyarlariYukle(ConfigurationManager.AppSettings);
             Assert.True(File.Exists(gtf));
             Assert.Equal("Sabit Genislik", dataYonetim.GetStockCode("IBM-G1").isim);
+        }
+
+        [Fact]
+        public void BaglantiCumlesiKurulurVeDenenir()
+        {
+            string sunucu = new SqlConnectionStringBuilder(FSContext.FSConnection).DataSource;
+            string iyi = ConnectionString.connectionStringGetir(sunucu, "LorneRex", "SQL Server Authentication", "sa", "sa");
+            Assert.Contains("Connect Timeout=300", iyi);
+            Assert.True(ConnectionString.baglantiKontrol(iyi));
+            Assert.True(ConnectionString.baglantiKontrol2(iyi));
+
+            string cevapsiz = ConnectionString.connectionStringGetir("127.0.0.1,1", "LorneRex", "SQL Server Authentication", "sa", "sa");
+            Assert.False(ConnectionString.baglantiKontrol(cevapsiz));
+            Assert.False(ConnectionString.baglantiKontrol2(cevapsiz));
         }
     }
 }
