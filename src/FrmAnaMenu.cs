@@ -45,7 +45,7 @@ namespace LorneRex.Database
             // Till and head office exchange, documents, IBM files and connection strings; the box
             // below holds what an entry takes.
             pnlIslemler.Controls.Add(txtGiris);
-            Ekle("Fiş Kaydet (barkod*miktar*fiyat;...|ödeme=tutar;...)", (s, e) => FisKaydet(txtGiris.Text));
+            Ekle("Fiş Kaydet (satırlar|ödemeler|tip|guid)", (s, e) => FisKaydet(txtGiris.Text));
             Ekle("Evrakı Yönetime Aktar", (s, e) => XtraMessageBox.Show(new DbDataCompare().EvrakYonetimeAktarim() ? "Bir evrak aktarıldı." : "Aktarılacak evrak yok."));
             Ekle("Sayımları Yönetime Aktar", (s, e) => XtraMessageBox.Show(new DbDataCompare().sayimEvrakAktar() ? "Sayımlar aktarıldı." : "Aktarılacak sayım yok."));
             Ekle("Yönetimden Bilgi Al (kuyruk)", (s, e) => KasaDurumu(() => new DbDataCompare().DataCompare(MagazaKod(), KasaKod())));
@@ -73,15 +73,16 @@ namespace LorneRex.Database
         }
 
         /// <summary>
-        /// Saves a receipt on this till: lines "barcode*quantity*price" of this store's barcodes,
-        /// payments "payment code=amount"; numbered like the till does, with its e-document number
-        /// when its payments take one.
+        /// Saves a receipt on this till, given as "lines|payments|document type|GUID": lines
+        /// "barcode*quantity*price;..." of this store's barcodes, payments "payment code=amount;...",
+        /// the type (EvrakTipi name, Fis when empty) and, to update a saved purchase invoice instead,
+        /// its GUID. Numbered like the till does, with its e-document number when its payments take one.
         /// </summary>
         private void FisKaydet(string giris)
         {
             var dataYonetim = new DataYonetim();
-            string[] parca = giris.Split('|');
-            var fis = new Fis { BelgeTuru = EvrakTipi.Fis, Tarih = DateTime.Now, FisNo = dataYonetim.GetMaxFisNo(), KDVDahil = true };
+            string[] parca = (giris + "|||").Split('|');
+            var fis = new Fis { BelgeTuru = parca[2] == "" ? EvrakTipi.Fis : (EvrakTipi)Enum.Parse(typeof(EvrakTipi), parca[2]), Tarih = DateTime.Now, FisNo = dataYonetim.GetMaxFisNo(), KDVDahil = true };
             using (var context = new FSContext())
             {
                 fis.Magaza = context.Magazalar.OrderBy(x => x.kod).First();
@@ -95,7 +96,7 @@ namespace LorneRex.Database
                     double miktar = double.Parse(satir[1], CultureInfo.InvariantCulture), fiyat = double.Parse(satir[2], CultureInfo.InvariantCulture);
                     fis.FisHareketleri.Add(new FisHareket { barkod = barkod.barkodu, miktar = miktar, fiyat = fiyat, yekun = miktar * fiyat, stok = stok, vergi_tanim = context.Vergiler.Single(x => x.no == stok.per_vergi) });
                 }
-                foreach (string[] odeme in parca[1].Split(';').Select(x => x.Split('=')))
+                foreach (string[] odeme in parca[1].Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split('=')))
                 {
                     string kod = odeme[0];
                     double tutar = double.Parse(odeme[1], CultureInfo.InvariantCulture);
@@ -103,18 +104,21 @@ namespace LorneRex.Database
                 }
             }
             fis.Yekun = fis.Toplam = fis.AraToplam = fis.FisHareketleri.Sum(x => x.yekun);
-            fis.BelgeNoSeri = fis.Kasa.fis_seri;
+            fis.BelgeNoSeri = fis.BelgeTuru == EvrakTipi.Fis ? fis.Kasa.fis_seri : fis.Kasa.fatura_seri;
             fis.BelgeNoSira = dataYonetim.GetMaxBelgeNo(fis.BelgeNoSeri);
-            var ebelge = new DbDataCompare().EBelgeMaxSira(fis, ConnectionString.baglantiKontrol2(FSContext.FSYonetimConnection));
+            var ebelge = fis.BelgeTuru == EvrakTipi.Fis ? new DbDataCompare().EBelgeMaxSira(fis, ConnectionString.baglantiKontrol2(FSContext.FSYonetimConnection)) : Tuple.Create("", -1);
             if (ebelge.Item2 > 0)
             {
                 fis.EBelgeNoSeri = ebelge.Item1;
                 fis.EBelgeNoSira = ebelge.Item2;
                 fis.EBelgeYili = DateTime.Now.Year;
             }
-            bool kaydedildi = dataYonetim.DocumentSave(fis);
-            XtraMessageBox.Show(string.Format("{0}: {1}-{2}, fiş no {3}, tutar {4}, e-belge {5}{6}\nSonraki fiş no {7}, belge no {8}, sayım no {9}",
-                kaydedildi ? "Fiş kaydedildi" : "Fiş kaydedilemedi", fis.BelgeNoSeri, fis.BelgeNoSira, fis.FisNo, fis.Yekun, fis.EBelgeNoSeri, fis.EBelgeNoSira,
+            Guid guid;
+            if (Guid.TryParse(parca[3], out guid))
+                fis.EvrakGuid = guid;
+            bool kaydedildi = fis.EvrakGuid == Guid.Empty ? dataYonetim.DocumentSave(fis) : dataYonetim.DocumentUpdate(fis);
+            XtraMessageBox.Show(string.Format("{0}: {1} {2}-{3}, fiş no {4}, tutar {5}, e-belge {6}-{7}\n{8}\nSonraki fiş no {9}, belge no {10}, sayım no {11}",
+                kaydedildi ? "Kaydedildi" : "Kaydedilemedi", fis.BelgeTuru, fis.BelgeNoSeri, fis.BelgeNoSira, fis.FisNo, fis.Yekun, fis.EBelgeNoSeri, fis.EBelgeNoSira, fis.EvrakGuid,
                 dataYonetim.GetMaxFisNo(), dataYonetim.GetMaxBelgeNo(fis.BelgeNoSeri), dataYonetim.GetMaxSayimNo()));
         }
 

@@ -8,6 +8,7 @@ using LorneRex.Yonetim.ProgramAkisParametreleri;
 using System;
 using System.Collections.Specialized;
 using System.Configuration;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -16,9 +17,9 @@ namespace LorneRex
     public static class Program
     {
         /// <summary>
-        /// Reads the four connection strings, creates or opens the program's own database and the
-        /// head office's (FSYonetimConnection, which this till exchanges with), writes the
-        /// settings App.config names and shows the main window.
+        /// Reads the four connection strings, creates or opens the program's own database, writes the
+        /// settings App.config names (also into the head office's database, FSYonetimConnection)
+        /// and shows the main window.
         /// </summary>
         [STAThread]
         static void Main()
@@ -30,8 +31,6 @@ namespace LorneRex
 
             using (FSContext context = new FSContext())
                 context.Database.Initialize(false);
-            using (FSContext yonetim = new FSContext(FSContext.FSYonetimConnection))
-                yonetim.Database.Initialize(false);
             AyarlariYukle(ConfigurationManager.AppSettings);
 
             Application.EnableVisualStyles();
@@ -59,18 +58,29 @@ namespace LorneRex
                 else if (ad[0] == nameof(ProgramAkisParametre))
                     dataYonetim.SetProgramParametre(new mdlProgramParametre { tipi = Convert.ToInt32(Enum.Parse(typeof(ProgramAkisParametre), ad[1])), deger = ayarlar[anahtar] });
             }
-            // A till reads the general settings from the head office's database (ErisimTipi.Kasa,
-            // DbDataCompare's automatic update): they are written there too.
-            using (var yonetim = new FSContext(FSContext.FSYonetimConnection))
+            // The head office's database is created like this one where it is missing. A till reads
+            // the general settings there (ErisimTipi.Kasa, DbDataCompare's automatic update), so
+            // they are written there too. A head office that does not answer is skipped (a failure
+            // logged); the till starts without it.
+            try
             {
-                foreach (string anahtar in ayarlar.AllKeys.Where(x => x.StartsWith(nameof(AyarYonetim) + ".")))
+                if (ConnectionString.baglantiKontrol(new SqlConnectionStringBuilder(FSContext.FSYonetimConnection) { InitialCatalog = "master" }.ConnectionString))
+                using (var yonetim = new FSContext(FSContext.FSYonetimConnection))
                 {
-                    int tipi = Convert.ToInt32(Enum.Parse(typeof(AyarYonetim), anahtar.Split('.')[1]));
-                    var ayar = yonetim.Ayarlar.FirstOrDefault(x => x.kasaNo == string.Empty && x.tipi == tipi) ?? yonetim.Ayarlar.Add(new mdlAyar { GuidNo = Guid.NewGuid(), tipi = tipi });
-                    ayar.deger = ayarlar[anahtar];
-                    ayar.lastup_date = DateTime.Now;
+                    yonetim.Database.Initialize(false);
+                    foreach (string anahtar in ayarlar.AllKeys.Where(x => x.StartsWith(nameof(AyarYonetim) + ".")))
+                    {
+                        int tipi = Convert.ToInt32(Enum.Parse(typeof(AyarYonetim), anahtar.Split('.')[1]));
+                        var ayar = yonetim.Ayarlar.FirstOrDefault(x => x.kasaNo == string.Empty && x.tipi == tipi) ?? yonetim.Ayarlar.Add(new mdlAyar { GuidNo = Guid.NewGuid(), tipi = tipi });
+                        ayar.deger = ayarlar[anahtar];
+                        ayar.lastup_date = DateTime.Now;
+                    }
+                    yonetim.SaveChanges();
                 }
-                yonetim.SaveChanges();
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelpers.ErrorRegister(ex);
             }
             using (var context = new FSContext())
                 AyarHelper.ayarSatisListe = context.Ayarlar.Where(x => x.kasaNo == kasaNo).ToList().ToDictionary(x => (AyarSatis)x.tipi, x => x.deger);
