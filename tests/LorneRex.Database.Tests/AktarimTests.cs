@@ -3,11 +3,13 @@ using LorneRex.Database.EntityMain;
 using LorneRex.Database.Helpers;
 using LorneRex.Database.Model;
 using LorneRex.Database.Model.Aktarim;
+using LorneRex.Database.Evraklar;
 using LorneRex.Database.IBM;
 using LorneRex.Database.Model.Cari;
 using LorneRex.Database.Model.Cari.CustomModels;
 using LorneRex.Database.Model.Evrak;
 using LorneRex.Database.Model.Kasa;
+using LorneRex.Database.Model.Kullanici;
 using LorneRex.Database.Model.Rapor;
 using LorneRex.Database.Model.Sayim;
 using LorneRex.Database.Tasarim;
@@ -176,6 +178,8 @@ namespace LorneRex.Database.Tests
             Assert.Equal(Tuple.Create("J6E", 101), dbDataCompare.EBelgeMaxSira(fis, false));
             fis.FisOdemeler.RemoveAt(1);
             Assert.Equal(Tuple.Create("", -1), dbDataCompare.EBelgeMaxSira(fis, true));
+            Assert.True(dataYonetim.SetKullaniciEArsiv(new mdlKullaniciEArsiv { GuidNo = Guid.NewGuid(), unvan = "J6", yonetimEvrakEArsivSeri = "J6Y", yonetimEvrakEArsivSira = 500 }));
+            Assert.Equal(Tuple.Create("J6Y", 501), EvrakHelper.yonetimEvrakIcinEBelgeMaxSira(null, "0"));
         }
 
         private static Fis Evrak(EvrakTipi tip, string stokKod, string seri, int sira)
