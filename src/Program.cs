@@ -8,6 +8,7 @@ using LorneRex.Yonetim.ProgramAkisParametreleri;
 using System;
 using System.Collections.Specialized;
 using System.Configuration;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -17,7 +18,8 @@ namespace LorneRex
     {
         /// <summary>
         /// Reads the four connection strings, creates or opens the program's own database, writes the
-        /// settings App.config names and shows the main window.
+        /// settings App.config names (also into the head office's database, FSYonetimConnection)
+        /// and shows the main window.
         /// </summary>
         [STAThread]
         static void Main()
@@ -58,6 +60,30 @@ namespace LorneRex
                     dataYonetim.SetSafe(new mdlAyar { kasaNo = kasaNo, tipi = Convert.ToInt32(Enum.Parse(typeof(AyarSatis), ad[1])), deger = ayarlar[anahtar] });
                 else if (ad[0] == nameof(ProgramAkisParametre))
                     dataYonetim.SetProgramParametre(new mdlProgramParametre { tipi = Convert.ToInt32(Enum.Parse(typeof(ProgramAkisParametre), ad[1])), deger = ayarlar[anahtar] });
+            }
+            // The head office's database is created like this one where it is missing. A till reads
+            // the general settings there (ErisimTipi.Kasa, DbDataCompare's automatic update), so
+            // they are written there too. A head office that does not answer is skipped (a failure
+            // logged); the till starts without it.
+            try
+            {
+                if (ConnectionString.baglantiKontrol(new SqlConnectionStringBuilder(FSContext.FSYonetimConnection) { InitialCatalog = "master" }.ConnectionString))
+                using (var yonetim = new FSContext(FSContext.FSYonetimConnection))
+                {
+                    yonetim.Database.Initialize(false);
+                    foreach (string anahtar in ayarlar.AllKeys.Where(x => x.StartsWith(nameof(AyarYonetim) + ".")))
+                    {
+                        int tipi = Convert.ToInt32(Enum.Parse(typeof(AyarYonetim), anahtar.Split('.')[1]));
+                        var ayar = yonetim.Ayarlar.FirstOrDefault(x => x.kasaNo == string.Empty && x.tipi == tipi) ?? yonetim.Ayarlar.Add(new mdlAyar { GuidNo = Guid.NewGuid(), tipi = tipi });
+                        ayar.deger = ayarlar[anahtar];
+                        ayar.lastup_date = DateTime.Now;
+                    }
+                    yonetim.SaveChanges();
+                }
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelpers.ErrorRegister(ex);
             }
             using (var context = new FSContext())
                 AyarHelper.ayarSatisListe = context.Ayarlar.Where(x => x.kasaNo == kasaNo).ToList().ToDictionary(x => (AyarSatis)x.tipi, x => x.deger);

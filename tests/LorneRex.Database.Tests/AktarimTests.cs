@@ -1,0 +1,262 @@
+using LorneRex.Database.DbComapare;
+using LorneRex.Database.EntityMain;
+using LorneRex.Database.Helpers;
+using LorneRex.Database.Model;
+using LorneRex.Database.Model.Aktarim;
+using LorneRex.Database.Evraklar;
+using LorneRex.Database.IBM;
+using LorneRex.Database.Model.Cari;
+using LorneRex.Database.Model.Cari.CustomModels;
+using LorneRex.Database.Model.Evrak;
+using LorneRex.Database.Model.Kasa;
+using LorneRex.Database.Model.Kullanici;
+using LorneRex.Database.Model.Rapor;
+using LorneRex.Database.Model.Sayim;
+using LorneRex.Database.Tasarim;
+using LorneRex.Database.Model.Tools;
+using LorneRex.Database.Model.Urun;
+using System;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+using System.Linq;
+using Xunit;
+
+namespace LorneRex.Database.Tests
+{
+    /// <summary>
+    /// The till (FSConnection) against the head office (FSYonetimConnection).
+    /// </summary>
+    [Collection("Veritabani")]
+    public class AktarimTests
+    {
+        private readonly DbDataCompare dbDataCompare = new DbDataCompare();
+        private readonly DataYonetim dataYonetim = new DataYonetim();
+
+        [Fact]
+        public void KasaKuyruktakiOtomatikVeTumBilgileriMerkezdenAlir()
+        {
+            Program.AyarlariYukle(ConfigurationManager.AppSettings);
+            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-J5K", isim = "Kasada", per_vergi = 3, top_vergi = 3 }));
+            using (var merkez = new FSContext(FSContext.FSYonetimConnection))
+            {
+                merkez.Stoklar.Add(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-J5", isim = "Merkez", per_vergi = 3, top_vergi = 3, aktif_pasif = true });
+                merkez.Barkodlar.Add(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "2900000000051", stokkodu = "STK-J5", depono = "1", birim_fiyat1 = 7 });
+                merkez.Cariler.Add(new mdlCari { GuidNo = Guid.NewGuid(), kodu = "C-J5", unvan1 = "Merkez Cari", vdaire_no = "1" });
+                merkez.Aktarim_Hareketleri.Add(new mdlAktarimHareket { GuidNo = Guid.NewGuid(), kasa_no = "1", tip = (byte)AktarimHareketTur.Stok });
+                merkez.Aktarim_Hareketleri.Add(new mdlAktarimHareket { GuidNo = Guid.NewGuid(), kasa_no = "J5", tip = (byte)AktarimHareketTur.Stok });
+                merkez.SaveChanges();
+            }
+
+            // The queue entry of this till is taken once; another till's stays.
+            dbDataCompare.DataCompare("1", "1");
+            Assert.Equal("Merkez", dataYonetim.GetStockCode("STK-J5").isim);
+            Assert.Equal(7, dataYonetim.GetStockBarcodes("STK-J5").Single().birim_fiyat1);
+            using (var merkez = new FSContext(FSContext.FSYonetimConnection))
+            {
+                Assert.True(merkez.Aktarim_Hareketleri.Where(x => x.kasa_no == "1").All(x => x.veri_alindi_mi));
+                Assert.False(merkez.Aktarim_Hareketleri.Single(x => x.kasa_no == "J5").veri_alindi_mi);
+                var stok = merkez.Stoklar.Single(x => x.kod == "STK-J5");
+                stok.isim = "Merkez 2";
+                stok.lastup_date = DateTime.Now.AddSeconds(1);
+                merkez.SaveChanges();
+            }
+            dbDataCompare.DataCompare("1", "1");
+            Assert.Equal("Merkez", dataYonetim.GetStockCode("STK-J5").isim);
+
+            // The automatic update runs only while the head office's setting 10 says so.
+            dbDataCompare.DataCompareOto("1", "1");
+            Assert.Equal("Merkez", dataYonetim.GetStockCode("STK-J5").isim);
+            Program.AyarlariYukle(new NameValueCollection { { "AyarYonetim.db_OtomatikBilgiAktarimi", bool.TrueString } });
+            dbDataCompare.DataCompareOto("1", "1");
+            Program.AyarlariYukle(ConfigurationManager.AppSettings);
+            Assert.Equal("Merkez 2", dataYonetim.GetStockCode("STK-J5").isim);
+
+            Assert.Null(dataYonetim.GetCustomerKod("C-J5"));
+            Assert.True(dbDataCompare.kasaBilgiAl(AktarimHareketTur.CariTanimlari, false, "1", "1"));
+            Assert.Equal("Merkez Cari", dataYonetim.GetCustomerKod("C-J5").unvan1);
+
+            // The full reload empties the till's tables and fills them from the head office.
+            dbDataCompare.tumBilgiAl("1", "1");
+            Assert.Null(dataYonetim.GetStockCode("STK-J5K"));
+            Assert.Equal("Merkez 2", dataYonetim.GetStockCode("STK-J5").isim);
+            Assert.Single(dataYonetim.GetStockBarcodes("STK-J5"));
+            using (var kasa = new FSContext())
+            {
+                Assert.Equal("1", kasa.Kasalar.Single().no);
+                Assert.Equal(2, kasa.Kullanicilar.Count());
+                Assert.Equal("Merkez Cari", kasa.Cariler.Single(x => x.kodu == "C-J5").unvan1);
+            }
+        }
+
+        [Fact]
+        public void FisSatirVeOdemeleriyleKaydedilirAlisFaturasiGuncellenirNumaralarIlerler()
+        {
+            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-J3", isim = "Fis", per_vergi = 3, top_vergi = 3 }));
+            using (var kasa = new FSContext())
+            {
+                if (!kasa.Znolar.Any(x => x.kasaID == "1")) kasa.Znolar.Add(new mdlZno { GuidNo = Guid.NewGuid(), kasaID = "1", Zno = 7 });
+                kasa.SaveChanges();
+            }
+            int fisNo = dataYonetim.GetMaxFisNo(), sira = dataYonetim.GetMaxBelgeNo("J3S");
+            Fis fis = Evrak(EvrakTipi.Fis, "STK-J3", "J3S", sira);
+            fis.FisNo = fisNo;
+            Assert.True(dataYonetim.DocumentSave(fis));
+
+            using (var kasa = new FSContext())
+            {
+                var ust = kasa.EvrakUstBilgileri.Single(x => x.GuidNo == fis.EvrakGuid);
+                Assert.Equal(new[] { fisNo, sira, kasa.Znolar.Where(x => x.kasaID == "1").Max(x => x.Zno) }, new[] { ust.fis_no, ust.belge_no_sira, ust.zno });
+                Assert.Equal(new[] { 2.0, 3.0 }, kasa.EvrakHareketBilgileri.Where(x => x.evrak_rec_id == ust.RECno).OrderBy(x => x.miktar).Select(x => x.miktar).ToArray());
+                Assert.Equal(25, kasa.EvrakOdemeBilgileri.Where(x => x.evrak_rec_id == ust.RECno).Sum(x => x.tutar));
+            }
+            Assert.Equal(fisNo + 1, dataYonetim.GetMaxFisNo());
+            Assert.Equal(sira + 1, dataYonetim.GetMaxBelgeNo("J3S"));
+
+            // A purchase invoice is updated in place: header totals, lines added.
+            Fis fatura = Evrak(EvrakTipi.AlisFaturasi, "STK-J3", "J3A", 1);
+            Assert.True(dataYonetim.DocumentSave(fatura));
+            fatura.Yekun = 99;
+            fatura.FisOdemeler.Clear();
+            fatura.FisHareketleri.RemoveAt(1);
+            Assert.True(dataYonetim.DocumentUpdate(fatura));
+            Assert.False(dataYonetim.DocumentUpdate(new Fis { EvrakGuid = Guid.NewGuid() }));
+            using (var kasa = new FSContext())
+            {
+                var ust = kasa.EvrakUstBilgileri.Single(x => x.GuidNo == fatura.EvrakGuid);
+                Assert.Equal(99, ust.yekun);
+                Assert.Equal(3, kasa.EvrakHareketBilgileri.Count(x => x.evrak_rec_id == ust.RECno));
+            }
+        }
+
+        [Fact]
+        public void KasaEvraklariVeSayimlariMerkezeBirKezGider()
+        {
+            using (var merkez = new FSContext(FSContext.FSYonetimConnection))
+            {
+                merkez.EvrakUstBilgileri.Add(new mdlEvrakUstBilgi { GuidNo = Guid.NewGuid(), belge_tur = EvrakTipi.Fis, belge_no_seri = "J6S", belge_no_sira = 40, evrak_tarih = DateTime.Now, ebelge_seri = "J6E", ebelge_sira = 120, ebelge_yili = DateTime.Now.Year, ebelge_kaydetme_tarihi = DateTime.Now });
+                merkez.SaveChanges();
+            }
+            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-J6", isim = "Gonderilen", per_vergi = 3, top_vergi = 3 }));
+            Fis fis = Evrak(EvrakTipi.Fis, "STK-J6", "J6S", 1);
+            fis.FisTempMusteriBilgi = new FisTempMusteriBilgi { AdSoyad = "Ali Veli", VergiNo = "1234567890" };
+            Assert.True(dataYonetim.DocumentSave(fis));
+
+            // One document a call, renumbered in the head office's series; a sent one is not sent again.
+            for (int i = 0; i < 100 && dbDataCompare.EvrakYonetimeAktarim(); i++) { }
+            Assert.False(dbDataCompare.EvrakYonetimeAktarim());
+            using (var merkez = new FSContext(FSContext.FSYonetimConnection))
+            using (var kasa = new FSContext())
+            {
+                var yerel = kasa.EvrakUstBilgileri.Single(x => x.GuidNo == fis.EvrakGuid);
+                var ust = merkez.EvrakUstBilgileri.Single(x => x.GuidNo == fis.EvrakGuid);
+                Assert.True(yerel.aktarildimi);
+                Assert.Equal(new[] { 41, yerel.RECno }, new[] { ust.belge_no_sira, ust.TempID });
+                Assert.Equal("1234567890", ust.temp_musteri_vergi_no);
+                Assert.Equal(2, merkez.EvrakHareketBilgileri.Count(x => x.evrak_rec_id == ust.RECno));
+                Assert.Equal(30, merkez.EvrakOdemeBilgileri.Where(x => x.evrak_rec_id == ust.RECno).Sum(x => x.alinan_tutar));
+            }
+
+            int sayimNo = dataYonetim.GetMaxSayimNo();
+            using (var kasa = new FSContext())
+            {
+                for (int satir = 1; satir <= 2; satir++)
+                    kasa.Sayim.Add(new mdlSayim { GuidNo = Guid.NewGuid(), tarih = DateTime.Today, magaza = "1", evrakno = sayimNo, satirno = satir, barkod = "J6-" + satir, miktar = satir });
+                kasa.SaveChanges();
+            }
+            Assert.Equal(sayimNo + 1, dataYonetim.GetMaxSayimNo());
+            Assert.True(dbDataCompare.sayimEvrakAktar());
+            Assert.False(dbDataCompare.sayimEvrakAktar());
+            using (var merkez = new FSContext(FSContext.FSYonetimConnection))
+                Assert.Equal(3, merkez.Sayim.Where(x => x.barkod.StartsWith("J6-")).Sum(x => x.miktar));
+
+            // The e-archive number: one above the till's start, its own and (when connected) the head office's.
+            fis.Kasa = new mdlKasa { no = "1", earsiv_seri = "J6E", earsiv_sira = 100 };
+            Assert.Equal(Tuple.Create("J6E", 121), dbDataCompare.EBelgeMaxSira(fis, true));
+            Assert.Equal(Tuple.Create("J6E", 101), dbDataCompare.EBelgeMaxSira(fis, false));
+            fis.FisOdemeler.RemoveAt(1);
+            Assert.Equal(Tuple.Create("", -1), dbDataCompare.EBelgeMaxSira(fis, true));
+            Assert.True(dataYonetim.SetKullaniciEArsiv(new mdlKullaniciEArsiv { GuidNo = Guid.NewGuid(), unvan = "J6", yonetimEvrakEArsivSeri = "J6Y", yonetimEvrakEArsivSira = 500 }));
+            Assert.Equal(Tuple.Create("J6Y", 501), EvrakHelper.yonetimEvrakIcinEBelgeMaxSira(null, "0"));
+        }
+
+        private static Fis Evrak(EvrakTipi tip, string stokKod, string seri, int sira)
+        {
+            using (var context = new FSContext())
+            {
+                var stok = context.Stoklar.Single(x => x.kod == stokKod);
+                var vergi = context.Vergiler.Single(x => x.no == stok.per_vergi);
+                var fis = new Fis
+                {
+                    BelgeTuru = tip,
+                    Tarih = DateTime.Now,
+                    BelgeNoSeri = seri,
+                    BelgeNoSira = sira,
+                    Yekun = 25,
+                    Musteri = new mdlMusteriInfo { Musteri = context.Cariler.Single(x => x.kodu == "0"), MusteriAdres = new mdlCariAdres() },
+                    Magaza = context.Magazalar.Single(x => x.kod == "1"),
+                    Kasa = context.Kasalar.Single(x => x.no == "1"),
+                    Kasiyer = context.Kullanicilar.Single(x => x.no == "2"),
+                };
+                fis.FisHareketleri.Add(new FisHareket { barkod = stokKod, miktar = 2, fiyat = 5, yekun = 10, stok = stok, vergi_tanim = vergi });
+                fis.FisHareketleri.Add(new FisHareket { barkod = stokKod, miktar = 3, fiyat = 5, yekun = 15, stok = stok, vergi_tanim = vergi });
+                fis.FisOdemeler.Add(new FisOdeme { Odeme = context.Odemeler.Single(x => x.kod == "1"), Tutar = 15, AlinanTutar = 20 });
+                fis.FisOdemeler.Add(new FisOdeme { Odeme = context.Odemeler.Single(x => x.kod == "2"), Tutar = 10, AlinanTutar = 10 });
+                return fis;
+            }
+        }
+
+        [Fact]
+        public void IbmDosyalariStokVeBarkodOlarakAktarilirZamanliAktarimBirKezCalisir()
+        {
+            string klasor = Path.Combine(Path.GetTempPath(), "ibm" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(klasor);
+            string noktali = Path.Combine(klasor, "STOK.TXT");
+            File.WriteAllLines(noktali, new[] { "1;IBM-S1;Noktali Urun;;;;;;;;0;3", "3;1;2900000000914;;;1;ADET", "4;1;1;1;12.50", "5;1;IBMG;;;Ibm Grup" });
+            var satirlar = new IbmImportHelper().ReadGeniusOpen(noktali, "1").ToList();
+            Assert.Equal(new[] { "Record1", "Stok Aktarılıyor" }, satirlar.Take(2));
+            Assert.Equal(3, dataYonetim.GetStockCode("IBM-S1").per_vergi);
+            Assert.Equal("IBMG", dataYonetim.GetStockCode("IBM-S1").ana_grup_kodu);
+            Assert.Equal(12.5, dataYonetim.GetStockBarcodes("IBM-S1").Single().birim_fiyat1);
+            Assert.Equal(new[] { "Dosya Bulunamadı" }, new IbmImportHelper().ReadGeniusOpen(noktali + "X", "1"));
+
+            // The fixed-width file, on the path of the program parameters, is imported once and renamed.
+            string gtf = Path.Combine(klasor, "STOK.GTF");
+            var stok = new StringBuilder(new string(' ', 540)).Insert(0, "01").Insert(5, "IBM-G1").Insert(53, "Sabit Genislik");
+            for (int i = 355; i < 430; i += 15) stok.Remove(i, 4).Insert(i, i == 355 ? "4.75" : "0   ");
+            stok.Remove(531, 6).Insert(531, "3  3  ");
+            var barkod = new StringBuilder(new string(' ', 90)).Insert(0, "02").Insert(29, "2900000000921").Remove(83, 3).Insert(83, "1 1");
+            File.WriteAllLines(gtf, new[] { stok.ToString(), barkod.ToString() });
+            Program.AyarlariYukle(new NameValueCollection { { "ProgramAkisParametre.IbmStokIceAktarDosyaYolu", gtf } });
+            new IbmImportHelper().ibmStokDosyaSonAktarimZamaninaGoreIceAktar();
+            Assert.Equal("Sabit Genislik", dataYonetim.GetStockCode("IBM-G1").isim);
+            Assert.Equal(4.75, dataYonetim.GetStockBarcodes("IBM-G1").Single(x => x.depono == "1").birim_fiyat1);
+            Assert.False(File.Exists(gtf));
+            Assert.Single(Directory.GetFiles(klasor, "STOK-OK-*.GTF"));
+
+            // A file no newer than the last import is left alone.
+            File.WriteAllLines(gtf, new[] { stok.ToString().Replace("Sabit Genislik", "Eski Dosya    ") });
+            File.SetLastWriteTime(gtf, DateTime.Now.AddDays(-1));
+            new IbmImportHelper().ibmStokDosyaSonAktarimZamaninaGoreIceAktar();
+            Program.AyarlariYukle(ConfigurationManager.AppSettings);
+            Assert.True(File.Exists(gtf));
+            Assert.Equal("Sabit Genislik", dataYonetim.GetStockCode("IBM-G1").isim);
+        }
+
+        [Fact]
+        public void BaglantiCumlesiKurulurVeDenenir()
+        {
+            string sunucu = new SqlConnectionStringBuilder(FSContext.FSConnection).DataSource;
+            string iyi = ConnectionString.connectionStringGetir(sunucu, "LorneRex", "SQL Server Authentication", "sa", "sa");
+            Assert.Contains("Connect Timeout=300", iyi);
+            Assert.True(ConnectionString.baglantiKontrol(iyi));
+            Assert.True(ConnectionString.baglantiKontrol2(iyi));
+
+            string cevapsiz = ConnectionString.connectionStringGetir("127.0.0.1,1", "LorneRex", "SQL Server Authentication", "sa", "sa");
+            Assert.False(ConnectionString.baglantiKontrol(cevapsiz));
+            Assert.False(ConnectionString.baglantiKontrol2(cevapsiz));
+        }
+    }
+}
