@@ -1,3 +1,4 @@
+using DevExpress.XtraEditors;
 using LorneRex.Database.EntityMain;
 using LorneRex.Database.Evraklar.FiyatDegisiklikFisi;
 using LorneRex.Database.Helpers;
@@ -26,7 +27,7 @@ namespace LorneRex.Database
             Ekle("Kısa Stok Tanımı", (s, e) => new FrmKisaStokTanim().ShowDialog(this));
             Ekle("Toplu Fiyat Değişikliği", (s, e) => new FrmTopluFiyatDegisiklik(MagazaKod()).ShowDialog(this));
             Ekle("Smart Kart Tanımı", (s, e) => new frmSmartCartTanim(MagazaKod(), KasiyerKod(), KasaKod()).ShowDialog(this));
-            Ekle("Smart Kart Okut (fiş tutarı)", (s, e) => new frmSmartCardOku(double.Parse(txtFisTutar.Text)).ShowDialog(this));
+            Ekle("Smart Kart Okut (fiş tutarı)", (s, e) => SmartKartOkut());
             pnlIslemler.Controls.Add(txtFisTutar);
             Ekle("Teraziye Bilgi Gönder", (s, e) => new FrmTeraziBilgiGonder().ShowDialog(this));
             Ekle("Destek", (s, e) => new FrmDestek(AyarHelper.yonetimAyarGetir(AyarYonetim.db_DestekProgramYolu, ErisimTipi.Yonetim)).ShowDialog(this));
@@ -37,6 +38,24 @@ namespace LorneRex.Database
             var buton = new Button { Text = baslik, Width = 260, Height = 32 };
             buton.Click += islem;
             pnlIslemler.Controls.Add(buton);
+        }
+
+        /// <summary>
+        /// Charges the receipt amount typed below the entry to the card read, and shows the card the
+        /// form returned with its balance left.
+        /// </summary>
+        private void SmartKartOkut()
+        {
+            using (var frm = new frmSmartCardOku(double.Parse(txtFisTutar.Text)))
+            {
+                if (frm.ShowDialog(this) != DialogResult.OK)
+                    return;
+                using (var context = new FSContext(FSContext.FSYonetimConnection))
+                {
+                    var kart = context.SmartCardlar.First(x => x.GuidNo == frm.smartCardGuid);
+                    XtraMessageBox.Show("Kart " + kart.Id + " (" + kart.GuidNo + ")\nKalan bakiye: " + kart.Bakiye, "Smart Kart", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
         }
 
         private static string MagazaKod()

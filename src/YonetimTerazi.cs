@@ -264,8 +264,9 @@ namespace LorneRex.Database
                 string dep = null;
                 string _dep = null;
 
-                // The file is overwritten each time and written in Windows-1252.
-                using (StreamWriter sw = new StreamWriter(terazi.DosyaYolu, false, Encoding.GetEncoding(1252)))
+                // The file is overwritten each time and written in Windows-1254, which holds the
+                // Turkish letters.
+                using (StreamWriter sw = new StreamWriter(terazi.DosyaYolu, false, Encoding.GetEncoding(1254)))
                 {
                     foreach (var item in urunler)
                     {
@@ -283,12 +284,12 @@ namespace LorneRex.Database
                             case 5: birim_fiyat1 = item.birim_fiyat5.ToString("000000.00"); break; ;
                             default: birim_fiyat1 = item.birim_fiyat1.ToString("000000.00"); break;
                         }
-                        // A comma separator is removed, so 12.5 becomes "000012,50" and then
-                        // "00001250".
-                        _birim_fiyat = birim_fiyat1.Replace(",", "");
+                        // The decimal separator is removed, so 12.5 becomes "000012,50" (or
+                        // "000012.50") and then "00001250".
+                        _birim_fiyat = birim_fiyat1.Replace(",", "").Replace(".", "");
                         // The last four digits of the padded barcode, here "1234", serve as the
                         // record number.
-                        dep = Conversion.Parse<int>(barkodu.Substring(barkodu.Length - 4, 4)).ToString("0000");
+                        _dep = dep = Conversion.Parse<int>(barkodu.Substring(barkodu.Length - 4, 4)).ToString("0000");
                         // The name is always exactly 25 characters, padded with spaces.
                         if (isim.Length < 25)
                         {

@@ -68,6 +68,7 @@ namespace LorneRex.Yonetim.Terazi
             catch (Exception ex)
             {
                 ex.ErrorRegister();
+                XtraMessageBox.Show(ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             // This runs outside the try block, so the wait form closes after success and also
@@ -112,10 +113,12 @@ namespace LorneRex.Yonetim.Terazi
 
                 YonetimTerazi yonetimTerazi = new YonetimTerazi(teraziTanim);
 
-                // Results are enumerated and discarded. If VeriGonder yields lazily, this loop is
-                // what makes the transfer run.
+                // Enumerating is what makes the transfer run. VeriGonder yields the barcodes it
+                // wrote, or the message of why it wrote nothing, which stops the transfer here.
                 foreach (var sonuc in yonetimTerazi.VeriGonder(magazaKodu))
                 {
+                    if (!sonuc.All(char.IsDigit))
+                        throw new InvalidOperationException(sonuc);
                 }
             }
         }
