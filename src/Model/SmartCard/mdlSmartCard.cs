@@ -340,7 +340,7 @@ namespace LorneRex.Database.Model.SmartCard
                     return false;
 
                 this.lastup_date = this.lastup_date.Year < 1900 ? DateTime.Now : this.lastup_date;
-                if (string.IsNullOrWhiteSpace(GuidNo.ToString()))
+                if (GuidNo == Guid.Empty)
                     GuidNo = Guid.NewGuid();
 
                 ent.SmartCardlar.Add(this);
