@@ -1,0 +1,151 @@
+using LorneRex.Database.EntityMain;
+using LorneRex.Database.Model;
+using LorneRex.Database.Model.SmartCard;
+using LorneRex.Database.Model.Tools;
+using LorneRex.Database.Model.Urun;
+using LorneRex.Database.SmartCard;
+using LorneRex.Database.Tasarim;
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LorneRex.Database.Tests
+{
+    /// <summary>
+    /// Smart cards (issue, charge at the till), sending products to label scales and support, as
+    /// the main window's entries run them.
+    /// </summary>
+    [Collection("Veritabani")]
+    public class AkilliKartTeraziTests
+    {
+        static T Alan<T>(object nesne, string ad) => (T)nesne.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(nesne);
+
+        static string Kok()
+        {
+            string kok = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(kok, "stubs", "Terazi"))) kok = Path.GetDirectoryName(kok);
+            return kok;
+        }
+
+        /// <summary>Answers every message box the form opens with Yes (OK boxes close the same way).</summary>
+        static System.Windows.Forms.Timer MesajlaraEvet()
+        {
+            var zamanlayici = new System.Windows.Forms.Timer { Interval = 100 };
+            zamanlayici.Tick += (s, e) =>
+            {
+                foreach (Form kutu in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                    kutu.DialogResult = DialogResult.Yes;
+            };
+            zamanlayici.Start();
+            return zamanlayici;
+        }
+
+        static string Bekle(string dosya)
+        {
+            for (int i = 0; i < 50 && !File.Exists(dosya); i++) Thread.Sleep(100);
+            Thread.Sleep(200);
+            return File.ReadAllText(dosya);
+        }
+
+        [Fact]
+        public void KartTanimiKartiVeTahsilatMakbuzunuYazar()
+        {
+            using (var form = new frmSmartCartTanim("1", "2", "1"))
+            using (MesajlaraEvet())
+            {
+                form.Show();
+                Alan<TextBox>(form, "txtKartId").Text = "I12-T14";
+                Alan<ComboBox>(form, "cmbKartTipi").SelectedIndex = 1;
+                Alan<TextBox>(form, "btnCariSec").Text = "C-T14";
+                Alan<TextBox>(form, "txtAdi").Text = "Deneme";
+                Alan<TextBox>(form, "txtBakiye").Text = "40";
+                Alan<TextBox>(form, "txtDepozito").Text = "10";
+                Alan<Button>(form, "simpleButton1").PerformClick();
+            }
+
+            using (var context = new FSContext(FSContext.FSYonetimConnection))
+            {
+                var kart = context.SmartCardlar.Single(x => x.Id == "I12-T14");
+                Assert.Equal(SmartCardTipi.Diger, kart.Tip);
+                Assert.Equal(40, kart.Bakiye);
+                Assert.NotEqual(Guid.Empty, kart.GuidNo);
+                var makbuz = context.EvrakUstBilgileri.Single(x => x.cari_kod == "C-T14" && x.belge_no_seri == "HK");
+                Assert.Equal(EvrakTipi.TahsilatMakbuzu, makbuz.belge_tur);
+                Assert.Equal(50, makbuz.toplam);
+                Assert.Equal(50, context.EvrakOdemeBilgileri.Single(x => x.evrak_rec_id == makbuz.RECno).tutar);
+            }
+        }
+
+        [Fact]
+        public void KasadaOkunanKarttanFisTutariDuserVeKartDoner()
+        {
+            var guid = Guid.NewGuid();
+            using (var context = new FSContext(FSContext.FSYonetimConnection))
+            {
+                context.SmartCardlar.Add(new mdlSmartCard { Id = "I12-T15", GuidNo = guid, Tip = SmartCardTipi.Diger, CariKod = "0", Adi = "Kasa", Soyadi = "", Bakiye = 50, Depozito = 5, GirisTarihi = DateTime.Now, Aktif = true, lastup_date = DateTime.Now });
+                context.SaveChanges();
+            }
+
+            using (var form = new frmSmartCardOku(20))
+            {
+                Alan<TextBox>(form, "txtKartId").Text = "I12-T15";
+                form.GetType().GetMethod("txtKartId_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Return) });
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(guid, form.smartCardGuid);
+            }
+            using (var context = new FSContext(FSContext.FSYonetimConnection))
+                Assert.Equal(30, context.SmartCardlar.Single(x => x.Id == "I12-T15").Bakiye);
+        }
+
+        [Fact]
+        public void TeraziyeUrunDosyasiHerTipinDuzenindeYazilirVeYukleyiciCalisir()
+        {
+            var dataYonetim = new DataYonetim();
+            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-T16", isim = "Dağ Çileği", per_vergi = 2, top_vergi = 2, aktif_pasif = true }));
+            Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "2701612", stokkodu = "STK-T16", depono = "T16", birim_fiyat1 = 12.5, birim_fiyat2 = 11 }));
+
+            string klasor = Path.Combine(Path.GetTempPath(), "i12-terazi-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(klasor);
+            string kayit = Path.Combine(Directory.GetCurrentDirectory(), "terazi-yukleyici.log");
+            File.Delete(kayit);
+            var encoding = Encoding.GetEncoding(1254);
+            foreach (var tip in new[] { Teraziler.Cas, Teraziler.Genel })
+            {
+                string yukleyici = Path.Combine(klasor, tip + ".sh");
+                File.Copy(Path.Combine(Kok(), "stubs", "Terazi", "yukleyici.sh"), yukleyici);
+                Process.Start(new ProcessStartInfo("chmod", "+x \"" + yukleyici + "\"") { UseShellExecute = false }).WaitForExit();
+                var terazi = new TeraziTanim { TeraziKodu = "T16", TeraziTipi = tip, DosyaYolu = Path.Combine(klasor, tip + ".txt"), YardimciProgramYolu = yukleyici, FiyatNo = (byte)(tip == Teraziler.Cas ? 1 : 2) };
+
+                Assert.Equal(new[] { "2701612" }, new YonetimTerazi(terazi).VeriGonder("T16").ToArray());
+                Assert.Contains(tip + ".txt: 1 satir", Bekle(kayit));
+                File.Delete(kayit);
+            }
+            string isim = "Dağ Çileği".PadRight(25);
+            Assert.Equal("1612\t" + isim + "   \t" + isim + "   \t00001250\t1612\t   0\t001612 \t27\t  0\t" + Environment.NewLine, File.ReadAllText(Path.Combine(klasor, "Cas.txt"), encoding));
+            Assert.Equal("2701612" + isim + "1612" + "00001100" + "0100001" + "1612" + Environment.NewLine, File.ReadAllText(Path.Combine(klasor, "Genel.txt"), encoding));
+            Directory.Delete(klasor, true);
+        }
+
+        [Fact]
+        public void DestekNumaralariGosterirVeDestekPrograminiBaslatir()
+        {
+            string kayit = Path.Combine(Directory.GetCurrentDirectory(), "destek.log");
+            File.Delete(kayit);
+            using (var form = new LorneRex.FrmDestek(Path.Combine(Kok(), "stubs", "Destek", "destek.sh")))
+            {
+                form.Show();
+                Assert.Equal(ConfigurationManager.AppSettings["Destek Telefon1"], Alan<TextBox>(form, "txtDestekTel1").Text);
+                Assert.Equal(ConfigurationManager.AppSettings["Mail"], Alan<TextBox>(form, "txtDestekMail").Text);
+                Alan<Button>(form, "btnDestekProgramiAc").PerformClick();
+            }
+            Assert.Contains("destek.sh", Bekle(kayit));
+        }
+    }
+}
