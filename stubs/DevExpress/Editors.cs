@@ -608,11 +608,22 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
-    /// <summary>Error marks beside editors: a WinForms ErrorProvider.</summary>
+    /// <summary>
+    /// Error marks in editors: a WinForms ErrorProvider whose icon (its tooltip the message) sits
+    /// inside the editor's right end, in front of it, as DevExpress draws it.
+    /// </summary>
     public class DXErrorProvider : ErrorProvider, ISupportInitialize
     {
-        public DXErrorProvider() { }
-        public DXErrorProvider(IContainer container) : base(container) { }
+        public DXErrorProvider() { BlinkStyle = ErrorBlinkStyle.NeverBlink; }
+        public DXErrorProvider(IContainer container) : base(container) { BlinkStyle = ErrorBlinkStyle.NeverBlink; }
+
+        public new void SetError(Control control, string value)
+        {
+            SetIconPadding(control, -Icon.Width - 2);
+            base.SetError(control, value);
+            foreach (Control c in control.Parent?.Controls.Cast<Control>().Where(x => x.GetType().Name == "ErrorWindow").ToList() ?? new List<Control>())
+                c.BringToFront();
+        }
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
