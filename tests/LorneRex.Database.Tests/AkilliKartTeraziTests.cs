@@ -1,6 +1,7 @@
 using LorneRex.Database.EntityMain;
 using LorneRex.Database.Model;
 using LorneRex.Database.Model.SmartCard;
+using LorneRex.Database.Model.Terazi;
 using LorneRex.Database.Model.Tools;
 using LorneRex.Database.Model.Urun;
 using LorneRex.Database.SmartCard;
@@ -131,6 +132,21 @@ namespace LorneRex.Database.Tests
             Assert.Equal("1612\t" + isim + "   \t" + isim + "   \t00001250\t1612\t   0\t001612 \t27\t  0\t" + Environment.NewLine, File.ReadAllText(Path.Combine(klasor, "Cas.txt"), encoding));
             Assert.Equal("2701612" + isim + "1612" + "00001100" + "0100001" + "1612" + Environment.NewLine, File.ReadAllText(Path.Combine(klasor, "Genel.txt"), encoding));
             Directory.Delete(klasor, true);
+        }
+
+        [Fact]
+        public void YukleyicisiBulunamayanTeraziyeHicbirSeyYazilmazVeNedeniBildirilir()
+        {
+            string dosya = Path.Combine(Path.GetTempPath(), "i12-densi-" + Guid.NewGuid().ToString("N") + ".txt");
+            Assert.True(new DataYonetim().SetTerazi(new mdlTerazi { GuidNo = Guid.NewGuid(), kodu = "T16-DNS", teraziTip = Teraziler.Densi, dosyaYolu = dosya, yardimciProgram = "/yok/yukle.sh", fiyatNo = 1, teraziPort = "", KasaNo = "1" }));
+
+            using (var form = new LorneRex.Yonetim.Terazi.FrmTeraziBilgiGonder())
+            {
+                var gonder = form.GetType().GetMethod("SendDataScale", BindingFlags.NonPublic | BindingFlags.Instance);
+                var hata = Assert.Throws<TargetInvocationException>(() => gonder.Invoke(form, new object[] { "T16", Teraziler.Densi }));
+                Assert.Contains("program yolunu", hata.InnerException.Message);
+            }
+            Assert.False(File.Exists(dosya));
         }
 
         [Fact]
