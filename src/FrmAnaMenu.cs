@@ -48,7 +48,7 @@ namespace LorneRex.Database
             Ekle("Toplu Fiyat Değişikliği (fiş tarihi)", (s, e) => TopluFiyatDegisikligi());
             pnlIslemler.Controls.Add(txtFiyatDegisiklikTarihi);
             Ekle("Smart Kart Tanımı", (s, e) => new frmSmartCartTanim(MagazaKod(), KasiyerKod(), KasaKod()).ShowDialog(this));
-            Ekle("Smart Kart Okut (fiş tutarı)", (s, e) => new frmSmartCardOku(double.Parse(txtFisTutar.Text)).ShowDialog(this));
+            Ekle("Smart Kart Okut (fiş tutarı)", (s, e) => SmartKartOkut());
             pnlIslemler.Controls.Add(txtFisTutar);
             Ekle("Teraziye Bilgi Gönder", (s, e) => new FrmTeraziBilgiGonder().ShowDialog(this));
             Ekle("Destek", (s, e) => new FrmDestek(AyarHelper.yonetimAyarGetir(AyarYonetim.db_DestekProgramYolu, ErisimTipi.Yonetim)).ShowDialog(this));
@@ -319,6 +319,24 @@ namespace LorneRex.Database
                 liste.Items.Add(satir);
                 liste.TopIndex = liste.Items.Count - 1;
                 Application.DoEvents();
+            }
+        }
+
+        /// <summary>
+        /// Charges the receipt amount typed below the entry to the card read, and shows the card the
+        /// form returned with its balance left.
+        /// </summary>
+        private void SmartKartOkut()
+        {
+            using (var frm = new frmSmartCardOku(double.Parse(txtFisTutar.Text)))
+            {
+                if (frm.ShowDialog(this) != DialogResult.OK)
+                    return;
+                using (var context = new FSContext(FSContext.FSYonetimConnection))
+                {
+                    var kart = context.SmartCardlar.First(x => x.GuidNo == frm.smartCardGuid);
+                    XtraMessageBox.Show("Kart " + kart.Id + " (" + kart.GuidNo + ")\nKalan bakiye: " + kart.Bakiye, "Smart Kart", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
             }
         }
 
