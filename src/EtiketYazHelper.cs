@@ -44,6 +44,8 @@ namespace LorneRex.Database
                 }
                 var MenseiDegeri = context.Stoklar.Where(x => x.kod == stok.kod).Select(x => x.mensei).FirstOrDefault();
                 DateTime? SonGuncDate = context.Stoklar.Where(x => x.kod == stok.kod).Select(x => x.lastup_date).FirstOrDefault();
+                // per_vergi is the number of the tax definition; the label shows its rate.
+                double kdvOrani = context.Vergiler.Where(x => x.no == stok.per_vergi).Select(x => x.oran).FirstOrDefault();
                 // Unit price divided by unit weight gives the price per kg, for example 25.00 /
                 // 0.5 = 50.00. The check avoids division by zero for items with no weight.
                 if (barkod.birim_agirlik > 0)
@@ -83,7 +85,7 @@ namespace LorneRex.Database
                         Fiyat3 = (decimal)barkod.birim_fiyat3,
                         Fiyat4 = (decimal)barkod.birim_fiyat4,
                         Fiyat5 = (decimal)barkod.birim_fiyat5,
-                        KdvOrani = (decimal)stok.per_vergi,
+                        KdvOrani = (decimal)kdvOrani,
                         Kodu = stok.kod,
                         NetAgirlik = (decimal)barkod.birim_agirlik,
                         KgFiyati = kgfiyati,
@@ -138,8 +140,13 @@ namespace LorneRex.Database
                             report.RegisterData(bs, "Evrak", 10); ////Dataye liste göreli
                             report.GetDataSource("Evrak").Enabled = true;
 
+                            // Printed by name through the report's own settings, as in the branch
+                            // above: a PrinterSettings given a name looks the printer up at once,
+                            // which throws under Mono for a printer that CUPS does not list.
+                            report.PrintSettings.Printer = printerName;
+                            report.PrintSettings.ShowDialog = false;
                             report.Prepare();
-                            report.PrintPrepared(new PrinterSettings() { PrinterName = printerName });
+                            report.Print();
 
                         }
                     }
@@ -209,9 +216,9 @@ namespace LorneRex.Database
         }
         public string GetPath()
         {
-            // The design folder is created next to the executable the first time it is needed, so
-            // the path always exists even when it holds no files.
-            string path = string.Format("{0}\\DesingSablon", Application.StartupPath);
+            // The design folder of the documents and reports (ReportTemplate.GetPath), created the
+            // first time it is needed, so the path always exists even when it holds no files.
+            string path = string.Format("{0}\\DesingSablon", Environment.CurrentDirectory);
             if (!Directory.Exists(path))
             {
                 Directory.CreateDirectory(path);

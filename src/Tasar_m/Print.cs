@@ -46,7 +46,7 @@ namespace LorneRex.Database.Tasarım
             {
                 if (dosMod)
                 {
-                    DosModdaYazdir(evrak, printerName, evrakTip, dizaynGrup);
+                    result = DosModdaYazdir(evrak, printerName, evrakTip, dizaynGrup);
                     return result;
                 }
                 else
@@ -65,6 +65,7 @@ namespace LorneRex.Database.Tasarım
                             report.PrintSettings.ShowDialog = false;
                             report.Prepare();
                             report.Print();
+                            result = true;
                         }
                     }
                     if (StokYaziciVarMi(evrak))
@@ -104,7 +105,7 @@ namespace LorneRex.Database.Tasarım
                 return result;
         }
 
-        private static void DosModdaYazdir(Evrak evrak, string printerName, EvrakTipi evrakTip, string dizaynGrup)
+        private static bool DosModdaYazdir(Evrak evrak, string printerName, EvrakTipi evrakTip, string dizaynGrup)
         {
             using (FastReport.Report report = ReportTemplate.GetReport(evrakTip, evrak.UstBilgiler.MagazaNo, dizaynGrup))
             {
@@ -146,6 +147,7 @@ namespace LorneRex.Database.Tasarım
                         TextExportPrint.PrintStream(printerName, "Evrak", 1, streamM);
                     }
                 }
+                return report != null;
             }
         }
 
@@ -225,6 +227,7 @@ namespace LorneRex.Database.Tasarım
                         report.Prepare();
 
                         if (onIzlemeYap) report.Show(); else report.Print();
+                        result = true;
 
                     }
                 }

@@ -1,11 +1,10 @@
 // Stand-in for the FastReport report engine. A renderer is not rebuilt: a report keeps its design
 // file's name and the data registered with it; Prepare writes that data out as plain text, Print
-// and PrintPrepared put the text into the printer folder (FASTREPORT_PRINTER_DIR, or "Yazici"
+// puts the text into the printer folder (FASTREPORT_PRINTER_DIR, or "Yazici"
 // under the current folder) as "<printer>-<time>.txt", and Show or Design show the text in a window.
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Drawing.Printing;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -69,12 +68,6 @@ namespace FastReport
         {
             if (prepared == null) Prepare();
             YaziciyaGonder(PrintSettings.Printer, Encoding.UTF8.GetBytes(prepared));
-        }
-
-        public void PrintPrepared(PrinterSettings settings)
-        {
-            PrintSettings.Printer = settings.PrinterName;
-            Print();
         }
 
         public void Show()
