@@ -22,6 +22,8 @@ using LorneRex.Database.Model.Cari.CustomModels;
 using LorneRex.Database.Tasarim;
 using System.Collections.Generic;
 using System.Globalization;
+using LorneRex.Database.Model.Urun.CustomModels;
+using LorneRex.Yonetim;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -40,6 +42,8 @@ namespace LorneRex.Database
         private TextBox txtGostergeSatir2;
         private TextBox txtBarkod;
         private TextBox txtGiris;
+        private TextBox txtEvrakNo;
+        private TextBox txtRaporTarihi;
 
         public FrmAnaMenu()
         {
@@ -103,6 +107,12 @@ namespace LorneRex.Database
                 string cs = ConnectionString.connectionStringGetir(b[0], b[1], b[2], b[3], b[4]);
                 XtraMessageBox.Show(string.Format("{0}\nBağlantı: {1}, tablolar: {2}", cs, ConnectionString.baglantiKontrol(cs) ? "var" : "yok", ConnectionString.baglantiKontrol2(cs) ? "okundu" : "okunamadı"));
             });
+            Ekle("Raf Etiketi Yazdır (stok seçimi)", (s, e) => RafEtiketiYazdir());
+            Ekle("Evrak Yazdır (seri ve no)", (s, e) => EvrakYazdir(txtEvrakNo.Text));
+            pnlIslemler.Controls.Add(txtEvrakNo);
+            Ekle("Kasa Raporu (tarih)", (s, e) => RaporYazdir(Tasarım.Rapor.KasaRaporGetir(DateTime.Parse(txtRaporTarihi.Text), KasaKod()), EvrakTipi.KasaRaporu));
+            Ekle("Kasiyer Raporu (tarih)", (s, e) => RaporYazdir(Tasarım.Rapor.KasiyerRaporGetir(DateTime.Parse(txtRaporTarihi.Text), KasaKod(), KasiyerKod()), EvrakTipi.KasiyerRaporu));
+            pnlIslemler.Controls.Add(txtRaporTarihi);
         }
 
         private void Ekle(string baslik, EventHandler islem)
@@ -340,6 +350,44 @@ namespace LorneRex.Database
             }
         }
 
+        /// <summary>
+        /// One shelf label for each stock card and barcode ticked in the pick list, with the
+        /// designs and the printer of the general settings.
+        /// </summary>
+        private void RafEtiketiYazdir()
+        {
+            var secim = new FrmSecimListe(FrmDetayListMain.ListeTipi.Stok);
+            if (secim.ShowDialog(this) != DialogResult.Yes) return;
+            Func<AyarYonetim, string> ayar = x => AyarHelper.yonetimAyarGetir(x, ErisimTipi.Yonetim);
+            foreach (mdlStokArama stok in (List<object>)secim.Sonuc)
+                new EtiketYazHelper().etiketYaz(true, ayar(AyarYonetim.db_VarsayilanEan13RafEtiketi), ayar(AyarYonetim.db_VarsayilanEan8RafEtiketi),
+                    ayar(AyarYonetim.db_VarsayilanEan13UrunEtiketi), ayar(AyarYonetim.db_VarsayilanEan8UrunEtiketi), MagazaKod(), ayar(AyarYonetim.db_RafEtiketYazici), stok.barkod, stok.kod, 1);
+        }
+
+        /// <summary>
+        /// Prints a saved receipt, return or invoice with this till's design and printer for its kind.
+        /// </summary>
+        private void EvrakYazdir(string evrakNo)
+        {
+            Evrak evrak = Tasarım.Rapor.EvrakGetir(evrakNo, out EvrakTipi tip);
+            if (evrak == null) { XtraMessageBox.Show(Properties.Resources.EvrakNo + " " + evrakNo + ": ?"); return; }
+            bool fis = tip == EvrakTipi.Fis, iade = tip == EvrakTipi.SatisIade;
+            bool yazildi = Tasarım.Print.Instance.EvrakYazdir(evrak, AyarHelper.satisAyarGetir(fis ? AyarSatis.db_KasaFisYazici : iade ? AyarSatis.db_KasaIadeYazici : AyarSatis.db_KasaFaturaYazici), tip,
+                AyarHelper.satisAyarGetir(fis ? AyarSatis.db_FisDizayn : iade ? AyarSatis.db_IadeDizayn : AyarSatis.db_FaturaDizayn), AyarHelper.satisAyarGetir(AyarSatis.db_YazdirmaIcinDOSModKullan) == bool.TrueString);
+            XtraMessageBox.Show(Properties.Resources.Yazdir + ": " + (yazildi ? evrak.UstBilgiler.BelgeNo : Properties.Resources.Hata));
+        }
+
+        /// <summary>
+        /// Prints, or previews when this till's setting says so, a till or cashier report with the
+        /// design group of its kind and this till's report printer.
+        /// </summary>
+        private void RaporYazdir(object rapor, EvrakTipi tip)
+        {
+            bool yazildi = Tasarım.Print.Instance.RaporYazdir(new BindingSource { DataSource = rapor }, AyarHelper.satisAyarGetir(AyarSatis.db_RaporYazici), tip, tip.ToString(), MagazaKod(),
+                AyarHelper.satisAyarGetir(AyarSatis.db_KasaKasiyerRaporOnIzlemeYap) == bool.TrueString);
+            XtraMessageBox.Show(Properties.Resources.Yazdir + ": " + (yazildi ? tip.ToString() : Properties.Resources.Hata));
+        }
+
         private static string MagazaKod()
         {
             using (var context = new FSContext())
@@ -367,6 +415,8 @@ namespace LorneRex.Database
             this.txtGostergeSatir2 = new TextBox { Name = "txtGostergeSatir2", Width = 260 };
             this.txtBarkod = new TextBox { Name = "txtBarkod", Width = 260 };
             this.txtGiris = new TextBox();
+            this.txtEvrakNo = new TextBox();
+            this.txtRaporTarihi = new TextBox();
             this.SuspendLayout();
             // 
             // pnlIslemler
@@ -392,6 +442,17 @@ namespace LorneRex.Database
             // 
             this.txtGiris.Name = "txtGiris";
             this.txtGiris.Width = 520;
+            // 
+            // txtEvrakNo
+            // 
+            this.txtEvrakNo.Name = "txtEvrakNo";
+            this.txtEvrakNo.Width = 260;
+            // 
+            // txtRaporTarihi
+            // 
+            this.txtRaporTarihi.Name = "txtRaporTarihi";
+            this.txtRaporTarihi.Width = 260;
+            this.txtRaporTarihi.Text = DateTime.Today.ToShortDateString();
             // 
             // FrmAnaMenu
             // 
