@@ -1,29 +1,29 @@
 using DevExpress.XtraEditors;
+using LorneRex.Database.DbComapare;
 using LorneRex.Database.EntityMain;
 using LorneRex.Database.Evraklar;
 using LorneRex.Database.Evraklar.FiyatDegisiklikFisi;
 using LorneRex.Database.Helpers;
-using LorneRex.Database.Kartlar;
-using LorneRex.Database.Model.Evrak;
-using LorneRex.Database.Model.Tools;
-using LorneRex.Database.Properties;
-using LorneRex.Database.Model.Urun;
-using LorneRex.Database.SmartCard;
-using LorneRex.Yonetim.ProgramAkisParametreleri;
-using LorneRex.Yonetim.Terazi;
-using LorneRex.Database.Model;
-using System;
-using System.Data;
-using System.Data.SqlClient;
-using LorneRex.Database.DbComapare;
 using LorneRex.Database.IBM;
+using LorneRex.Database.Kartlar;
+using LorneRex.Database.Model;
 using LorneRex.Database.Model.Cari;
 using LorneRex.Database.Model.Cari.CustomModels;
-using LorneRex.Database.Tasarim;
-using System.Collections.Generic;
-using System.Globalization;
+using LorneRex.Database.Model.Evrak;
+using LorneRex.Database.Model.Tools;
+using LorneRex.Database.Model.Urun;
 using LorneRex.Database.Model.Urun.CustomModels;
+using LorneRex.Database.Properties;
+using LorneRex.Database.SmartCard;
+using LorneRex.Database.Tasarim;
 using LorneRex.Yonetim;
+using LorneRex.Yonetim.ProgramAkisParametreleri;
+using LorneRex.Yonetim.Terazi;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -424,6 +424,7 @@ namespace LorneRex.Database
             this.pnlIslemler.Dock = DockStyle.Fill;
             this.pnlIslemler.FlowDirection = FlowDirection.TopDown;
             this.pnlIslemler.Padding = new Padding(12);
+            this.pnlIslemler.AutoScroll = true;
             this.pnlIslemler.Name = "pnlIslemler";
             // 
             // txtFisTutar
@@ -457,6 +458,7 @@ namespace LorneRex.Database
             // FrmAnaMenu
             // 
             this.Controls.Add(this.pnlIslemler);
+            this.ClientSize = new System.Drawing.Size(1140, 760);
             this.Name = "FrmAnaMenu";
             this.Text = "LorneRex Yönetim";
             this.ResumeLayout(false);
