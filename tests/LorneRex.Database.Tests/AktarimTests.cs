@@ -178,7 +178,11 @@ namespace LorneRex.Database.Tests
             Assert.Equal(Tuple.Create("J6E", 101), dbDataCompare.EBelgeMaxSira(fis, false));
             fis.FisOdemeler.RemoveAt(1);
             Assert.Equal(Tuple.Create("", -1), dbDataCompare.EBelgeMaxSira(fis, true));
-            Assert.True(dataYonetim.SetKullaniciEArsiv(new mdlKullaniciEArsiv { GuidNo = Guid.NewGuid(), unvan = "J6", yonetimEvrakEArsivSeri = "J6Y", yonetimEvrakEArsivSira = 500 }));
+            // The program keeps one e-archive user row; the code reads the first.
+            var eArsiv = dataYonetim.GetKullaniciEArsiv().FirstOrDefault() ?? new mdlKullaniciEArsiv { GuidNo = Guid.NewGuid(), unvan = "J6" };
+            eArsiv.yonetimEvrakEArsivSeri = "J6Y";
+            eArsiv.yonetimEvrakEArsivSira = 500;
+            Assert.True(dataYonetim.SetKullaniciEArsiv(eArsiv));
             Assert.Equal(Tuple.Create("J6Y", 501), EvrakHelper.yonetimEvrakIcinEBelgeMaxSira(null, "0"));
         }
 
