@@ -1,3 +1,5 @@
+using DevExpress.XtraEditors;
+using LorneRex.Database.EBelgeYonetim;
 using LorneRex.Database.EntityMain;
 using LorneRex.Database.Evraklar.FiyatDegisiklikFisi;
 using LorneRex.Database.Helpers;
@@ -6,6 +8,7 @@ using LorneRex.Database.Model.Tools;
 using LorneRex.Database.SmartCard;
 using LorneRex.Yonetim.Terazi;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -19,6 +22,8 @@ namespace LorneRex.Database
     {
         private FlowLayoutPanel pnlIslemler;
         private TextBox txtFisTutar;
+        private TextBox txtEBelge;
+        private TextBox txtVergiNo;
 
         public FrmAnaMenu()
         {
@@ -30,6 +35,49 @@ namespace LorneRex.Database
             pnlIslemler.Controls.Add(txtFisTutar);
             Ekle("Teraziye Bilgi Gönder", (s, e) => new FrmTeraziBilgiGonder().ShowDialog(this));
             Ekle("Destek", (s, e) => new FrmDestek(AyarHelper.yonetimAyarGetir(AyarYonetim.db_DestekProgramYolu, ErisimTipi.Yonetim)).ShowDialog(this));
+            Ekle("E-Belge Gönder (fatura dosyası)", (s, e) => EBelgeGonder());
+            Ekle("E-Belge Durum Sorgula", (s, e) => EBelgeSonuc(EBelgeIslem.Entegrator(EBelgeParametre()[0].IsEArsiv).GetInvoiceStatus(EBelgeParametre())));
+            Ekle("E-Arşiv Fatura İptal", (s, e) => EBelgeSonuc(EBelgeIslem.Entegrator(EBelgeParametre()[0].IsEArsiv).CancelInvoice(EBelgeParametre())));
+            pnlIslemler.Controls.Add(txtEBelge);
+            Ekle("E-Fatura Mükellefi mi (vergi no)", (s, e) => EFaturaMukellefi(EBelgeIslem.Entegrator(false)));
+            Ekle("E-Fatura Mükellef Listesi", (s, e) => XtraMessageBox.Show(EBelgeIslem.Entegrator(false) is UyumSoft uyumSoft ? string.Join(Environment.NewLine, uyumSoft.EMukellefListesi().Select(x => x.Title)) : "Mükellef listesi yalnız Uyumsoft'tan indirilir."));
+            Ekle("GİB Mükellef Sorgula (vergi no)", (s, e) => { var sonuc = GibMusteri.Instance.vknTcknSorgulamaNBS(txtVergiNo.Text); XtraMessageBox.Show(sonuc.Item1 + " " + sonuc.Item2 + " " + sonuc.Item3?.SonucAciklama); });
+            pnlIslemler.Controls.Add(txtVergiNo);
+            Ekle("E-Belge Göster (HTML)", (s, e) => (EBelgeIslem.Entegrator(EBelgeParametre()[0].IsEArsiv) as HizliSistem)?.ShowInvoice(EBelgeParametre()[0].GuidNo, EBelgeParametre()[0].IsEArsiv));
+        }
+
+        /// <summary>
+        /// Sends the invoice file the user picks through the integrator of its settings and keeps
+        /// what status and cancel need in txtEBelge ("id;number;EArsiv|EFatura").
+        /// </summary>
+        private void EBelgeGonder()
+        {
+            using (var dosya = new OpenFileDialog { Filter = "Fatura (*.xml)|*.xml" })
+            {
+                if (dosya.ShowDialog(this) != DialogResult.OK) return;
+                LorneRex.Common.Parse.InvoiceHeader fatura = EBelgeIslem.FaturaOku(dosya.FileName);
+                ResultEBelge sonuc = EBelgeIslem.Entegrator(fatura.IsArsiv).SendInvoice(fatura);
+                if (sonuc.SendToState == MetodSendState.Succeed)
+                    txtEBelge.Text = sonuc.GuidNo + ";" + fatura.FaturaNo + ";" + (fatura.IsArsiv ? "EArsiv" : "EFatura");
+                EBelgeSonuc(new[] { sonuc });
+            }
+        }
+
+        private void EFaturaMukellefi(IEntegratorIslem entegrator)
+        {
+            string vergiNo = txtVergiNo.Text;
+            XtraMessageBox.Show(vergiNo + (entegrator.EFaturaMusterisimi(vergiNo) ? ": e-fatura kullanıcısı, " + entegrator.EInvoiceCustomer(vergiNo) : ": e-fatura kullanıcısı değil"));
+        }
+
+        private List<EFaturaParameter> EBelgeParametre()
+        {
+            string[] belge = txtEBelge.Text.Split(';');
+            return new List<EFaturaParameter> { new EFaturaParameter { GuidNo = belge[0], InvoiceNumber = belge[1], IsEArsiv = belge[2] == "EArsiv" } };
+        }
+
+        private void EBelgeSonuc(IEnumerable<ResultEBelge> sonuclar)
+        {
+            XtraMessageBox.Show(string.Join(Environment.NewLine, sonuclar.Select(x => x.SendToState + " " + x.InvoiceState + " " + x.GuidNo + Environment.NewLine + x.Hata)));
         }
 
         private void Ekle(string baslik, EventHandler islem)
@@ -61,6 +109,8 @@ namespace LorneRex.Database
         {
             this.pnlIslemler = new FlowLayoutPanel();
             this.txtFisTutar = new TextBox();
+            this.txtEBelge = new TextBox();
+            this.txtVergiNo = new TextBox();
             this.SuspendLayout();
             // 
             // pnlIslemler
@@ -75,6 +125,16 @@ namespace LorneRex.Database
             this.txtFisTutar.Name = "txtFisTutar";
             this.txtFisTutar.Width = 260;
             this.txtFisTutar.Text = "0";
+            // 
+            // txtEBelge
+            // 
+            this.txtEBelge.Name = "txtEBelge";
+            this.txtEBelge.Width = 520;
+            // 
+            // txtVergiNo
+            // 
+            this.txtVergiNo.Name = "txtVergiNo";
+            this.txtVergiNo.Width = 260;
             // 
             // FrmAnaMenu
             // 

@@ -15,7 +15,7 @@ namespace LorneRex.Database.Tests
         private static readonly XNamespace cac = "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2";
         private static readonly XNamespace cbc = "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2";
 
-        private static InvoiceHeader Fatura(bool arsiv)
+        internal static InvoiceHeader Fatura(bool arsiv)
         {
             var fatura = new InvoiceHeader
             {

@@ -1,0 +1,111 @@
+using LorneRex.Common.Parse;
+using LorneRex.Database.EBelgeYonetim;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Serialization;
+using Xunit;
+
+namespace LorneRex.Database.Tests
+{
+    /// <summary>
+    /// The e-document jobs of the main window against the stand-in, for each integrator the user
+    /// settings name: an invoice file is read, sent, queried and cancelled.
+    /// </summary>
+    [Collection("Veritabani")]
+    public class EntegratorTests : IClassFixture<EBelgeSunucu>
+    {
+        private readonly EBelgeSunucu sunucu;
+
+        public EntegratorTests(EBelgeSunucu sunucu)
+        {
+            this.sunucu = sunucu;
+        }
+
+        /// <summary>Writes the invoice as the file the user picks and reads it back as the job does.</summary>
+        private static InvoiceHeader FaturaDosyasi(bool arsiv, string no)
+        {
+            InvoiceHeader fatura = EBelgeTests.Fatura(arsiv);
+            fatura.FaturaNo = no;
+            string dosya = Path.GetTempFileName();
+            using (var yazici = File.CreateText(dosya))
+                new XmlSerializer(typeof(InvoiceHeader)).Serialize(yazici, fatura);
+            InvoiceHeader okunan = EBelgeIslem.FaturaOku(dosya);
+            File.Delete(dosya);
+            return okunan;
+        }
+
+        private ResultEBelge Gonder(string firma, bool arsiv, string no)
+        {
+            sunucu.Entegrator(firma);
+            ResultEBelge sonuc = EBelgeIslem.Entegrator(arsiv).SendInvoice(FaturaDosyasi(arsiv, no));
+            Assert.True(sonuc.SendToState == MetodSendState.Succeed, sonuc.Hata);
+            return sonuc;
+        }
+
+        [Theory]
+        [InlineData("Veriban", "VRB")]
+        public void FaturaGonderilirVeStandInBelgeyiTutar(string firma, string seri)
+        {
+            foreach (bool arsiv in new[] { true, false })
+            {
+                string no = seri + (arsiv ? "A" : "F") + "2024000000001";
+                Gonder(firma, arsiv, no);
+                string belge = Directory.GetFiles(sunucu.BelgeKlasoru).Select(File.ReadAllText).Single(x => x.Contains(">" + no + "<"));
+                Assert.Contains(">18<", belge);
+                Assert.Contains(">5<", belge);
+            }
+        }
+
+        [Theory]
+        [InlineData("Veriban", "VRB")]
+        public void GonderilenFaturaninDurumuSorgulanir(string firma, string seri)
+        {
+            ResultEBelge gonderilen = Gonder(firma, false, seri + "D2024000000001");
+            ResultEBelge durum = EBelgeIslem.Entegrator(false).GetInvoiceStatus(new List<EFaturaParameter> { new EFaturaParameter { GuidNo = gonderilen.GuidNo, InvoiceNumber = seri + "D2024000000001" } }).Single();
+            Assert.Equal(MetodSendState.Succeed, durum.SendToState);
+            Assert.Equal(InvoiceStatus.Approved, durum.InvoiceState);
+        }
+
+        [Theory]
+        [InlineData("Veriban", "VRB")]
+        public void EArsivFaturaIptalEdilirVeDurumdaGorunur(string firma, string seri)
+        {
+            ResultEBelge gonderilen = Gonder(firma, true, seri + "I2024000000001");
+            var parametre = new List<EFaturaParameter> { new EFaturaParameter { GuidNo = gonderilen.GuidNo, InvoiceNumber = seri + "I2024000000001", IsEArsiv = true } };
+            IEntegratorIslem entegrator = EBelgeIslem.Entegrator(true);
+            ResultEBelge iptal = entegrator.CancelInvoice(parametre).Single();
+            Assert.Equal(InvoiceStatus.EArchivedCanceled, iptal.InvoiceState);
+            Assert.NotEqual(InvoiceStatus.Approved, entegrator.GetInvoiceStatus(parametre).Single().InvoiceState);
+            Assert.Equal(InvoiceStatus.CancelInvoice, entegrator.CancelInvoice(parametre).Single().InvoiceState);
+        }
+
+        [Theory]
+        [InlineData("Veriban")]
+        public void VergiNoEFaturaKullanicisiVeUnvaniSorgulanir(string firma)
+        {
+            sunucu.Entegrator(firma);
+            IEntegratorIslem entegrator = EBelgeIslem.Entegrator(false);
+            Assert.True(entegrator.EFaturaMusterisimi("9876543210"));
+            Assert.False(entegrator.EFaturaMusterisimi("12345678901"));
+            Assert.Equal("Alici Market Ltd. Sti.", entegrator.EInvoiceCustomer("9876543210"));
+        }
+
+        [Theory]
+        [InlineData("Veriban")]
+        public void YanlisSifreGonderimdeBildirilir(string firma)
+        {
+            sunucu.Entegrator(firma, "yanlis");
+            try
+            {
+                foreach (bool arsiv in new[] { true, false })
+                {
+                    ResultEBelge sonuc = EBelgeIslem.Entegrator(arsiv).SendInvoice(FaturaDosyasi(arsiv, "YNL2024000000001"));
+                    Assert.NotEqual(MetodSendState.Succeed, sonuc.SendToState);
+                    Assert.False(string.IsNullOrEmpty(sonuc.Hata));
+                }
+            }
+            finally { sunucu.Entegrator(firma); }
+        }
+    }
+}
