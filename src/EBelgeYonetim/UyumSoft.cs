@@ -216,7 +216,6 @@ namespace LorneRex.Database.EBelgeYonetim
                         }
                         yield return arsiv;
                     }
-                    yield return arsiv;
                 }
             }
         }

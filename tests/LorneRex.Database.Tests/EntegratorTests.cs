@@ -45,6 +45,7 @@ namespace LorneRex.Database.Tests
 
         [Theory]
         [InlineData("Veriban", "VRB")]
+        [InlineData("Uyumsoft", "UYS")]
         public void FaturaGonderilirVeStandInBelgeyiTutar(string firma, string seri)
         {
             foreach (bool arsiv in new[] { true, false })
@@ -59,6 +60,7 @@ namespace LorneRex.Database.Tests
 
         [Theory]
         [InlineData("Veriban", "VRB")]
+        [InlineData("Uyumsoft", "UYS")]
         public void GonderilenFaturaninDurumuSorgulanir(string firma, string seri)
         {
             ResultEBelge gonderilen = Gonder(firma, false, seri + "D2024000000001");
@@ -69,6 +71,7 @@ namespace LorneRex.Database.Tests
 
         [Theory]
         [InlineData("Veriban", "VRB")]
+        [InlineData("Uyumsoft", "UYS")]
         public void EArsivFaturaIptalEdilirVeDurumdaGorunur(string firma, string seri)
         {
             ResultEBelge gonderilen = Gonder(firma, true, seri + "I2024000000001");
@@ -82,6 +85,7 @@ namespace LorneRex.Database.Tests
 
         [Theory]
         [InlineData("Veriban")]
+        [InlineData("Uyumsoft")]
         public void VergiNoEFaturaKullanicisiVeUnvaniSorgulanir(string firma)
         {
             sunucu.Entegrator(firma);
@@ -91,8 +95,17 @@ namespace LorneRex.Database.Tests
             Assert.Equal("Alici Market Ltd. Sti.", entegrator.EInvoiceCustomer("9876543210"));
         }
 
+        [Fact]
+        public void UyumsoftEFaturaKullaniciListesiniIndirir()
+        {
+            sunucu.Entegrator("Uyumsoft");
+            var uyumSoft = (UyumSoft)EBelgeIslem.Entegrator(false);
+            Assert.Equal(new[] { "Satici Gida A.S.", "Alici Market Ltd. Sti." }, uyumSoft.EMukellefListesi().Select(x => x.Title).ToArray());
+        }
+
         [Theory]
         [InlineData("Veriban")]
+        [InlineData("Uyumsoft")]
         public void YanlisSifreGonderimdeBildirilir(string firma)
         {
             sunucu.Entegrator(firma, "yanlis");
