@@ -34,7 +34,7 @@ namespace LorneRex.Database.EBelgeYonetim
 
                 GibUserList userList = client.GetGibUserList(1, "PK", vergiNo);
                 if (!userList.IsSucceeded) return false;
-                return true;
+                return userList.gibUserLists.Length > 0;
             }
         }
         /// <summary>
@@ -150,7 +150,7 @@ namespace LorneRex.Database.EBelgeYonetim
                                 {
                                     SendToState = outputInvoiceModel.IsSucceeded ? MetodSendState.Succeed : MetodSendState.Error,
                                     Hata = outputInvoiceModel.Message,
-                                    GuidNo = ""
+                                    GuidNo = id.invoiceheader.UUID
                                 };
                         }
                     }

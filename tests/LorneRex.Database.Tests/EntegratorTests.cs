@@ -46,6 +46,7 @@ namespace LorneRex.Database.Tests
         [Theory]
         [InlineData("Veriban", "VRB")]
         [InlineData("Uyumsoft", "UYS")]
+        [InlineData("HizliSistem", "HZL")]
         public void FaturaGonderilirVeStandInBelgeyiTutar(string firma, string seri)
         {
             foreach (bool arsiv in new[] { true, false })
@@ -61,6 +62,7 @@ namespace LorneRex.Database.Tests
         [Theory]
         [InlineData("Veriban", "VRB")]
         [InlineData("Uyumsoft", "UYS")]
+        [InlineData("HizliSistem", "HZL")]
         public void GonderilenFaturaninDurumuSorgulanir(string firma, string seri)
         {
             ResultEBelge gonderilen = Gonder(firma, false, seri + "D2024000000001");
@@ -86,6 +88,7 @@ namespace LorneRex.Database.Tests
         [Theory]
         [InlineData("Veriban")]
         [InlineData("Uyumsoft")]
+        [InlineData("HizliSistem")]
         public void VergiNoEFaturaKullanicisiVeUnvaniSorgulanir(string firma)
         {
             sunucu.Entegrator(firma);
@@ -106,6 +109,7 @@ namespace LorneRex.Database.Tests
         [Theory]
         [InlineData("Veriban")]
         [InlineData("Uyumsoft")]
+        [InlineData("HizliSistem")]
         public void YanlisSifreGonderimdeBildirilir(string firma)
         {
             sunucu.Entegrator(firma, "yanlis");
