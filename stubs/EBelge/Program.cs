@@ -28,6 +28,7 @@ namespace EBelgeHizmetleri
                 Hizmet.Ac(typeof(LorneRex.Database.VeribanEFatura.ITransferDocumentService), new VeribanEFatura(), port, "VeribanEFatura"),
                 Hizmet.Ac(typeof(LorneRex.Database.UyumsoftService.IIntegration), new Uyumsoft(), port, "Uyumsoft"),
                 Hizmet.Ac(typeof(LorneRex.Database.HizliSistemService.IHizliService), new Hizli(), port, "Hizli"),
+                Hizmet.Ac(typeof(LorneRex.Database.MikroEService.FirmboxSoap), new Mikro(), port, "Mikro"),
             };
         }
     }

@@ -27,6 +27,8 @@ namespace LorneRex.Database.Tests
         {
             InvoiceHeader fatura = EBelgeTests.Fatura(arsiv);
             fatura.FaturaNo = no;
+            if (!arsiv)
+                fatura.AliciMusteri = new InvoiceParty { unvan = "Alici Market Ltd. Sti.", vergiKimlikNo = "9876543210", vergiDairesi = "Besiktas", ulke = "Türkiye", sehir = "Istanbul" };
             string dosya = Path.GetTempFileName();
             using (var yazici = File.CreateText(dosya))
                 new XmlSerializer(typeof(InvoiceHeader)).Serialize(yazici, fatura);
@@ -47,6 +49,7 @@ namespace LorneRex.Database.Tests
         [InlineData("Veriban", "VRB")]
         [InlineData("Uyumsoft", "UYS")]
         [InlineData("HizliSistem", "HZL")]
+        [InlineData("Mikro", "MKR")]
         public void FaturaGonderilirVeStandInBelgeyiTutar(string firma, string seri)
         {
             foreach (bool arsiv in new[] { true, false })
@@ -63,6 +66,7 @@ namespace LorneRex.Database.Tests
         [InlineData("Veriban", "VRB")]
         [InlineData("Uyumsoft", "UYS")]
         [InlineData("HizliSistem", "HZL")]
+        [InlineData("Mikro", "MKR")]
         public void GonderilenFaturaninDurumuSorgulanir(string firma, string seri)
         {
             ResultEBelge gonderilen = Gonder(firma, false, seri + "D2024000000001");
@@ -74,6 +78,7 @@ namespace LorneRex.Database.Tests
         [Theory]
         [InlineData("Veriban", "VRB")]
         [InlineData("Uyumsoft", "UYS")]
+        [InlineData("Mikro", "MKR")]
         public void EArsivFaturaIptalEdilirVeDurumdaGorunur(string firma, string seri)
         {
             ResultEBelge gonderilen = Gonder(firma, true, seri + "I2024000000001");
@@ -89,6 +94,7 @@ namespace LorneRex.Database.Tests
         [InlineData("Veriban")]
         [InlineData("Uyumsoft")]
         [InlineData("HizliSistem")]
+        [InlineData("Mikro")]
         public void VergiNoEFaturaKullanicisiVeUnvaniSorgulanir(string firma)
         {
             sunucu.Entegrator(firma);
@@ -96,6 +102,16 @@ namespace LorneRex.Database.Tests
             Assert.True(entegrator.EFaturaMusterisimi("9876543210"));
             Assert.False(entegrator.EFaturaMusterisimi("12345678901"));
             Assert.Equal("Alici Market Ltd. Sti.", entegrator.EInvoiceCustomer("9876543210"));
+        }
+
+        [Fact]
+        public void MikroEFaturaKullanicisiOlmayanaFaturayiReddeder()
+        {
+            sunucu.Entegrator("Mikro");
+            InvoiceHeader fatura = EBelgeTests.Fatura(false);
+            ResultEBelge sonuc = EBelgeIslem.Entegrator(false).SendInvoice(fatura);
+            Assert.Equal(MetodSendState.Error, sonuc.SendToState);
+            Assert.StartsWith("Validasyon Hatası", sonuc.Hata);
         }
 
         [Fact]
