@@ -71,7 +71,7 @@ namespace LorneRex.Database
 
         private List<EFaturaParameter> EBelgeParametre()
         {
-            string[] belge = txtEBelge.Text.Split(';');
+            string[] belge = (txtEBelge.Text + ";;").Split(';');
             return new List<EFaturaParameter> { new EFaturaParameter { GuidNo = belge[0], InvoiceNumber = belge[1], IsEArsiv = belge[2] == "EArsiv" } };
         }
 
