@@ -29,6 +29,8 @@ namespace EBelgeHizmetleri
                 Hizmet.Ac(typeof(LorneRex.Database.UyumsoftService.IIntegration), new Uyumsoft(), port, "Uyumsoft"),
                 Hizmet.Ac(typeof(LorneRex.Database.HizliSistemService.IHizliService), new Hizli(), port, "Hizli"),
                 Hizmet.Ac(typeof(LorneRex.Database.MikroEService.FirmboxSoap), new Mikro(), port, "Mikro"),
+                Hizmet.Ac(typeof(LorneRex.Database.KDSService.ServiceSoap), new Gib(), port, "KDS"),
+                Hizmet.Ac(typeof(LorneRex.Database.GIBBilgiServisiReference.GIBBilgiServisiSoap), new Gib(), port, "GIBBilgiServisi"),
             };
         }
     }

@@ -1,5 +1,7 @@
 using LorneRex.Common.Parse;
 using LorneRex.Database.EBelgeYonetim;
+using LorneRex.Database.Model;
+using LorneRex.Database.Model.Tools;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -112,6 +114,19 @@ namespace LorneRex.Database.Tests
             ResultEBelge sonuc = EBelgeIslem.Entegrator(false).SendInvoice(fatura);
             Assert.Equal(MetodSendState.Error, sonuc.SendToState);
             Assert.StartsWith("Validasyon Hatası", sonuc.Hata);
+        }
+
+        [Fact]
+        public void GibNoterBilgiSistemiMukellefiSorgular()
+        {
+            var bilgi = new mdlGenelBilgi { tipi = GenelBilgiTipi.NoterBilgiSistemiKullaniciBilgisi, deger = "11111111110&nbs123" };
+            new DataYonetim().SetGenelBilgi(bilgi);
+            Assert.Equal("Alici Market Ltd. Sti.", GibMusteri.Instance.vknTcknSorgulamaNBS("9876543210").Item3.SonucAciklama);
+            Assert.True(GibMusteri.Instance.vknTcknSorgulamaNBS("12345678901").Item1);
+            Assert.False(GibMusteri.Instance.vknTcknSorgulamaNBS("5555555555").Item1);
+            bilgi.deger = "11111111110&yanlis";
+            new DataYonetim().SetGenelBilgi(bilgi);
+            Assert.Equal("Kimlik numarası veya şifre hatalı.", GibMusteri.Instance.vknTcknSorgulamaNBS("9876543210").Item2);
         }
 
         [Fact]
