@@ -31,6 +31,9 @@ namespace LorneRex
                 context.Database.Initialize(false);
             AyarlariYukle(ConfigurationManager.AppSettings);
 
+            // Mono's WCF client sometimes completes a call through the window's synchronization
+            // context, which the waiting window thread never runs: the call then times out.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new FrmAnaMenu());

@@ -46,7 +46,7 @@ namespace EBelgeHizmetleri
             Type hizmet = tur.CreateType();
             hizmet.GetField("isleyici").SetValue(null, isleyici);
             var host = new ServiceHost(hizmet, new Uri("http://127.0.0.1:" + port + "/" + ad));
-            host.AddServiceEndpoint(sozlesme, new BasicHttpBinding { MaxReceivedMessageSize = 64 << 20 }, "");
+            host.AddServiceEndpoint(sozlesme, new BasicHttpBinding { MaxReceivedMessageSize = 64 << 20, HostNameComparisonMode = HostNameComparisonMode.Exact }, "");
             host.Open();
             return host;
         }
