@@ -35,15 +35,15 @@ namespace LorneRex.Database
             pnlIslemler.Controls.Add(txtFisTutar);
             Ekle("Teraziye Bilgi Gönder", (s, e) => new FrmTeraziBilgiGonder().ShowDialog(this));
             Ekle("Destek", (s, e) => new FrmDestek(AyarHelper.yonetimAyarGetir(AyarYonetim.db_DestekProgramYolu, ErisimTipi.Yonetim)).ShowDialog(this));
-            Ekle("E-Belge Gönder (fatura dosyası)", (s, e) => EBelgeGonder());
-            Ekle("E-Belge Durum Sorgula", (s, e) => EBelgeSonuc(EBelgeIslem.Entegrator(EBelgeParametre()[0].IsEArsiv).GetInvoiceStatus(EBelgeParametre())));
-            Ekle("E-Arşiv Fatura İptal", (s, e) => EBelgeSonuc(EBelgeIslem.Entegrator(EBelgeParametre()[0].IsEArsiv).CancelInvoice(EBelgeParametre())));
+            EBelgeEkle("E-Belge Gönder (fatura dosyası)", () => EBelgeGonder());
+            EBelgeEkle("E-Belge Durum Sorgula", () => EBelgeSonuc(EBelgeIslem.Entegrator(EBelgeParametre()[0].IsEArsiv).GetInvoiceStatus(EBelgeParametre())));
+            EBelgeEkle("E-Arşiv Fatura İptal", () => EBelgeSonuc(EBelgeIslem.Entegrator(EBelgeParametre()[0].IsEArsiv).CancelInvoice(EBelgeParametre())));
             pnlIslemler.Controls.Add(txtEBelge);
-            Ekle("E-Fatura Mükellefi mi (vergi no)", (s, e) => EFaturaMukellefi(EBelgeIslem.Entegrator(false)));
-            Ekle("E-Fatura Mükellef Listesi", (s, e) => XtraMessageBox.Show(EBelgeIslem.Entegrator(false) is UyumSoft uyumSoft ? string.Join(Environment.NewLine, uyumSoft.EMukellefListesi().Select(x => x.Title)) : "Mükellef listesi yalnız Uyumsoft'tan indirilir."));
-            Ekle("GİB Mükellef Sorgula (vergi no)", (s, e) => { var sonuc = GibMusteri.Instance.vknTcknSorgulamaNBS(txtVergiNo.Text); XtraMessageBox.Show(sonuc.Item1 + " " + sonuc.Item2 + " " + sonuc.Item3?.SonucAciklama); });
+            EBelgeEkle("E-Fatura Mükellefi mi (vergi no)", () => EFaturaMukellefi(EBelgeIslem.Entegrator(false)));
+            EBelgeEkle("E-Fatura Mükellef Listesi", () => XtraMessageBox.Show(EBelgeIslem.Entegrator(false) is UyumSoft uyumSoft ? string.Join(Environment.NewLine, uyumSoft.EMukellefListesi().Select(x => x.Title)) : "Mükellef listesi yalnız Uyumsoft'tan indirilir."));
+            EBelgeEkle("GİB Mükellef Sorgula (vergi no)", () => { var sonuc = GibMusteri.Instance.vknTcknSorgulamaNBS(txtVergiNo.Text); XtraMessageBox.Show(sonuc.Item1 + " " + sonuc.Item2 + " " + sonuc.Item3?.SonucAciklama); });
             pnlIslemler.Controls.Add(txtVergiNo);
-            Ekle("E-Belge Göster (HTML)", (s, e) => (EBelgeIslem.Entegrator(EBelgeParametre()[0].IsEArsiv) as HizliSistem)?.ShowInvoice(EBelgeParametre()[0].GuidNo, EBelgeParametre()[0].IsEArsiv));
+            EBelgeEkle("E-Belge Göster (HTML)", () => (EBelgeIslem.Entegrator(EBelgeParametre()[0].IsEArsiv) as HizliSistem)?.ShowInvoice(EBelgeParametre()[0].GuidNo, EBelgeParametre()[0].IsEArsiv));
         }
 
         /// <summary>
@@ -78,6 +78,19 @@ namespace LorneRex.Database
         private void EBelgeSonuc(IEnumerable<ResultEBelge> sonuclar)
         {
             XtraMessageBox.Show(string.Join(Environment.NewLine, sonuclar.Select(x => x.SendToState + " " + x.InvoiceState + " " + x.GuidNo + Environment.NewLine + x.Hata)));
+        }
+
+        /// <summary>
+        /// An e-document entry: what the integrator throws (a job it does not offer, a service
+        /// that does not answer) is shown, not left to end the program.
+        /// </summary>
+        private void EBelgeEkle(string baslik, Action islem)
+        {
+            Ekle(baslik, (s, e) =>
+            {
+                try { islem(); }
+                catch (Exception ex) { XtraMessageBox.Show(ex.Message); }
+            });
         }
 
         private void Ekle(string baslik, EventHandler islem)
