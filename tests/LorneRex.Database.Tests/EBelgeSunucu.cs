@@ -5,20 +5,20 @@ using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.ServiceModel;
+using System.Diagnostics;
 using System.ServiceModel.Configuration;
 
 namespace LorneRex.Database.Tests
 {
     /// <summary>
-    /// Starts the e-document stand-in (stubs/EBelge) in this process on a free port, points the
+    /// Starts the e-document stand-in (stubs/EBelge) on a free port, points the
     /// program's client endpoints at it, and writes the e-invoice and e-archive user rows with
     /// the stand-in's account, as the program reads them.
     /// </summary>
     public sealed class EBelgeSunucu : IDisposable
     {
         public readonly string BelgeKlasoru = Path.Combine(Path.GetTempPath(), "lornerex-ebelge-" + Guid.NewGuid().ToString("N"));
-        private readonly System.Collections.Generic.List<ServiceHost> hizmetler;
+        private readonly Process sunucu;
         public readonly mdlKullaniciEFatura EFatura = new mdlKullaniciEFatura { GuidNo = Guid.NewGuid(), unvan = "Satici Gida A.S.", vergi_kimlik_no = "1234567890", alias = "urn:mail:defaultgb@satici.com.tr", kullanici_adi = "lorne", sifre = "lorne123" };
         public readonly mdlKullaniciEArsiv EArsiv = new mdlKullaniciEArsiv { GuidNo = Guid.NewGuid(), unvan = "Satici Gida A.S.", vergiKimlikNo = "1234567890", kullaniciAdi = "lorne", sifre = "lorne123" };
 
@@ -32,7 +32,12 @@ namespace LorneRex.Database.Tests
             int port = ((IPEndPoint)dinleyici.LocalEndpoint).Port;
             dinleyici.Stop();
 
-            hizmetler = EBelgeHizmetleri.Program.Baslat(port, Path.Combine(kok, "stubs", "EBelge", "Veri"), BelgeKlasoru);
+            sunucu = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\" \"{3}\"",
+                Path.Combine(kok, "stubs", "EBelge", "bin", "Debug", "net48", "EBelge.exe"), port, Path.Combine(kok, "stubs", "EBelge", "Veri"), BelgeKlasoru))
+            { UseShellExecute = false, RedirectStandardError = true });
+            // The stand-in writes its first line once every service is open.
+            sunucu.StandardError.ReadLine();
+            sunucu.StandardError.ReadToEndAsync();
             var istemci = (ClientSection)ConfigurationManager.GetSection("system.serviceModel/client");
             foreach (ChannelEndpointElement uc in istemci.Endpoints)
                 uc.Address = new Uri(uc.Address.ToString().Replace(":14331/", ":" + port + "/"));
@@ -49,7 +54,7 @@ namespace LorneRex.Database.Tests
 
         public void Dispose()
         {
-            foreach (ServiceHost hizmet in hizmetler) hizmet.Close();
+            if (!sunucu.HasExited) sunucu.Kill();
             try { Directory.Delete(BelgeKlasoru, true); } catch (IOException) { }
         }
     }

@@ -5,6 +5,7 @@ using LorneRex.Database.Model.Tools;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using System.Xml.Serialization;
 using Xunit;
 
@@ -127,6 +128,28 @@ namespace LorneRex.Database.Tests
             bilgi.deger = "11111111110&yanlis";
             new DataYonetim().SetGenelBilgi(bilgi);
             Assert.Equal("Kimlik numarası veya şifre hatalı.", GibMusteri.Instance.vknTcknSorgulamaNBS("9876543210").Item2);
+        }
+
+        [Fact]
+        public void HizliSistemFaturayiHtmlOlarakGosterir()
+        {
+            ResultEBelge gonderilen = Gonder("HizliSistem", true, "HZLH2024000000001");
+            string metin = null;
+            var zamanlayici = new Timer { Interval = 200 };
+            zamanlayici.Tick += (s, e) =>
+            {
+                FrmTarayici form = Application.OpenForms.OfType<FrmTarayici>().FirstOrDefault();
+                if (form == null) return;
+                zamanlayici.Stop();
+                metin = form.webBrowser.DocumentText;
+                form.Close();
+            };
+            zamanlayici.Start();
+            ((HizliSistem)EBelgeIslem.Entegrator(true)).ShowInvoice(gonderilen.GuidNo, true);
+            zamanlayici.Dispose();
+            // The window opens only for a document the service returns; Mono's WebBrowser has no
+            // engine, so the text itself is not kept.
+            Assert.NotNull(metin);
         }
 
         [Fact]
