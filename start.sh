@@ -1,8 +1,9 @@
 #!/usr/bin/env bash
-# Builds the program and the SQL Server stand-in, starts the stand-in on 127.0.0.1:14330 (the
-# port App.config names) with its databases in "data" beside the program, then starts the program
-# (under Xvfb where there is no display) in the Turkish culture its forms parse typed amounts in
-# ("12,50"). The stand-in stops when the program ends.
+# Builds the program and the stand-ins, starts the SQL Server stand-in on 127.0.0.1:14330 (the
+# port App.config names) with its databases in "data" beside the program and the e-document
+# stand-in on 127.0.0.1:14331 (documents it receives in "ebelge" beside the program), then starts
+# the program (under Xvfb where there is no display) in the Turkish culture its forms parse typed
+# amounts in ("12,50"). The stand-ins stop when the program ends.
 # The serial devices: socat pseudo-terminal pairs "terazi" and "gosterge" beside the program (the
 # ports that the scale definition and the display setting name) with the stand-ins of
 # stubs/SeriPort on their other ends, a scale of type TERAZI_TIPI (Densi unless set) weighing
@@ -11,11 +12,14 @@ set -e
 cd "$(dirname "$0")"
 dotnet build src -v q -nologo
 dotnet build stubs/SqlServer -v q -nologo
+dotnet build stubs/EBelge -v q -nologo
 program=src/bin/Debug/net48
 mono stubs/SqlServer/bin/Debug/net48/SqlServer.exe 14330 "$program/data" \
     stubs/SqlServer/Schema/MikroFirma.sql stubs/SqlServer/Schema/MikroWorkData.sql 2>>"$program/data.log" &
 sunucu=$!
-trap 'kill $sunucu ${cihazlar:-} 2>/dev/null' EXIT
+mono stubs/EBelge/bin/Debug/net48/EBelge.exe 14331 stubs/EBelge/Veri "$program/ebelge" 2>>"$program/ebelge.log" &
+ebelge=$!
+trap 'kill $sunucu $ebelge ${cihazlar:-} 2>/dev/null' EXIT
 gcc -shared -fPIC -o "$program/pty.so" stubs/SeriPort/pty.c -ldl
 for cihaz in terazi gosterge; do
     socat pty,raw,echo=0,link="$program/$cihaz",ignoreeof pty,raw,echo=0,link="$program/$cihaz.cihaz" &

@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors;
 using LorneRex.Database.DbComapare;
+using LorneRex.Database.EBelgeYonetim;
 using LorneRex.Database.EntityMain;
 using LorneRex.Database.Evraklar;
 using LorneRex.Database.Evraklar.FiyatDegisiklikFisi;
@@ -44,6 +45,8 @@ namespace LorneRex.Database
         private TextBox txtGiris;
         private TextBox txtEvrakNo;
         private TextBox txtRaporTarihi;
+        private TextBox txtEBelge;
+        private TextBox txtVergiNo;
 
         public FrmAnaMenu()
         {
@@ -113,6 +116,62 @@ namespace LorneRex.Database
             Ekle("Kasa Raporu (tarih)", (s, e) => RaporYazdir(Tasarım.Rapor.KasaRaporGetir(DateTime.Parse(txtRaporTarihi.Text), KasaKod()), EvrakTipi.KasaRaporu));
             Ekle("Kasiyer Raporu (tarih)", (s, e) => RaporYazdir(Tasarım.Rapor.KasiyerRaporGetir(DateTime.Parse(txtRaporTarihi.Text), KasaKod(), KasiyerKod()), EvrakTipi.KasiyerRaporu));
             pnlIslemler.Controls.Add(txtRaporTarihi);
+            EBelgeEkle("E-Belge Gönder (fatura dosyası)", () => EBelgeGonder());
+            EBelgeEkle("E-Belge Durum Sorgula", () => EBelgeSonuc(EBelgeIslem.Entegrator(EBelgeParametre()[0].IsEArsiv).GetInvoiceStatus(EBelgeParametre())));
+            EBelgeEkle("E-Arşiv Fatura İptal", () => EBelgeSonuc(EBelgeIslem.Entegrator(EBelgeParametre()[0].IsEArsiv).CancelInvoice(EBelgeParametre())));
+            pnlIslemler.Controls.Add(txtEBelge);
+            EBelgeEkle("E-Fatura Mükellefi mi (vergi no)", () => EFaturaMukellefi(EBelgeIslem.Entegrator(false)));
+            EBelgeEkle("E-Fatura Mükellef Listesi", () => XtraMessageBox.Show(EBelgeIslem.Entegrator(false) is UyumSoft uyumSoft ? string.Join(Environment.NewLine, uyumSoft.EMukellefListesi().Select(x => x.Title)) : "Mükellef listesi yalnız Uyumsoft'tan indirilir."));
+            EBelgeEkle("GİB Mükellef Sorgula (vergi no)", () => { var sonuc = GibMusteri.Instance.vknTcknSorgulamaNBS(txtVergiNo.Text); XtraMessageBox.Show(sonuc.Item1 + " " + sonuc.Item2 + " " + sonuc.Item3?.SonucAciklama); });
+            pnlIslemler.Controls.Add(txtVergiNo);
+            EBelgeEkle("E-Belge Göster (HTML)", () => (EBelgeIslem.Entegrator(EBelgeParametre()[0].IsEArsiv) as HizliSistem)?.ShowInvoice(EBelgeParametre()[0].GuidNo, EBelgeParametre()[0].IsEArsiv));
+        }
+
+        /// <summary>
+        /// Sends the invoice file the user picks through the integrator of its settings and keeps
+        /// what status and cancel need in txtEBelge ("id;number;EArsiv|EFatura").
+        /// </summary>
+        private void EBelgeGonder()
+        {
+            using (var dosya = new OpenFileDialog { Filter = "Fatura (*.xml)|*.xml" })
+            {
+                if (dosya.ShowDialog(this) != DialogResult.OK) return;
+                LorneRex.Common.Parse.InvoiceHeader fatura = EBelgeIslem.FaturaOku(dosya.FileName);
+                ResultEBelge sonuc = EBelgeIslem.Entegrator(fatura.IsArsiv).SendInvoice(fatura);
+                if (sonuc.SendToState == MetodSendState.Succeed)
+                    txtEBelge.Text = sonuc.GuidNo + ";" + fatura.FaturaNo + ";" + (fatura.IsArsiv ? "EArsiv" : "EFatura");
+                EBelgeSonuc(new[] { sonuc });
+            }
+        }
+
+        private void EFaturaMukellefi(IEntegratorIslem entegrator)
+        {
+            string vergiNo = txtVergiNo.Text;
+            XtraMessageBox.Show(vergiNo + (entegrator.EFaturaMusterisimi(vergiNo) ? ": e-fatura kullanıcısı, " + entegrator.EInvoiceCustomer(vergiNo) : ": e-fatura kullanıcısı değil"));
+        }
+
+        private List<EFaturaParameter> EBelgeParametre()
+        {
+            string[] belge = (txtEBelge.Text + ";;").Split(';');
+            return new List<EFaturaParameter> { new EFaturaParameter { GuidNo = belge[0], InvoiceNumber = belge[1], IsEArsiv = belge[2] == "EArsiv" } };
+        }
+
+        private void EBelgeSonuc(IEnumerable<ResultEBelge> sonuclar)
+        {
+            XtraMessageBox.Show(string.Join(Environment.NewLine, sonuclar.Select(x => x.SendToState + " " + x.InvoiceState + " " + x.GuidNo + Environment.NewLine + x.Hata)));
+        }
+
+        /// <summary>
+        /// An e-document entry: what the integrator throws (a job it does not offer, a service
+        /// that does not answer) is shown, not left to end the program.
+        /// </summary>
+        private void EBelgeEkle(string baslik, Action islem)
+        {
+            Ekle(baslik, (s, e) =>
+            {
+                try { islem(); }
+                catch (Exception ex) { XtraMessageBox.Show(ex.Message); }
+            });
         }
 
         private void Ekle(string baslik, EventHandler islem)
@@ -417,6 +476,8 @@ namespace LorneRex.Database
             this.txtGiris = new TextBox();
             this.txtEvrakNo = new TextBox();
             this.txtRaporTarihi = new TextBox();
+            this.txtEBelge = new TextBox();
+            this.txtVergiNo = new TextBox();
             this.SuspendLayout();
             // 
             // pnlIslemler
@@ -454,6 +515,16 @@ namespace LorneRex.Database
             this.txtRaporTarihi.Name = "txtRaporTarihi";
             this.txtRaporTarihi.Width = 260;
             this.txtRaporTarihi.Text = DateTime.Today.ToShortDateString();
+            // 
+            // txtEBelge
+            // 
+            this.txtEBelge.Name = "txtEBelge";
+            this.txtEBelge.Width = 520;
+            // 
+            // txtVergiNo
+            // 
+            this.txtVergiNo.Name = "txtVergiNo";
+            this.txtVergiNo.Width = 260;
             // 
             // FrmAnaMenu
             // 

@@ -36,6 +36,9 @@ namespace LorneRex
             using (FSContext context = new FSContext())
                 FSContextSeeder.prosedurOlustur(context);
 
+            // Mono's WCF client sometimes completes a call through the window's synchronization
+            // context, which the waiting window thread never runs: the call then times out.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new FrmAnaMenu());
