@@ -31,8 +31,8 @@ using System.Windows.Forms;
 namespace LorneRex.Database
 {
     /// <summary>
-    /// The program's main window: one entry for each form and for each job no form starts. Store,
-    /// till and cashier are the first ones of the program's own database.
+    /// The program's main window: one entry for each form and for each job no form starts. The till
+    /// is the one App.config's KasaNo names, the store its store, the cashier the first one.
     /// </summary>
     public class FrmAnaMenu : FrmBaseMain
     {
@@ -116,15 +116,15 @@ namespace LorneRex.Database
             Ekle("Kasa Raporu (tarih)", (s, e) => RaporYazdir(Tasarım.Rapor.KasaRaporGetir(DateTime.Parse(txtRaporTarihi.Text), KasaKod()), EvrakTipi.KasaRaporu));
             Ekle("Kasiyer Raporu (tarih)", (s, e) => RaporYazdir(Tasarım.Rapor.KasiyerRaporGetir(DateTime.Parse(txtRaporTarihi.Text), KasaKod(), KasiyerKod()), EvrakTipi.KasiyerRaporu));
             pnlIslemler.Controls.Add(txtRaporTarihi);
-            EBelgeEkle("E-Belge Gönder (fatura dosyası)", () => EBelgeGonder());
-            EBelgeEkle("E-Belge Durum Sorgula", () => EBelgeSonuc(EBelgeIslem.Entegrator(EBelgeParametre()[0].IsEArsiv).GetInvoiceStatus(EBelgeParametre())));
-            EBelgeEkle("E-Arşiv Fatura İptal", () => EBelgeSonuc(EBelgeIslem.Entegrator(EBelgeParametre()[0].IsEArsiv).CancelInvoice(EBelgeParametre())));
+            Ekle("E-Belge Gönder (fatura dosyası)", (s, e) => EBelgeGonder());
+            Ekle("E-Belge Durum Sorgula", (s, e) => EBelgeSonuc(EBelgeIslem.Entegrator(EBelgeParametre()[0].IsEArsiv).GetInvoiceStatus(EBelgeParametre())));
+            Ekle("E-Arşiv Fatura İptal", (s, e) => EBelgeSonuc(EBelgeIslem.Entegrator(EBelgeParametre()[0].IsEArsiv).CancelInvoice(EBelgeParametre())));
             pnlIslemler.Controls.Add(txtEBelge);
-            EBelgeEkle("E-Fatura Mükellefi mi (vergi no)", () => EFaturaMukellefi(EBelgeIslem.Entegrator(false)));
-            EBelgeEkle("E-Fatura Mükellef Listesi", () => XtraMessageBox.Show(EBelgeIslem.Entegrator(false) is UyumSoft uyumSoft ? string.Join(Environment.NewLine, uyumSoft.EMukellefListesi().Select(x => x.Title)) : "Mükellef listesi yalnız Uyumsoft'tan indirilir."));
-            EBelgeEkle("GİB Mükellef Sorgula (vergi no)", () => { var sonuc = GibMusteri.Instance.vknTcknSorgulamaNBS(txtVergiNo.Text); XtraMessageBox.Show(sonuc.Item1 + " " + sonuc.Item2 + " " + sonuc.Item3?.SonucAciklama); });
+            Ekle("E-Fatura Mükellefi mi (vergi no)", (s, e) => EFaturaMukellefi(EBelgeIslem.Entegrator(false)));
+            Ekle("E-Fatura Mükellef Listesi", (s, e) => XtraMessageBox.Show(EBelgeIslem.Entegrator(false) is UyumSoft uyumSoft ? string.Join(Environment.NewLine, uyumSoft.EMukellefListesi().Select(x => x.Title)) : "Mükellef listesi yalnız Uyumsoft'tan indirilir."));
+            Ekle("GİB Mükellef Sorgula (vergi no)", (s, e) => { var sonuc = GibMusteri.Instance.vknTcknSorgulamaNBS(txtVergiNo.Text); XtraMessageBox.Show(sonuc.Item1 + " " + sonuc.Item2 + " " + sonuc.Item3?.SonucAciklama); });
             pnlIslemler.Controls.Add(txtVergiNo);
-            EBelgeEkle("E-Belge Göster (HTML)", () => (EBelgeIslem.Entegrator(EBelgeParametre()[0].IsEArsiv) as HizliSistem)?.ShowInvoice(EBelgeParametre()[0].GuidNo, EBelgeParametre()[0].IsEArsiv));
+            Ekle("E-Belge Göster (HTML)", (s, e) => (EBelgeIslem.Entegrator(EBelgeParametre()[0].IsEArsiv) as HizliSistem)?.ShowInvoice(EBelgeParametre()[0].GuidNo, EBelgeParametre()[0].IsEArsiv));
         }
 
         /// <summary>
@@ -162,22 +162,17 @@ namespace LorneRex.Database
         }
 
         /// <summary>
-        /// An e-document entry: what the integrator throws (a job it does not offer, a service
-        /// that does not answer) is shown, not left to end the program.
+        /// An entry: what its job throws (a typed mistake, a job an integrator does not offer, a
+        /// service that does not answer) is shown, not left to end the program.
         /// </summary>
-        private void EBelgeEkle(string baslik, Action islem)
-        {
-            Ekle(baslik, (s, e) =>
-            {
-                try { islem(); }
-                catch (Exception ex) { XtraMessageBox.Show(ex.Message); }
-            });
-        }
-
         private void Ekle(string baslik, EventHandler islem)
         {
             var buton = new Button { Text = baslik, Width = 260, Height = 32 };
-            buton.Click += islem;
+            buton.Click += (s, e) =>
+            {
+                try { islem(s, e); }
+                catch (Exception ex) { XtraMessageBox.Show(ex.Message); }
+            };
             pnlIslemler.Controls.Add(buton);
         }
 
@@ -324,11 +319,13 @@ namespace LorneRex.Database
         {
             var dataYonetim = new DataYonetim();
             string[] parca = (giris + "|||").Split('|');
-            var fis = new Fis { BelgeTuru = parca[2] == "" ? EvrakTipi.Fis : (EvrakTipi)Enum.Parse(typeof(EvrakTipi), parca[2]), Tarih = DateTime.Now, FisNo = dataYonetim.GetMaxFisNo(), KDVDahil = true };
+            var fis = new Fis { BelgeTuru = parca[2] == "" ? EvrakTipi.Fis : (EvrakTipi)Enum.Parse(typeof(EvrakTipi), parca[2]), Tarih = DateTime.Now, FisNo = dataYonetim.GetMaxFisNo() };
             using (var context = new FSContext())
             {
-                fis.Magaza = context.Magazalar.OrderBy(x => x.kod).First();
-                fis.Kasa = context.Kasalar.OrderBy(x => x.no).First();
+                string kasaNo = KasaKod();
+                fis.Kasa = context.Kasalar.Single(x => x.no == kasaNo);
+                fis.Magaza = context.Magazalar.Single(x => x.kod == fis.Kasa.magaza_no);
+                fis.KDVDahil = fis.Kasa.kdvDahil;
                 fis.Kasiyer = context.Kullanicilar.Where(x => x.kullaniciTipi == KullaniciTipi.Kasiyer).OrderBy(x => x.no).First();
                 fis.Musteri = new mdlMusteriInfo { Musteri = context.Cariler.Single(x => x.kodu == fis.Kasa.cari_kodu), MusteriAdres = new mdlCariAdres() };
                 foreach (string[] satir in parca[0].Split(';').Select(x => x.Split('*')))
@@ -336,7 +333,9 @@ namespace LorneRex.Database
                     var barkod = dataYonetim.GetBarcode(satir[0], fis.Magaza.kod);
                     var stok = context.Stoklar.Single(x => x.kod == barkod.stokkodu);
                     double miktar = double.Parse(satir[1], CultureInfo.InvariantCulture), fiyat = double.Parse(satir[2], CultureInfo.InvariantCulture);
-                    fis.FisHareketleri.Add(new FisHareket { barkod = barkod.barkodu, miktar = miktar, fiyat = fiyat, yekun = miktar * fiyat, stok = stok, vergi_tanim = context.Vergiler.Single(x => x.no == stok.per_vergi) });
+                    var vergi = context.Vergiler.Single(x => x.no == stok.per_vergi);
+                    fis.FisHareketleri.Add(new FisHareket { barkod = barkod.barkodu, miktar = miktar, fiyat = fiyat, yekun = miktar * fiyat, stok = stok, vergi_tanim = vergi, vergi_oran = vergi.oran,
+                        vergi_tutar = miktar * fiyat * vergi.oran / (fis.KDVDahil ? 100 + vergi.oran : 100) });
                 }
                 foreach (string[] odeme in parca[1].Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split('=')))
                 {
@@ -345,8 +344,11 @@ namespace LorneRex.Database
                     fis.FisOdemeler.Add(new FisOdeme { Odeme = context.Odemeler.Single(x => x.kod == kod && x.magazano == fis.Magaza.kod), Tutar = tutar, AlinanTutar = tutar, DovizKur = 1 });
                 }
             }
-            fis.Yekun = fis.Toplam = fis.AraToplam = fis.FisHareketleri.Sum(x => x.yekun);
-            fis.BelgeNoSeri = fis.BelgeTuru == EvrakTipi.Fis ? fis.Kasa.fis_seri : fis.Kasa.fatura_seri;
+            // Line VAT is in the amount when the till's prices include it, else on top of it.
+            fis.VergiTutar = fis.FisHareketleri.Sum(x => x.vergi_tutar);
+            fis.Yekun = fis.Toplam = fis.FisHareketleri.Sum(x => x.yekun) + (fis.KDVDahil ? 0 : fis.VergiTutar);
+            fis.AraToplam = fis.Yekun - fis.VergiTutar;
+            fis.BelgeNoSeri = fis.BelgeTuru == EvrakTipi.Fis ? fis.Kasa.fis_seri : fis.BelgeTuru == EvrakTipi.SatisIade ? fis.Kasa.iade_seri : fis.Kasa.fatura_seri;
             fis.BelgeNoSira = dataYonetim.GetMaxBelgeNo(fis.BelgeNoSeri);
             var ebelge = fis.BelgeTuru == EvrakTipi.Fis ? new DbDataCompare().EBelgeMaxSira(fis, ConnectionString.baglantiKontrol2(FSContext.FSYonetimConnection)) : Tuple.Create("", -1);
             if (ebelge.Item2 > 0)
@@ -359,6 +361,17 @@ namespace LorneRex.Database
             if (Guid.TryParse(parca[3], out guid))
                 fis.EvrakGuid = guid;
             bool kaydedildi = fis.EvrakGuid == Guid.Empty ? dataYonetim.DocumentSave(fis) : dataYonetim.DocumentUpdate(fis);
+            if (kaydedildi && guid != Guid.Empty)
+                using (var context = new FSContext())
+                {
+                    // An updated document keeps its numbers.
+                    var ust = context.EvrakUstBilgileri.Single(x => x.GuidNo == guid);
+                    fis.FisNo = ust.fis_no;
+                    fis.BelgeNoSeri = ust.belge_no_seri;
+                    fis.BelgeNoSira = ust.belge_no_sira;
+                    fis.EBelgeNoSeri = ust.ebelge_seri;
+                    fis.EBelgeNoSira = ust.ebelge_sira;
+                }
             XtraMessageBox.Show(string.Format("{0}: {1} {2}-{3}, fiş no {4}, tutar {5}, e-belge {6}-{7}\n{8}\nSonraki fiş no {9}, belge no {10}, sayım no {11}",
                 kaydedildi ? "Kaydedildi" : "Kaydedilemedi", fis.BelgeTuru, fis.BelgeNoSeri, fis.BelgeNoSira, fis.FisNo, fis.Yekun, fis.EBelgeNoSeri, fis.EBelgeNoSira, fis.EvrakGuid,
                 dataYonetim.GetMaxFisNo(), dataYonetim.GetMaxBelgeNo(fis.BelgeNoSeri), dataYonetim.GetMaxSayimNo()));
@@ -447,16 +460,19 @@ namespace LorneRex.Database
             XtraMessageBox.Show(Properties.Resources.Yazdir + ": " + (yazildi ? tip.ToString() : Properties.Resources.Hata));
         }
 
+        /// <summary>
+        /// The store of this till (magaza_no of the till that KasaNo names).
+        /// </summary>
         private static string MagazaKod()
         {
+            string kasaNo = KasaKod();
             using (var context = new FSContext())
-                return context.Magazalar.OrderBy(x => x.kod).Select(x => x.kod).FirstOrDefault();
+                return context.Kasalar.Where(x => x.no == kasaNo).Select(x => x.magaza_no).FirstOrDefault();
         }
 
         private static string KasaKod()
         {
-            using (var context = new FSContext())
-                return context.Kasalar.OrderBy(x => x.no).Select(x => x.no).FirstOrDefault();
+            return Program.KasaNo;
         }
 
         private static string KasiyerKod()

@@ -137,7 +137,7 @@ namespace LorneRex.Database
                             this.Text = "STOKLAR";
                             kayitlar.AddRange((from Stok in context.Stoklar
                                                join Barkod in context.Barkodlar on Stok.kod equals Barkod.stokkodu
-                                               select new mdlStokArama { kod = Stok.kod, isim = Stok.isim, barkod = Barkod.barkodu })
+                                               select new mdlStokArama { kod = Stok.kod, isim = Stok.isim, barkod = Barkod.barkodu, fiyat = Barkod.birim_fiyat1 })
                                               .Distinct().OrderBy(x => x.kod).ToList());
                             break;
                     }

@@ -45,6 +45,11 @@ namespace LorneRex
         }
 
         /// <summary>
+        /// This till: the "KasaNo" whose settings AyarlariYukle loaded last.
+        /// </summary>
+        public static string KasaNo { get; private set; }
+
+        /// <summary>
         /// Writes each "AyarYonetim.name" setting as a general one (empty till number), each
         /// "AyarSatis.name" one as a setting of the till "KasaNo", and each
         /// "ProgramAkisParametre.name" as a program parameter; then loads this till's settings
@@ -53,7 +58,7 @@ namespace LorneRex
         public static void AyarlariYukle(NameValueCollection ayarlar)
         {
             var dataYonetim = new DataYonetim();
-            string kasaNo = ayarlar["KasaNo"];
+            string kasaNo = KasaNo = ayarlar["KasaNo"];
             foreach (string anahtar in ayarlar.AllKeys)
             {
                 string[] ad = anahtar.Split('.');

@@ -10,6 +10,8 @@ using LorneRex.Database.Model.Cari.CustomModels;
 using LorneRex.Database.Model.Evrak;
 using LorneRex.Database.Model.Kasa;
 using LorneRex.Database.Model.Kullanici;
+using LorneRex.Database.Model.Magaza;
+using LorneRex.Database.Model.Sablon_Yetkileri;
 using LorneRex.Database.Model.Rapor;
 using LorneRex.Database.Model.Sayim;
 using LorneRex.Database.Tasarim;
@@ -17,6 +19,7 @@ using LorneRex.Database.Model.Tools;
 using LorneRex.Database.Model.Urun;
 using System;
 using System.Collections.Specialized;
+using System.Text.RegularExpressions;
 using System.Configuration;
 using System.Data.SqlClient;
 using System.IO;
@@ -129,6 +132,70 @@ namespace LorneRex.Database.Tests
                 Assert.Equal(99, ust.yekun);
                 Assert.Equal(3, kasa.EvrakHareketBilgileri.Count(x => x.evrak_rec_id == ust.RECno));
             }
+
+            // From the main window: each line's VAT at its rate, in the price as the till says; a
+            // return in the return series; an updated invoice shows the numbers it keeps.
+            foreach (var (kod, vergi) in new (string, byte)[] { ("J3-8", 3), ("J3-18", 4), ("J3-1", 2) })
+            {
+                Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = kod, isim = kod, per_vergi = vergi, top_vergi = vergi }));
+                Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = kod, stokkodu = kod, depono = "1" }));
+            }
+            var satis = EvrakUst(AnaMenudenFis("J3-8*2*32.75;J3-18*3*12.40;J3-1*1.5*24.50|1=100;2=39.45"));
+            var iade = EvrakUst(AnaMenudenFis("J3-8*1*32.75|1=32.75|SatisIade"));
+            string kayit = AnaMenudenFis("J3-8*1*10||AlisFaturasi"), guncelleme = AnaMenudenFis("J3-8*1*12||AlisFaturasi|" + GuidNo(kayit));
+            Assert.Equal(new[] { 139.45, 10.89, 128.56 }, new[] { satis.yekun, satis.vergi_tutar, satis.aratoplam }.Select(x => Math.Round(x, 2)));
+            using (var kasa = new FSContext())
+                Assert.Equal(new[] { 0.36, 4.85, 5.67 }, kasa.EvrakHareketBilgileri.Where(x => x.evrak_rec_id == satis.RECno).OrderBy(x => x.kdv_oran).ToList().Select(x => Math.Round(x.kdv_tutar, 2)));
+            Assert.Equal(new[] { "FIS", "IAD" }, new[] { satis.belge_no_seri, iade.belge_no_seri });
+            var fatura2 = EvrakUst(kayit);
+            Assert.StartsWith("Kaydedildi: AlisFaturasi FAT-" + fatura2.belge_no_sira + ", fiş no " + fatura2.fis_no + ",", guncelleme);
+        }
+
+        [Fact]
+        public void AnaPencereKasaNonunAdiniVerdigiKasaVeMagazasindaCalisir()
+        {
+            // A second till, of another store, whose prices are without VAT.
+            using (var kasa = new FSContext())
+            {
+                if (!kasa.Kasalar.Any(x => x.no == "J19"))
+                {
+                    kasa.Magazalar.Add(new mdlMagaza { GuidNo = Guid.NewGuid(), kod = "J19", isim = "Ikinci Magaza", adres = string.Empty });
+                    kasa.Kasalar.Add(new mdlKasa { GuidNo = Guid.NewGuid(), no = "J19", isim = "Ikinci Kasa", magaza_no = "J19", cari_kodu = "0", yetki_no = "000", fis_seri = "J19F", fatura_seri = "J19T", iade_seri = "J19I", earsiv_seri = string.Empty, efatura_seri = string.Empty });
+                    kasa.Odemeler.Add(new mdlOdeme { GuidNo = Guid.NewGuid(), magazano = "J19", kod = "1", tip = OdemeTip.Nakit, fiyat_no = 1, aciklama = "NAKIT", backoffice_kod = string.Empty });
+                    kasa.Stoklar.Add(new mdlStok { GuidNo = Guid.NewGuid(), kod = "J19-18", isim = "Ikinci", per_vergi = 4, top_vergi = 4 });
+                    kasa.Barkodlar.Add(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "J19-18", stokkodu = "J19-18", depono = "J19" });
+                    kasa.SaveChanges();
+                }
+            }
+            Program.AyarlariYukle(new NameValueCollection { { "KasaNo", "J19" } });
+            try
+            {
+                var ust = EvrakUst(AnaMenudenFis("J19-18*2*50|1=118"));
+                Assert.Equal(new object[] { "J19", "J19", "J19F", 118.0, 18.0, 100.0 }, new object[] { ust.kasa_no, ust.magaza_kod, ust.belge_no_seri, ust.yekun, ust.vergi_tutar, ust.aratoplam });
+            }
+            finally
+            {
+                Program.AyarlariYukle(ConfigurationManager.AppSettings);
+            }
+        }
+
+        private static string AnaMenudenFis(string giris)
+        {
+            return Assert.Single(FiyatStokFormTests.AnaMenudenCalistir("Fiş Kaydet (satırlar|ödemeler|tip|guid)", giris: giris));
+        }
+
+        /// <summary>The GUID a save message shows.</summary>
+        private static Guid GuidNo(string mesaj)
+        {
+            return Guid.Parse(Regex.Match(mesaj, "[0-9a-f]{8}(-[0-9a-f]{4}){3}-[0-9a-f]{12}").Value);
+        }
+
+        private static mdlEvrakUstBilgi EvrakUst(string mesaj)
+        {
+            Assert.StartsWith("Kaydedildi", mesaj);
+            Guid guid = GuidNo(mesaj);
+            using (var kasa = new FSContext())
+                return kasa.EvrakUstBilgileri.Single(x => x.GuidNo == guid);
         }
 
         [Fact]
@@ -206,8 +273,8 @@ namespace LorneRex.Database.Tests
                 };
                 fis.FisHareketleri.Add(new FisHareket { barkod = stokKod, miktar = 2, fiyat = 5, yekun = 10, stok = stok, vergi_tanim = vergi });
                 fis.FisHareketleri.Add(new FisHareket { barkod = stokKod, miktar = 3, fiyat = 5, yekun = 15, stok = stok, vergi_tanim = vergi });
-                fis.FisOdemeler.Add(new FisOdeme { Odeme = context.Odemeler.Single(x => x.kod == "1"), Tutar = 15, AlinanTutar = 20 });
-                fis.FisOdemeler.Add(new FisOdeme { Odeme = context.Odemeler.Single(x => x.kod == "2"), Tutar = 10, AlinanTutar = 10 });
+                fis.FisOdemeler.Add(new FisOdeme { Odeme = context.Odemeler.Single(x => x.kod == "1" && x.magazano == "1"), Tutar = 15, AlinanTutar = 20 });
+                fis.FisOdemeler.Add(new FisOdeme { Odeme = context.Odemeler.Single(x => x.kod == "2" && x.magazano == "1"), Tutar = 10, AlinanTutar = 10 });
                 return fis;
             }
         }

@@ -72,7 +72,14 @@ namespace LorneRex.Database.Tests
             Program.AyarlariYukle(ConfigurationManager.AppSettings);
             Assert.True(dataYonetim.SetCustomer(new mdlCari { GuidNo = Guid.NewGuid(), kodu = "T13C5", unvan1 = "Evrak", unvan2 = "", vdaire_adi = "", vdaire_no = "1", fiyat_no = 1 }));
             Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "T13S5", isim = "Süt", per_vergi = 3, top_vergi = 3 }));
-            Assert.True(dataYonetim.DocumentSave(Evrak(EvrakTipi.Fis, 2, 54, true)));
+            // The receipt from the main window, made this test's customer's.
+            Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "8691300000059", stokkodu = "T13S5", depono = "1" }));
+            Assert.StartsWith("Kaydedildi", Assert.Single(FiyatStokFormTests.AnaMenudenCalistir("Fiş Kaydet (satırlar|ödemeler|tip|guid)", giris: "8691300000059*2*27|1=54")));
+            using (var context = new FSContext())
+            {
+                context.EvrakUstBilgileri.OrderByDescending(x => x.RECno).First().cari_kod = "T13C5";
+                context.SaveChanges();
+            }
             Assert.True(dataYonetim.DocumentSave(Evrak(EvrakTipi.SatisIade, 1, 27, false)));
             Assert.True(dataYonetim.DocumentSave(Evrak(EvrakTipi.TahsilatMakbuzu, 0, 500, true)));
             using (var context = new FSContext())
@@ -83,10 +90,11 @@ namespace LorneRex.Database.Tests
 
             dataYonetim.ArkaOfiseEvrakGonder(AktarimTipi.Mikro16, "T13E", string.Empty);
             DataTable stok = Erp("SELECT sth_tip, sth_normal_iade, sth_miktar FROM STOK_HAREKETLERI WHERE sth_cari_kodu = 'T13C5' ORDER BY sth_RECno");
-            DataTable cari = Erp("SELECT cha_tip, cha_normal_Iade, cha_evrak_tip, cha_meblag, cha_vergi3 FROM CARI_HESAP_HAREKETLERI WHERE cha_kod = 'T13C5' ORDER BY cha_RECno");
+            DataTable cari = Erp("SELECT cha_tip, cha_normal_Iade, cha_evrak_tip, cha_meblag, cha_vergi3, cha_aratoplam FROM CARI_HESAP_HAREKETLERI WHERE cha_kod = 'T13C5' ORDER BY cha_RECno");
             Assert.Equal(new[] { "1|0|2", "0|1|1" }, stok.Rows.Cast<DataRow>().Select(x => x[0] + "|" + x[1] + "|" + x[2]).ToArray());
             // The receipt (54 with 8 % VAT in it: 4 VAT), the return and the collection.
             Assert.Equal(new[] { "0|0|63|54|4", "1|1|0|27|2", "1|0|1|500|0" }, cari.Rows.Cast<DataRow>().Select(x => x[0] + "|" + x[1] + "|" + x[2] + "|" + x[3] + "|" + Math.Round(Convert.ToDouble(x[4]), 2)).ToArray());
+            Assert.Equal(50, Math.Round(Convert.ToDouble(cari.Rows[0]["cha_aratoplam"]), 2));
             Assert.Equal(7.0, Convert.ToDouble(Erp("SELECT sym_miktar1 FROM SAYIM_SONUCLARI WHERE sym_barkod = '8691300000059'").Rows[0][0]));
             using (var context = new FSContext())
                 Assert.DoesNotContain(context.EvrakUstBilgileri.Where(x => x.cari_kod == "T13C5"), x => !x.arkaofis_aktarildimi);

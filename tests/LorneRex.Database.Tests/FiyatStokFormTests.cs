@@ -153,14 +153,15 @@ namespace LorneRex.Database.Tests
         }
 
         /// <summary>
-        /// Clicks the main window's entry; every window it opens goes to formIcin, every message
-        /// is recorded and answered with its default button.
+        /// Clicks the main window's entry, with giris typed in its box kutu first; every window it
+        /// opens goes to formIcin, every message is recorded and answered with its default button.
         /// </summary>
-        private static List<string> AnaMenudenCalistir(string baslik, Action<Form> formIcin = null)
+        internal static List<string> AnaMenudenCalistir(string baslik, Action<Form> formIcin = null, string giris = null, string kutu = "txtGiris")
         {
             using (var anaMenu = new FrmAnaMenu())
             {
                 anaMenu.Show();
+                if (giris != null) Denetim<TextBox>(anaMenu, kutu).Text = giris;
                 var buton = anaMenu.Controls[0].Controls.OfType<Button>().Single(x => x.Text == baslik);
                 return Yanitla(() => buton.PerformClick(), formIcin);
             }

@@ -1,5 +1,6 @@
 using LorneRex.Database.EntityMain;
 using System;
+using System.Configuration;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
@@ -52,6 +53,8 @@ namespace LorneRex.Database.Tests
             }
             using (var context = new FSContext())
                 context.Database.Initialize(false);
+            // As the start does before the main window.
+            Program.AyarlariYukle(ConfigurationManager.AppSettings);
         }
 
         public void Dispose()

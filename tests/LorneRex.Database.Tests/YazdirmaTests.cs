@@ -14,6 +14,7 @@ using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -73,15 +74,17 @@ namespace LorneRex.Database.Tests
         [Fact]
         public void KaydedilenFisTasarimiylaSatirlariVeOdemeleriyleYazilir()
         {
-            Evrak evrak = Tasarım.Rapor.EvrakGetir("TST7", out EvrakTipi tip);
-            Assert.Equal(EvrakTipi.Fis, tip);
-            Assert.True(Print.Instance.EvrakYazdir(evrak, AyarHelper.satisAyarGetir(AyarSatis.db_KasaFisYazici), tip, AyarHelper.satisAyarGetir(AyarSatis.db_FisDizayn), false));
+            // Saved and printed from the main window: each line's VAT is in its price.
+            Match kayit = Regex.Match(Assert.Single(FiyatStokFormTests.AnaMenudenCalistir("Fiş Kaydet (satırlar|ödemeler|tip|guid)", giris: "8690000000103*2*12.5;55123457*1*7.25|1=20;2=12.25")), @"Fis (\S+)-(\d+),");
+            string evrakNo = kayit.Groups[1].Value + kayit.Groups[2].Value;
+            Assert.Equal(Properties.Resources.Yazdir + ": " + evrakNo, Assert.Single(FiyatStokFormTests.AnaMenudenCalistir("Evrak Yazdır (seri ve no)", giris: evrakNo, kutu: "txtEvrakNo")));
 
             string fis = Cikti("Fis").Single();
+            Func<string, double> alan = ad => Math.Round(double.Parse(Regex.Match(fis, ad + @" = (\S+)").Groups[1].Value), 2);
             Assert.Contains("Rapor: Fis-Fis.frx", fis);
-            Assert.Contains("BelgeNo = TST7", fis);
+            Assert.Contains("BelgeNo = " + evrakNo, fis);
             Assert.Contains("Yekun = " + 32.25, fis);
-            Assert.Contains("KdvToplam = " + (1.85 + 1.11), fis);
+            Assert.Equal(new[] { 2.96, 1.85, 1.11 }, new[] { alan("KdvToplam"), alan("Yuzde8KdvToplamlari"), alan("Yuzde18KdvToplamlari") });
             Assert.Contains("StokKodu = STK-Y1", fis);
             Assert.Contains("UrunIsmi = Raf Urun", fis);
             Assert.Contains("Barkod = 8690000000103", fis);
