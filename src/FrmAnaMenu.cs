@@ -88,7 +88,8 @@ namespace LorneRex.Database
                 using (var context = new FSContext())
                     return string.Format("Gönderilmemiş evrak: {0}, sayım satırı: {1}", context.EvrakUstBilgileri.Count(x => !x.arkaofis_aktarildimi), context.Sayim.Count(x => !x.arkaofis_aktarildimi));
             }));
-            Ekle("İrsaliyeleri Faturalaştır", (s, e) => ErpIslem(IrsaliyeleriFaturalastir));
+            // SatisAktarimYonetim invoices dispatch notes for Mikro16 only.
+            Ekle("İrsaliyeleri Faturalaştır", (s, e) => ErpIslem(tip => tip == AktarimTipi.Mikro16 ? IrsaliyeleriFaturalastir(tip) : "İrsaliyeler yalnız Mikro16'da (db_ProgramTipi = 3) faturalaştırılır."));
             // Till and head office exchange, documents, IBM files and connection strings; the box
             // below holds what an entry takes.
             pnlIslemler.Controls.Add(txtGiris);

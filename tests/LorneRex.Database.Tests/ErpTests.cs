@@ -109,12 +109,13 @@ namespace LorneRex.Database.Tests
         [Fact]
         public void IkiIrsaliyeTekFaturaOlur()
         {
+            // Two dispatch notes: 10 x 175.83 at 8 % and 20 x 17.33 at 1 %, then 5 x 118.56 at 18 %.
             var guidler = new List<string>();
-            foreach (int sira in new[] { 1, 2, 2 })
+            foreach (var (sira, miktar, fiyat, vergi) in new[] { (1, 10, 175.83, 3), (1, 20, 17.33, 2), (2, 5, 118.56, 4) })
             {
                 guidler.Add(Guid.NewGuid().ToString());
-                Erp("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tip, sth_cins, sth_normal_iade, sth_evraktip, sth_evrakno_seri, sth_evrakno_sira, sth_satirno, sth_tarih, sth_stok_kod, sth_cari_kodu, sth_miktar) " +
-                    "VALUES (@p0, 1, 1, 0, 4, 'T13I', @p1, 0, @p2, 'T13S1', 'T13C4', 1)", guidler.Last(), sira, DateTime.Now);
+                Erp("INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_tip, sth_cins, sth_normal_iade, sth_evraktip, sth_evrakno_seri, sth_evrakno_sira, sth_satirno, sth_tarih, sth_stok_kod, sth_cari_kodu, sth_miktar, sth_fiyat, sth_tutar, sth_vergi_pntr) " +
+                    "VALUES (@p0, 1, 1, 0, 4, 'T13I', @p1, 0, @p2, 'T13S1', 'T13C4', @p3, @p4, @p5, @p6)", guidler.Last(), sira, DateTime.Now, miktar, fiyat, miktar * fiyat, vergi);
             }
 
             // The start installs the ERP's scripts of the version the setting names.
@@ -130,9 +131,11 @@ namespace LorneRex.Database.Tests
                 dataYonetim.SetSafe(new mdlAyar { kasaNo = string.Empty, tipi = (int)AyarYonetim.db_ProgramTipi, deger = "0" });
             }
 
-            DataTable fatura = Erp("SELECT cha_evrakno_sira, cha_evrak_tip FROM CARI_HESAP_HAREKETLERI WHERE cha_kod = 'T13C4' AND cha_evrakno_seri = 'T13F'");
+            DataTable fatura = Erp("SELECT cha_evrakno_sira, cha_evrak_tip, cha_aratoplam, cha_vergi2, cha_vergi3, cha_vergi4, cha_meblag FROM CARI_HESAP_HAREKETLERI WHERE cha_kod = 'T13C4' AND cha_evrakno_seri = 'T13F'");
             Assert.Equal(1, fatura.Rows.Count);
             Assert.Equal(63, Convert.ToInt32(fatura.Rows[0]["cha_evrak_tip"]));
+            // The lines' amounts before VAT, the VATs by rate in their pointers' columns, the total.
+            Assert.Equal(new[] { 2697.70, 3.47, 140.66, 106.70, 2948.53 }, fatura.Rows[0].ItemArray.Skip(2).Select(x => Math.Round(Convert.ToDouble(x), 2)));
             Assert.Equal(new[] { "T13F-" + fatura.Rows[0]["cha_evrakno_sira"] }, Erp("SELECT sth_fat_seri, sth_fat_sira FROM STOK_HAREKETLERI WHERE sth_cari_kodu = 'T13C4'").Rows.Cast<DataRow>().Select(x => x[0] + "-" + x[1]).Distinct().ToArray());
         }
 
