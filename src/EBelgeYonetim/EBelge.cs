@@ -238,7 +238,7 @@ namespace LorneRex.Database.EBelgeYonetim
                 DocumentCurrencyCode = new LorneRex.Database.EBelgeYonetim.RetailService.DocumentCurrencyCodeType() { Value = paraBirimi },
                 PricingCurrencyCode = new LorneRex.Database.EBelgeYonetim.RetailService.PricingCurrencyCodeType() { Value = paraBirimi },
 
-                LineCountNumeric = new LorneRex.Database.EBelgeYonetim.RetailService.LineCountNumericType() { Value = 2 },
+                LineCountNumeric = new LorneRex.Database.EBelgeYonetim.RetailService.LineCountNumericType() { Value = invoiceHeader.HareketSatirlari.Count },
                 //fatura numarası
                 ID = new LorneRex.Database.EBelgeYonetim.RetailService.IDType() { Value = invoiceHeader.FaturaNo },
                 AccountingSupplierParty = new LorneRex.Database.EBelgeYonetim.RetailService.SupplierPartyType() { Party = new LorneRex.Database.EBelgeYonetim.RetailService.PartyType() },
@@ -568,7 +568,7 @@ namespace LorneRex.Database.EBelgeYonetim
                             },
                             TaxAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxAmountType() { Value = item.TevkifatTuru > 0 ? item.Tutar - item.TevkifatTutar : item.Tutar, currencyID = paraBirimi },
                             PerUnitAmount = new LorneRex.Database.EBelgeYonetim.RetailService.PerUnitAmountType() { Value = item.TevkifatTuru > 0 ? item.Tutar - item.TevkifatTutar : item.Tutar, currencyID = paraBirimi },
-                            TaxableAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxableAmountType() { Value = item.Tutar, currencyID = paraBirimi }
+                            TaxableAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxableAmountType() { Value = item.KdvDahilTutar - item.Tutar, currencyID = paraBirimi }
                         });
                     }
                     else
@@ -589,7 +589,7 @@ namespace LorneRex.Database.EBelgeYonetim
                             },
                             TaxAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxAmountType() { Value = item.TevkifatTuru > 0 ? item.Tutar - item.TevkifatTutar : item.Tutar, currencyID = paraBirimi },
                             PerUnitAmount = new LorneRex.Database.EBelgeYonetim.RetailService.PerUnitAmountType() { Value = item.TevkifatTuru > 0 ? item.Tutar - item.TevkifatTutar : item.Tutar, currencyID = paraBirimi },
-                            TaxableAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxableAmountType() { Value = item.Tutar, currencyID = paraBirimi }
+                            TaxableAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxableAmountType() { Value = item.KdvDahilTutar - item.Tutar, currencyID = paraBirimi }
                         });
                     }
                 }
@@ -611,7 +611,7 @@ namespace LorneRex.Database.EBelgeYonetim
                         },
                         TaxAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxAmountType() { Value = item.TevkifatTuru > 0 ? item.Tutar - item.TevkifatTutar : item.Tutar, currencyID = paraBirimi },
                         PerUnitAmount = new LorneRex.Database.EBelgeYonetim.RetailService.PerUnitAmountType() { Value = item.TevkifatTuru > 0 ? item.Tutar - item.TevkifatTutar : item.Tutar, currencyID = paraBirimi },
-                        TaxableAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxableAmountType() { Value = item.Tutar, currencyID = paraBirimi }
+                        TaxableAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxableAmountType() { Value = item.KdvDahilTutar - item.Tutar, currencyID = paraBirimi }
                     });
                 }
 
@@ -792,7 +792,7 @@ namespace LorneRex.Database.EBelgeYonetim
                 DocumentCurrencyCode = new LorneRex.Database.UyumsoftService.DocumentCurrencyCodeType { Value = paraBirimi },
                 PricingCurrencyCode = new LorneRex.Database.UyumsoftService.PricingCurrencyCodeType { Value = paraBirimi },
 
-                LineCountNumeric = new LorneRex.Database.UyumsoftService.LineCountNumericType() { Value = 2 },
+                LineCountNumeric = new LorneRex.Database.UyumsoftService.LineCountNumericType() { Value = invoiceHeader.HareketSatirlari.Count },
                 //fatura numarası
                 ID = new LorneRex.Database.UyumsoftService.IDType() { Value = invoiceHeader.FaturaNo },
                 AccountingSupplierParty = new LorneRex.Database.UyumsoftService.SupplierPartyType() { Party = new LorneRex.Database.UyumsoftService.PartyType() },
@@ -1081,7 +1081,7 @@ namespace LorneRex.Database.EBelgeYonetim
                             },
                             TaxAmount = new LorneRex.Database.UyumsoftService.TaxAmountType() { Value = item.TevkifatTuru > 0 ? item.Tutar - item.TevkifatTutar : item.Tutar, currencyID = paraBirimi },
                             PerUnitAmount = new LorneRex.Database.UyumsoftService.PerUnitAmountType() { Value = item.TevkifatTuru > 0 ? item.Tutar - item.TevkifatTutar : item.Tutar, currencyID = paraBirimi },
-                            TaxableAmount = new LorneRex.Database.UyumsoftService.TaxableAmountType() { Value = item.Tutar, currencyID = paraBirimi }
+                            TaxableAmount = new LorneRex.Database.UyumsoftService.TaxableAmountType() { Value = item.KdvDahilTutar - item.Tutar, currencyID = paraBirimi }
                         });
                     }
                     else
@@ -1102,7 +1102,7 @@ namespace LorneRex.Database.EBelgeYonetim
                             },
                             TaxAmount = new LorneRex.Database.UyumsoftService.TaxAmountType() { Value = item.TevkifatTuru > 0 ? item.Tutar - item.TevkifatTutar : item.Tutar, currencyID = paraBirimi },
                             PerUnitAmount = new LorneRex.Database.UyumsoftService.PerUnitAmountType() { Value = item.TevkifatTuru > 0 ? item.Tutar - item.TevkifatTutar : item.Tutar, currencyID = paraBirimi },
-                            TaxableAmount = new LorneRex.Database.UyumsoftService.TaxableAmountType() { Value = item.Tutar, currencyID = paraBirimi }
+                            TaxableAmount = new LorneRex.Database.UyumsoftService.TaxableAmountType() { Value = item.KdvDahilTutar - item.Tutar, currencyID = paraBirimi }
                         });
                     }
                 }
@@ -1124,7 +1124,7 @@ namespace LorneRex.Database.EBelgeYonetim
                         },
                         TaxAmount = new LorneRex.Database.UyumsoftService.TaxAmountType() { Value = item.TevkifatTuru > 0 ? item.Tutar - item.TevkifatTutar : item.Tutar, currencyID = paraBirimi },
                         PerUnitAmount = new LorneRex.Database.UyumsoftService.PerUnitAmountType() { Value = item.TevkifatTuru > 0 ? item.Tutar - item.TevkifatTutar : item.Tutar, currencyID = paraBirimi },
-                        TaxableAmount = new LorneRex.Database.UyumsoftService.TaxableAmountType() { Value = item.Tutar, currencyID = paraBirimi }
+                        TaxableAmount = new LorneRex.Database.UyumsoftService.TaxableAmountType() { Value = item.KdvDahilTutar - item.Tutar, currencyID = paraBirimi }
                     });
                 }
 
@@ -1229,7 +1229,7 @@ namespace LorneRex.Database.EBelgeYonetim
         /// <summary>
         /// Builds a Mikro invoice on the Veriban retail types. It differs from VeribanCreateSchema
         /// in these ways: ProfileID is forced to "EARSIVFATURA" for archive invoices,
-        /// CustomizationID is set, and LineCountNumeric is the real line count. The seller's Person
+        /// CustomizationID is set. The seller's Person
         /// names come from the split below, and TaxExclusiveAmount is AraToplam with no discount
         /// taken off. No e-archive info or TargetCustomer is set.
         /// </summary>
@@ -1590,7 +1590,7 @@ namespace LorneRex.Database.EBelgeYonetim
                             },
                             TaxAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxAmountType() { Value = item.TevkifatTuru > 0 ? item.Tutar - item.TevkifatTutar : item.Tutar, currencyID = paraBirimi },
                             PerUnitAmount = new LorneRex.Database.EBelgeYonetim.RetailService.PerUnitAmountType() { Value = item.TevkifatTuru > 0 ? item.Tutar - item.TevkifatTutar : item.Tutar, currencyID = paraBirimi },
-                            TaxableAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxableAmountType() { Value = item.Tutar, currencyID = paraBirimi }
+                            TaxableAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxableAmountType() { Value = item.KdvDahilTutar - item.Tutar, currencyID = paraBirimi }
                         });
                     }
                     else
@@ -1611,7 +1611,7 @@ namespace LorneRex.Database.EBelgeYonetim
                             },
                             TaxAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxAmountType() { Value = item.TevkifatTuru > 0 ? item.Tutar - item.TevkifatTutar : item.Tutar, currencyID = paraBirimi },
                             PerUnitAmount = new LorneRex.Database.EBelgeYonetim.RetailService.PerUnitAmountType() { Value = item.TevkifatTuru > 0 ? item.Tutar - item.TevkifatTutar : item.Tutar, currencyID = paraBirimi },
-                            TaxableAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxableAmountType() { Value = item.Tutar, currencyID = paraBirimi }
+                            TaxableAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxableAmountType() { Value = item.KdvDahilTutar - item.Tutar, currencyID = paraBirimi }
                         });
                     }
                 }
@@ -1633,7 +1633,7 @@ namespace LorneRex.Database.EBelgeYonetim
                         },
                         TaxAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxAmountType() { Value = item.TevkifatTuru > 0 ? item.Tutar - item.TevkifatTutar : item.Tutar, currencyID = paraBirimi },
                         PerUnitAmount = new LorneRex.Database.EBelgeYonetim.RetailService.PerUnitAmountType() { Value = item.TevkifatTuru > 0 ? item.Tutar - item.TevkifatTutar : item.Tutar, currencyID = paraBirimi },
-                        TaxableAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxableAmountType() { Value = item.Tutar, currencyID = paraBirimi }
+                        TaxableAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxableAmountType() { Value = item.KdvDahilTutar - item.Tutar, currencyID = paraBirimi }
                     });
                 }
 
@@ -1809,8 +1809,8 @@ namespace LorneRex.Database.EBelgeYonetim
             string paraBirimi = "TRY";
 
             // ProfileID is forced to "EARSIVFATURA" for archive invoices. Dates go out as
-            // yyyy-MM-dd and HH:mm:ss text. TaxInclusiveAmount is AraToplam less IskontoTutar, so
-            // 100.00 and 10.00 give 90.00. CalculationRate is fixed at 1.
+            // yyyy-MM-dd and HH:mm:ss text. TaxInclusiveAmount is the amount with VAT, Meblag.
+            // CalculationRate is fixed at 1.
             invoice.invoiceheader = new LorneRex.Database.HizliSistemService.InvoiceHeader
             {
                 UUID = invoiceHeader.Guid,
@@ -1823,7 +1823,7 @@ namespace LorneRex.Database.EBelgeYonetim
                 DocumentCurrencyCode = paraBirimi,
                 LineExtensionAmount = invoiceHeader.AraToplam,
                 AllowanceTotalAmount = invoiceHeader.IskontoTutar,
-                TaxInclusiveAmount = invoiceHeader.AraToplam - invoiceHeader.IskontoTutar,
+                TaxInclusiveAmount = invoiceHeader.Meblag,
                 PayableAmount = invoiceHeader.Meblag,
                 CalculationRate = 1,
                 OrderReferenceId = "",

@@ -678,7 +678,7 @@ namespace LorneRex.Database.Kartlar
         {
 
             // The duplicate check for code and barcode is done here, not inside Kaydet. The Alt+K
-            // shortcut calls Kaydet directly and does not pass through this check.
+            // shortcut comes through here too.
             if (!kayitMevcutStokKod() && !kayitMevcutBarkod())
             {
                 Kaydet();
@@ -766,7 +766,7 @@ namespace LorneRex.Database.Kartlar
             }
             else if (e.Alt && e.KeyCode == Keys.K)
             {
-                Kaydet();
+                btnKaydet_ItemClick(sender, null);
             }
             else if (e.Alt && e.KeyCode == Keys.S)
             {

@@ -53,9 +53,9 @@ namespace LorneRex.Database.SmartCard
         bool smartCardCariBorcDekontuOlustur(string kartId, Guid kartGuid, FSContext ctx)
         {
             string evrakSeri = "HKCB";
-            // The sequence number is fixed before anything is written for this voucher. It comes
-            // from a separate context that does not share ctx's transaction.
-            int evrakSira = cariBorcEvrakSiraGetir(evrakSeri);
+            // The sequence number is fixed before anything is written for this voucher. It is read
+            // through ctx, so a voucher written earlier in the same transaction counts.
+            int evrakSira = cariBorcEvrakSiraGetir(evrakSeri, ctx);
             string odemeKodu = string.Empty;
 
             try
@@ -89,17 +89,14 @@ namespace LorneRex.Database.SmartCard
             }
         }
 
-        int cariBorcEvrakSiraGetir(string evrakSeri)
+        int cariBorcEvrakSiraGetir(string evrakSeri, FSContext ctx)
         {
-            using (FSContext ctx = new FSContext(FSContext.FSYonetimConnection))
-            {
-                // Next number is the highest existing sequence for this series and document type,
-                // plus one, or 1 when none exists. Existing 3, 4 and 9 give 10. It is read through
-                // its own connection, outside the caller's transaction.
-                int sira = ctx.EvrakUstBilgileri.Where(x => x.belge_no_seri == evrakSeri && x.belge_tur == EvrakTipi.CariBorcDekontu).OrderByDescending(x => x.belge_no_sira).FirstOrDefault() == null ?
-                                                1 : ctx.EvrakUstBilgileri.Where(x => x.belge_no_seri == evrakSeri && x.belge_tur == EvrakTipi.CariBorcDekontu).Max(x => x.belge_no_sira) + 1;
-                return sira;
-            }
+            // Next number is the highest existing sequence for this series and document type,
+            // plus one, or 1 when none exists. Existing 3, 4 and 9 give 10. It is read through
+            // the caller's context, inside its transaction.
+            int sira = ctx.EvrakUstBilgileri.Where(x => x.belge_no_seri == evrakSeri && x.belge_tur == EvrakTipi.CariBorcDekontu).OrderByDescending(x => x.belge_no_sira).FirstOrDefault() == null ?
+                                            1 : ctx.EvrakUstBilgileri.Where(x => x.belge_no_seri == evrakSeri && x.belge_tur == EvrakTipi.CariBorcDekontu).Max(x => x.belge_no_sira) + 1;
+            return sira;
         }
 
         mdlEvrakUstBilgi cariBorcEvrakUstBilgiGetir(string seri, int sira, string kartId, Guid kartGuid, string projeKodu, int firmaNo, int subeNo)

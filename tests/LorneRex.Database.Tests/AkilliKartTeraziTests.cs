@@ -85,6 +85,36 @@ namespace LorneRex.Database.Tests
         }
 
         [Fact]
+        public void GunSonuKapanisiHerKartaKendiNumarasiylaBorcDekontuYazar()
+        {
+            using (var context = new FSContext(FSContext.FSYonetimConnection))
+            {
+                foreach (string id in new[] { "I21-G1", "I21-G2" })
+                    context.SmartCardlar.Add(new mdlSmartCard { Id = id, GuidNo = Guid.NewGuid(), Tip = SmartCardTipi.GunuBirlik, CariKod = "0", Adi = "Gunluk", Soyadi = "", Bakiye = 20, Depozito = 5, GirisTarihi = DateTime.Now, Aktif = true, lastup_date = DateTime.Now });
+                context.SaveChanges();
+            }
+            using (var form = new frmSmartCartTanim("1", "2", "1"))
+            using (MesajlaraEvet())
+            {
+                form.Show();
+                Alan<DevExpress.XtraBars.Navigation.TabPane>(form, "tabPane1").SelectedPage = Alan<DevExpress.XtraBars.Navigation.TabNavigationPage>(form, "tabNavigationPage4");
+                Alan<Button>(form, "btnGunSonuListe").PerformClick();
+                foreach (DataGridViewRow satir in Alan<Control>(form, "gcGunSonu").Controls.OfType<DataGridView>().Single().Rows)
+                    satir.Cells["\u0001select"].Value = true;
+                Alan<Button>(form, "btnGunSonuKapat").PerformClick();
+            }
+
+            // Two cards closed at once: HKCB 1 and HKCB 2, each with its own payment line.
+            using (var context = new FSContext(FSContext.FSYonetimConnection))
+            {
+                var dekontlar = context.EvrakUstBilgileri.Where(x => x.belge_no_seri == "HKCB").OrderBy(x => x.belge_no_sira).ToList();
+                Assert.Equal(new[] { 1, 2 }, dekontlar.Select(x => x.belge_no_sira));
+                Assert.All(dekontlar, x => Assert.Equal(25, context.EvrakOdemeBilgileri.Single(o => o.evrak_rec_id == x.RECno).tutar));
+                Assert.False(context.SmartCardlar.Any(x => x.Id.StartsWith("I21-G") && x.Aktif));
+            }
+        }
+
+        [Fact]
         public void KasadaOkunanKarttanFisTutariDuserVeKartDoner()
         {
             var guid = Guid.NewGuid();

@@ -76,6 +76,9 @@ namespace LorneRex.Database.Tests
             dbDataCompare.DataCompareOto("1", "1");
             Program.AyarlariYukle(ConfigurationManager.AppSettings);
             Assert.Equal("Merkez 2", dataYonetim.GetStockCode("STK-J5").isim);
+            // The shipped setting names only groups kasaBilgiAl takes in.
+            Assert.All(ConfigurationManager.AppSettings["AyarYonetim.db_KasalaraOtomatikBilgiGonder"].Split(','),
+                x => Assert.True(dbDataCompare.kasaBilgiAl((AktarimHareketTur)Enum.Parse(typeof(AktarimHareketTur), x, true), false, "1", "1"), x));
 
             Assert.Null(dataYonetim.GetCustomerKod("C-J5"));
             Assert.True(dbDataCompare.kasaBilgiAl(AktarimHareketTur.CariTanimlari, false, "1", "1"));
@@ -122,7 +125,8 @@ namespace LorneRex.Database.Tests
             Fis fatura = Evrak(EvrakTipi.AlisFaturasi, "STK-J3", "J3A", 1);
             Assert.True(dataYonetim.DocumentSave(fatura));
             fatura.Yekun = 99;
-            fatura.FisOdemeler.Clear();
+            fatura.FisOdemeler.RemoveAt(1);
+            fatura.FisOdemeler[0].DovizKur = 1;
             fatura.FisHareketleri.RemoveAt(1);
             Assert.True(dataYonetim.DocumentUpdate(fatura));
             Assert.False(dataYonetim.DocumentUpdate(new Fis { EvrakGuid = Guid.NewGuid() }));
@@ -131,6 +135,8 @@ namespace LorneRex.Database.Tests
                 var ust = kasa.EvrakUstBilgileri.Single(x => x.GuidNo == fatura.EvrakGuid);
                 Assert.Equal(99, ust.yekun);
                 Assert.Equal(3, kasa.EvrakHareketBilgileri.Count(x => x.evrak_rec_id == ust.RECno));
+                var odeme = kasa.EvrakOdemeBilgileri.Where(x => x.evrak_rec_id == ust.RECno).OrderByDescending(x => x.RECno).First();
+                Assert.Equal(new[] { 20.0, 1.0 }, new[] { odeme.alinan_tutar, odeme.doviz_kur });
             }
 
             // From the main window: each line's VAT at its rate, in the price as the till says; a

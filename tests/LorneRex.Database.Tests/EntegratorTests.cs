@@ -1,3 +1,4 @@
+using Hugin.Printer.Helpers;
 using LorneRex.Common.Parse;
 using LorneRex.Database.EBelgeYonetim;
 using LorneRex.Database.Model;
@@ -30,6 +31,12 @@ namespace LorneRex.Database.Tests
         {
             InvoiceHeader fatura = EBelgeTests.Fatura(arsiv);
             fatura.FaturaNo = no;
+            // A third line, at 20 %: that group's base is 120, its VAT 24; 199 in all.
+            fatura.HareketSatirlari.Add(new InvoiceLine { StokItem = new InvoiceItem { Kodu = "S3", Adi = "Su", Birim = "ADET" }, Miktar = 1, Fiyat = 30, Tutar = 30, Kdv = new KdvDurum { Oran = 20, Tutar = 6 } });
+            fatura.KdvToplam[0] = new KdvDurum { Oran = 20, Tutar = 24, KdvDahilTutar = 144 };
+            fatura.AraToplam = 180;
+            fatura.VergiTutar = 29;
+            fatura.Meblag = 199;
             if (!arsiv)
                 fatura.AliciMusteri = new InvoiceParty { unvan = "Alici Market Ltd. Sti.", vergiKimlikNo = "9876543210", vergiDairesi = "Besiktas", ulke = "Türkiye", sehir = "Istanbul" };
             string dosya = Path.GetTempFileName();
@@ -62,6 +69,13 @@ namespace LorneRex.Database.Tests
                 string belge = Directory.GetFiles(sunucu.BelgeKlasoru).Select(File.ReadAllText).Single(x => x.Contains(">" + no + "<"));
                 Assert.Contains(">18<", belge);
                 Assert.Contains(">5<", belge);
+                if (firma == "HizliSistem")
+                    Assert.Contains("TaxInclusiveAmount>199<", belge);
+                else
+                {
+                    Assert.Matches("LineCountNumeric[^>]*>3<", belge);
+                    Assert.Matches("TaxableAmount[^>]*>120<", belge);
+                }
             }
         }
 

@@ -75,6 +75,15 @@ namespace LorneRex.Database.Tests
                 Assert.Equal("0", evrak.cari_kod);
                 Assert.Equal(35, satir.yekun);
             }
+
+            // Alt+K goes through the button's check: the existing card stays as it is.
+            var ikinci = new FrmKisaStokTanim();
+            ikinci.Show();
+            Denetim<TextEdit>(ikinci, "txtStokKod").Text = "STK-J12";
+            Denetim<TextEdit>(ikinci, "txtStokIsim").Text = "Baska";
+            Assert.Equal(new[] { "Kayıt Mevcut. Stok Kartını Kullanın" }, Yanitla(() => Isle(ikinci, "FrmKisaStokTanim_KeyDown", ikinci, new KeyEventArgs(Keys.Alt | Keys.K))));
+            ikinci.Close();
+            Assert.Equal("Kasar Peyniri", dataYonetim.GetStockCode("STK-J12").isim);
         }
 
         [Fact]

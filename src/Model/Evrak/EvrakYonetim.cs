@@ -321,7 +321,9 @@ namespace LorneRex.Database.Model.Evrak
                         lastup_user = EvrakUst.user_id,
                         odeme_kod = x.Odeme.kod,
                         TempID = 0,
-                        tutar = x.Tutar
+                        tutar = x.Tutar,
+                        alinan_tutar = x.AlinanTutar,
+                        doviz_kur = x.DovizKur
                     }).ToArray());
 
                     context.SaveChanges();
