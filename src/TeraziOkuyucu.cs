@@ -2,7 +2,6 @@ using LorneRex.Database.EntityMain;
 using LorneRex.Database.Helpers;
 using LorneRex.Database.Model.Terazi;
 using LorneRex.Database.Model.Tools;
-using System.Configuration;
 using System.IO.Ports;
 using System.Linq;
 using System.Threading;
@@ -45,7 +44,7 @@ namespace LorneRex.Database
         public static mdlTerazi KasaTerazisi()
         {
             string kod = AyarHelper.satisAyarGetir(AyarSatis.db_AgirlikOkunacakTerazi);
-            string kasaNo = ConfigurationManager.AppSettings["KasaNo"];
+            string kasaNo = Program.KasaNo;
             using (var context = new FSContext())
                 return context.TeraziTanimlari.FirstOrDefault(x => x.kodu == kod && x.KasaNo == kasaNo);
         }
