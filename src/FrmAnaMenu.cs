@@ -24,7 +24,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -164,7 +163,7 @@ namespace LorneRex.Database
 
         /// <summary>
         /// An entry: what its job throws (a typed mistake, a job an integrator does not offer, a
-        /// service that does not answer) is shown, not left to end the program.
+        /// service that does not answer) is logged and shown, not left to end the program.
         /// </summary>
         private void Ekle(string baslik, EventHandler islem)
         {
@@ -172,7 +171,11 @@ namespace LorneRex.Database
             buton.Click += (s, e) =>
             {
                 try { islem(s, e); }
-                catch (Exception ex) { XtraMessageBox.Show(ex.Message); }
+                catch (Exception ex)
+                {
+                    ExceptionHelpers.ErrorRegister(ex);
+                    XtraMessageBox.Show(ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             };
             pnlIslemler.Controls.Add(buton);
         }
@@ -333,7 +336,7 @@ namespace LorneRex.Database
                 {
                     var barkod = dataYonetim.GetBarcode(satir[0], fis.Magaza.kod);
                     var stok = context.Stoklar.Single(x => x.kod == barkod.stokkodu);
-                    double miktar = double.Parse(satir[1], CultureInfo.InvariantCulture), fiyat = double.Parse(satir[2], CultureInfo.InvariantCulture);
+                    double miktar = double.Parse(satir[1]), fiyat = double.Parse(satir[2]);
                     var vergi = context.Vergiler.Single(x => x.no == stok.per_vergi);
                     fis.FisHareketleri.Add(new FisHareket { barkod = barkod.barkodu, miktar = miktar, fiyat = fiyat, yekun = miktar * fiyat, stok = stok, vergi_tanim = vergi, vergi_oran = vergi.oran,
                         vergi_tutar = miktar * fiyat * vergi.oran / (fis.KDVDahil ? 100 + vergi.oran : 100) });
@@ -341,7 +344,7 @@ namespace LorneRex.Database
                 foreach (string[] odeme in parca[1].Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split('=')))
                 {
                     string kod = odeme[0];
-                    double tutar = double.Parse(odeme[1], CultureInfo.InvariantCulture);
+                    double tutar = double.Parse(odeme[1]);
                     fis.FisOdemeler.Add(new FisOdeme { Odeme = context.Odemeler.Single(x => x.kod == kod && x.magazano == fis.Magaza.kod), Tutar = tutar, AlinanTutar = tutar, DovizKur = 1 });
                 }
             }
@@ -357,6 +360,7 @@ namespace LorneRex.Database
                 fis.EBelgeNoSeri = ebelge.Item1;
                 fis.EBelgeNoSira = ebelge.Item2;
                 fis.EBelgeYili = DateTime.Now.Year;
+                fis.EBelgeSeriSira = ebelge.Item1 + ebelge.Item2;
             }
             Guid guid;
             if (Guid.TryParse(parca[3], out guid))

@@ -1230,8 +1230,7 @@ namespace LorneRex.Database.EBelgeYonetim
         /// Builds a Mikro invoice on the Veriban retail types. It differs from VeribanCreateSchema
         /// in these ways: ProfileID is forced to "EARSIVFATURA" for archive invoices,
         /// CustomizationID is set. The seller's Person
-        /// names come from the split below, and TaxExclusiveAmount is AraToplam with no discount
-        /// taken off. No e-archive info or TargetCustomer is set.
+        /// names come from the split below. No e-archive info or TargetCustomer is set.
         /// </summary>
         public InvoiceMikro MikroCreateSchema(LorneRex.Common.Parse.InvoiceHeader invoiceHeader)
         {
@@ -1713,12 +1712,12 @@ namespace LorneRex.Database.EBelgeYonetim
 
             invoice.InvoiceLine = invoiceSalesLineList.ToArray();
             invoice.TaxTotal = taxTotallist.ToArray();
-            // TaxExclusiveAmount is AraToplam here, with no discount taken off. With AraToplam
-            // 100.00 and IskontoTutar 10.00 it is 100.00, where the Veriban builder sends 90.00.
+            // With AraToplam 100.00 and IskontoTutar 10.00, TaxExclusiveAmount is 90.00, as in
+            // the Veriban builder.
             invoice.LegalMonetaryTotal = new LorneRex.Database.EBelgeYonetim.RetailService.MonetaryTotalType
             {
                 LineExtensionAmount = new LorneRex.Database.EBelgeYonetim.RetailService.LineExtensionAmountType { Value = invoiceHeader.AraToplam, currencyID = paraBirimi },
-                TaxExclusiveAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxExclusiveAmountType { Value = invoiceHeader.AraToplam, currencyID = paraBirimi },
+                TaxExclusiveAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxExclusiveAmountType { Value = invoiceHeader.AraToplam - invoiceHeader.IskontoTutar, currencyID = paraBirimi },
                 TaxInclusiveAmount = new LorneRex.Database.EBelgeYonetim.RetailService.TaxInclusiveAmountType { Value = invoiceHeader.Meblag, currencyID = paraBirimi },
                 AllowanceTotalAmount = new LorneRex.Database.EBelgeYonetim.RetailService.AllowanceTotalAmountType() { Value = invoiceHeader.IskontoTutar, currencyID = paraBirimi },
                 ChargeTotalAmount = new LorneRex.Database.EBelgeYonetim.RetailService.ChargeTotalAmountType { currencyID = paraBirimi, Value = invoiceHeader.Masraf },

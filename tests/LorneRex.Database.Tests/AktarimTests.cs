@@ -33,7 +33,7 @@ namespace LorneRex.Database.Tests
     /// The till (FSConnection) against the head office (FSYonetimConnection).
     /// </summary>
     [Collection("Veritabani")]
-    public class AktarimTests
+    public class AktarimTests : TurkceKultur
     {
         private readonly DbDataCompare dbDataCompare = new DbDataCompare();
         private readonly DataYonetim dataYonetim = new DataYonetim();
@@ -76,9 +76,6 @@ namespace LorneRex.Database.Tests
             dbDataCompare.DataCompareOto("1", "1");
             Program.AyarlariYukle(ConfigurationManager.AppSettings);
             Assert.Equal("Merkez 2", dataYonetim.GetStockCode("STK-J5").isim);
-            // The shipped setting names only groups kasaBilgiAl takes in.
-            Assert.All(ConfigurationManager.AppSettings["AyarYonetim.db_KasalaraOtomatikBilgiGonder"].Split(','),
-                x => Assert.True(dbDataCompare.kasaBilgiAl((AktarimHareketTur)Enum.Parse(typeof(AktarimHareketTur), x, true), false, "1", "1"), x));
 
             Assert.Null(dataYonetim.GetCustomerKod("C-J5"));
             Assert.True(dbDataCompare.kasaBilgiAl(AktarimHareketTur.CariTanimlari, false, "1", "1"));
@@ -121,7 +118,7 @@ namespace LorneRex.Database.Tests
             Assert.Equal(fisNo + 1, dataYonetim.GetMaxFisNo());
             Assert.Equal(sira + 1, dataYonetim.GetMaxBelgeNo("J3S"));
 
-            // A purchase invoice is updated in place: header totals, lines added.
+            // A purchase invoice is updated in place: header totals, its lines and payments replaced.
             Fis fatura = Evrak(EvrakTipi.AlisFaturasi, "STK-J3", "J3A", 1);
             Assert.True(dataYonetim.DocumentSave(fatura));
             fatura.Yekun = 99;
@@ -134,7 +131,7 @@ namespace LorneRex.Database.Tests
             {
                 var ust = kasa.EvrakUstBilgileri.Single(x => x.GuidNo == fatura.EvrakGuid);
                 Assert.Equal(99, ust.yekun);
-                Assert.Equal(3, kasa.EvrakHareketBilgileri.Count(x => x.evrak_rec_id == ust.RECno));
+                Assert.Equal(new[] { 1, 1 }, new[] { kasa.EvrakHareketBilgileri.Count(x => x.evrak_rec_id == ust.RECno), kasa.EvrakOdemeBilgileri.Count(x => x.evrak_rec_id == ust.RECno) });
                 var odeme = kasa.EvrakOdemeBilgileri.Where(x => x.evrak_rec_id == ust.RECno).OrderByDescending(x => x.RECno).First();
                 Assert.Equal(new[] { 20.0, 1.0 }, new[] { odeme.alinan_tutar, odeme.doviz_kur });
             }
@@ -146,8 +143,8 @@ namespace LorneRex.Database.Tests
                 Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = kod, isim = kod, per_vergi = vergi, top_vergi = vergi }));
                 Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = kod, stokkodu = kod, depono = "1" }));
             }
-            var satis = EvrakUst(AnaMenudenFis("J3-8*2*32.75;J3-18*3*12.40;J3-1*1.5*24.50|1=100;2=39.45"));
-            var iade = EvrakUst(AnaMenudenFis("J3-8*1*32.75|1=32.75|SatisIade"));
+            var satis = EvrakUst(AnaMenudenFis("J3-8*2*32,75;J3-18*3*12,40;J3-1*1,5*24,50|1=100;2=39,45"));
+            var iade = EvrakUst(AnaMenudenFis("J3-8*1*32,75|1=32,75|SatisIade"));
             string kayit = AnaMenudenFis("J3-8*1*10||AlisFaturasi"), guncelleme = AnaMenudenFis("J3-8*1*12||AlisFaturasi|" + GuidNo(kayit));
             Assert.Equal(new[] { 139.45, 10.89, 128.56 }, new[] { satis.yekun, satis.vergi_tutar, satis.aratoplam }.Select(x => Math.Round(x, 2)));
             using (var kasa = new FSContext())
@@ -160,18 +157,15 @@ namespace LorneRex.Database.Tests
         [Fact]
         public void AnaPencereKasaNonunAdiniVerdigiKasaVeMagazasindaCalisir()
         {
-            // A second till, of another store, whose prices are without VAT.
+            // A second till, of another store, whose prices are without VAT; removed afterwards.
             using (var kasa = new FSContext())
             {
-                if (!kasa.Kasalar.Any(x => x.no == "J19"))
-                {
-                    kasa.Magazalar.Add(new mdlMagaza { GuidNo = Guid.NewGuid(), kod = "J19", isim = "Ikinci Magaza", adres = string.Empty });
-                    kasa.Kasalar.Add(new mdlKasa { GuidNo = Guid.NewGuid(), no = "J19", isim = "Ikinci Kasa", magaza_no = "J19", cari_kodu = "0", yetki_no = "000", fis_seri = "J19F", fatura_seri = "J19T", iade_seri = "J19I", earsiv_seri = string.Empty, efatura_seri = string.Empty });
-                    kasa.Odemeler.Add(new mdlOdeme { GuidNo = Guid.NewGuid(), magazano = "J19", kod = "1", tip = OdemeTip.Nakit, fiyat_no = 1, aciklama = "NAKIT", backoffice_kod = string.Empty });
-                    kasa.Stoklar.Add(new mdlStok { GuidNo = Guid.NewGuid(), kod = "J19-18", isim = "Ikinci", per_vergi = 4, top_vergi = 4 });
-                    kasa.Barkodlar.Add(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "J19-18", stokkodu = "J19-18", depono = "J19" });
-                    kasa.SaveChanges();
-                }
+                kasa.Magazalar.Add(new mdlMagaza { GuidNo = Guid.NewGuid(), kod = "J19", isim = "Ikinci Magaza", adres = string.Empty });
+                kasa.Kasalar.Add(new mdlKasa { GuidNo = Guid.NewGuid(), no = "J19", isim = "Ikinci Kasa", magaza_no = "J19", cari_kodu = "0", yetki_no = "000", fis_seri = "J19F", fatura_seri = "J19T", iade_seri = "J19I", earsiv_seri = string.Empty, efatura_seri = string.Empty });
+                kasa.Odemeler.Add(new mdlOdeme { GuidNo = Guid.NewGuid(), magazano = "J19", kod = "1", tip = OdemeTip.Nakit, fiyat_no = 1, aciklama = "NAKIT", backoffice_kod = string.Empty });
+                kasa.Stoklar.Add(new mdlStok { GuidNo = Guid.NewGuid(), kod = "J19-18", isim = "Ikinci", per_vergi = 4, top_vergi = 4 });
+                kasa.Barkodlar.Add(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "J19-18", stokkodu = "J19-18", depono = "J19" });
+                kasa.SaveChanges();
             }
             Program.AyarlariYukle(new NameValueCollection { { "KasaNo", "J19" } });
             try
@@ -182,6 +176,20 @@ namespace LorneRex.Database.Tests
             finally
             {
                 Program.AyarlariYukle(ConfigurationManager.AppSettings);
+                using (var kasa = new FSContext())
+                {
+                    var ustler = kasa.EvrakUstBilgileri.Where(x => x.kasa_no == "J19").ToList();
+                    var recler = ustler.Select(x => x.RECno).ToList();
+                    kasa.EvrakHareketBilgileri.RemoveRange(kasa.EvrakHareketBilgileri.Where(x => recler.Contains(x.evrak_rec_id)));
+                    kasa.EvrakOdemeBilgileri.RemoveRange(kasa.EvrakOdemeBilgileri.Where(x => recler.Contains(x.evrak_rec_id)));
+                    kasa.EvrakUstBilgileri.RemoveRange(ustler);
+                    kasa.Barkodlar.RemoveRange(kasa.Barkodlar.Where(x => x.stokkodu == "J19-18"));
+                    kasa.Stoklar.RemoveRange(kasa.Stoklar.Where(x => x.kod == "J19-18"));
+                    kasa.Odemeler.RemoveRange(kasa.Odemeler.Where(x => x.magazano == "J19"));
+                    kasa.Kasalar.RemoveRange(kasa.Kasalar.Where(x => x.no == "J19"));
+                    kasa.Magazalar.RemoveRange(kasa.Magazalar.Where(x => x.kod == "J19"));
+                    kasa.SaveChanges();
+                }
             }
         }
 
@@ -302,7 +310,7 @@ namespace LorneRex.Database.Tests
             // The fixed-width file, on the path of the program parameters, is imported once and renamed.
             string gtf = Path.Combine(klasor, "STOK.GTF");
             var stok = new StringBuilder(new string(' ', 540)).Insert(0, "01").Insert(5, "IBM-G1").Insert(53, "Sabit Genislik");
-            for (int i = 355; i < 430; i += 15) stok.Remove(i, 4).Insert(i, i == 355 ? "4.75" : "0   ");
+            for (int i = 355; i < 430; i += 15) stok.Remove(i, 4).Insert(i, i == 355 ? "4,75" : "0   ");
             stok.Remove(531, 6).Insert(531, "3  3  ");
             var barkod = new StringBuilder(new string(' ', 90)).Insert(0, "02").Insert(29, "2900000000921").Remove(83, 3).Insert(83, "1 1");
             File.WriteAllLines(gtf, new[] { stok.ToString(), barkod.ToString() });

@@ -75,6 +75,7 @@ namespace LorneRex.Database.Tests
                 {
                     Assert.Matches("LineCountNumeric[^>]*>3<", belge);
                     Assert.Matches("TaxableAmount[^>]*>120<", belge);
+                    Assert.Matches("TaxExclusiveAmount[^>]*>170<", belge);
                 }
             }
         }

@@ -23,7 +23,7 @@ namespace LorneRex.Database.Tests
     /// dispatch notes to one invoice.
     /// </summary>
     [Collection("Veritabani")]
-    public class ErpTests
+    public class ErpTests : TurkceKultur
     {
         private readonly DataYonetim dataYonetim = new DataYonetim();
 

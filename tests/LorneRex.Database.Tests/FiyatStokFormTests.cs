@@ -12,10 +12,8 @@ using LorneRex.Yonetim;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
-using System.Globalization;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -26,20 +24,9 @@ namespace LorneRex.Database.Tests
     /// the forms' controls from the main window, in the Turkish culture start.sh runs the program in.
     /// </summary>
     [Collection("Veritabani")]
-    public class FiyatStokFormTests : IDisposable
+    public class FiyatStokFormTests : TurkceKultur
     {
         private readonly DataYonetim dataYonetim = new DataYonetim();
-        private readonly CultureInfo kultur = Thread.CurrentThread.CurrentCulture;
-
-        public FiyatStokFormTests()
-        {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
-        }
-
-        public void Dispose()
-        {
-            Thread.CurrentThread.CurrentCulture = kultur;
-        }
 
         [Fact]
         public void KisaStokTanimiStokuSeciliMagazaBarkodlariniVeAlisFaturasiniYazar()

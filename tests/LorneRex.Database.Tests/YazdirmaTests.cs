@@ -4,6 +4,7 @@ using LorneRex.Database.Model;
 using LorneRex.Database.Model.Cari.CustomModels;
 using LorneRex.Database.Model.Dizayn;
 using LorneRex.Database.Model.Evrak;
+using LorneRex.Database.Model.Kasa;
 using LorneRex.Database.Model.Tools;
 using LorneRex.Database.Model.Urun;
 using LorneRex.Database.Tasarim;
@@ -25,7 +26,7 @@ namespace LorneRex.Database.Tests
     /// the FastReport stand-in writes what it printed into the printer folder.
     /// </summary>
     [Collection("Veritabani")]
-    public class YazdirmaTests : IDisposable
+    public class YazdirmaTests : TurkceKultur
     {
         private static readonly DateTime Gun = new DateTime(2021, 6, 15, 10, 0, 0);
         private readonly string yazici = Path.Combine(Path.GetTempPath(), "lornerex-yazici-" + Guid.NewGuid().ToString("N"));
@@ -74,8 +75,18 @@ namespace LorneRex.Database.Tests
         [Fact]
         public void KaydedilenFisTasarimiylaSatirlariVeOdemeleriyleYazilir()
         {
-            // Saved and printed from the main window: each line's VAT is in its price.
-            Match kayit = Regex.Match(Assert.Single(FiyatStokFormTests.AnaMenudenCalistir("Fiş Kaydet (satırlar|ödemeler|tip|guid)", giris: "8690000000103*2*12.5;55123457*1*7.25|1=20;2=12.25")), @"Fis (\S+)-(\d+),");
+            // Saved and printed from the main window: each line's VAT is in its price; the card
+            // payment takes an e-archive number of the till's series (Y24, from 500 here).
+            Kasa(x => { x.earsiv_seri = "Y24"; x.earsiv_sira = 500; });
+            Match kayit;
+            try
+            {
+                kayit = Regex.Match(Assert.Single(FiyatStokFormTests.AnaMenudenCalistir("Fiş Kaydet (satırlar|ödemeler|tip|guid)", giris: "8690000000103*2*12,5;55123457*1*7,25|1=20;2=12,25")), @"Fis (\S+)-(\d+),");
+            }
+            finally
+            {
+                Kasa(x => { x.earsiv_seri = string.Empty; x.earsiv_sira = 0; });
+            }
             string evrakNo = kayit.Groups[1].Value + kayit.Groups[2].Value;
             Assert.Equal(Properties.Resources.Yazdir + ": " + evrakNo, Assert.Single(FiyatStokFormTests.AnaMenudenCalistir("Evrak Yazdır (seri ve no)", giris: evrakNo, kutu: "txtEvrakNo")));
 
@@ -83,6 +94,7 @@ namespace LorneRex.Database.Tests
             Func<string, double> alan = ad => Math.Round(double.Parse(Regex.Match(fis, ad + @" = (\S+)").Groups[1].Value), 2);
             Assert.Contains("Rapor: Fis-Fis.frx", fis);
             Assert.Contains("BelgeNo = " + evrakNo, fis);
+            Assert.Contains("EBelgeNo = Y24501", fis);
             Assert.Contains("Yekun = " + 32.25, fis);
             Assert.Equal(new[] { 2.96, 1.85, 1.11 }, new[] { alan("KdvToplam"), alan("Yuzde8KdvToplamlari"), alan("Yuzde18KdvToplamlari") });
             Assert.Contains("StokKodu = STK-Y1", fis);
@@ -155,9 +167,19 @@ namespace LorneRex.Database.Tests
             Assert.Empty(rapor.Odemeler);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
+            base.Dispose();
             if (Directory.Exists(yazici)) Directory.Delete(yazici, true);
+        }
+
+        private static void Kasa(Action<mdlKasa> degisiklik)
+        {
+            using (var context = new FSContext())
+            {
+                degisiklik(context.Kasalar.Single(x => x.no == "1"));
+                context.SaveChanges();
+            }
         }
 
         private string[] Cikti(string yaziciAdi)

@@ -253,9 +253,8 @@ namespace LorneRex.Database.Model.Evrak
         }
 
         /// <summary>
-        /// Updates an existing purchase-invoice header found by EvrakGuid and appends the given
-        /// lines and payments to it, all in one transaction. Lines and payments already stored for
-        /// the header stay as they are.
+        /// Updates an existing purchase-invoice header found by EvrakGuid and replaces its lines
+        /// and payments with the given ones, all in one transaction.
         /// </summary>
         public bool AlisFaturasiGuncelle(Fis EvrakUst)
         {
@@ -285,6 +284,9 @@ namespace LorneRex.Database.Model.Evrak
 
                     context.SaveChanges();
                     EvrakUst.EvrakGuid = ust.GuidNo;
+
+                    context.EvrakHareketBilgileri.RemoveRange(context.EvrakHareketBilgileri.Where(x => x.evrak_rec_id == ust.RECno));
+                    context.EvrakOdemeBilgileri.RemoveRange(context.EvrakOdemeBilgileri.Where(x => x.evrak_rec_id == ust.RECno));
 
                     // Unlike EvrakKaydet, this mapping leaves miktar2, the increase fields,
                     // currency, row type and discount type unset.
