@@ -67,8 +67,10 @@ namespace LorneRex.Database.Model
 
 
                             var magaza = entity.Magazalar.Where(x => x.kod == evrBilgi.magaza_kod).FirstOrDefault();
-                            // This throws when the store or the cash register is not found, which
-                            // stops the whole loop for all remaining documents.
+                            // This throws when the store is not found, which stops the whole loop
+                            // for all remaining documents. A document whose cash register is not
+                            // found (such as a purchase invoice without a till) takes the store's
+                            // document type.
                             MagazaEvrakGonderimTipi? cariTip = cariTipineGoreMagazaEvrakGonderimTipiGetir(entity, magaza, evrBilgi.kasa_no, evrBilgi.cari_kod);
 
                             SqlTransaction trans = null;
@@ -227,10 +229,10 @@ namespace LorneRex.Database.Model
         private MagazaEvrakGonderimTipi cariTipineGoreMagazaEvrakGonderimTipiGetir(FSContext ctx, mdlMagaza magaza, string kasaNo, string cariKod)
         {
             var kasa = ctx.Kasalar.Where(x => x.no == kasaNo).FirstOrDefault();
-            // The cash register must exist, or kasa.cari_kodu throws. A document for the
-            // register's own default customer uses the store's default customer document type, and
-            // any other customer uses the store's document type.
-            return (cariKod.Equals(kasa.cari_kodu)) ? magaza.varsayilan_cari_evrak_tipi : magaza.evrak_tipi;
+            // A document for the register's own default customer uses the store's default
+            // customer document type, and any other customer, or a register that is not found,
+            // uses the store's document type.
+            return (kasa != null && cariKod.Equals(kasa.cari_kodu)) ? magaza.varsayilan_cari_evrak_tipi : magaza.evrak_tipi;
         }
 
         private void TahsilatKayit(mdlEvrakUstBilgi bilgi, string evrakSeri, mdlMagaza mgz, mdlCari cari, SqlTransaction trans)

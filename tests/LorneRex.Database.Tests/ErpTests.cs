@@ -72,6 +72,14 @@ namespace LorneRex.Database.Tests
             Program.AyarlariYukle(ConfigurationManager.AppSettings);
             Assert.True(dataYonetim.SetCustomer(new mdlCari { GuidNo = Guid.NewGuid(), kodu = "T13C5", unvan1 = "Evrak", unvan2 = "", vdaire_adi = "", vdaire_no = "1", fiyat_no = 1 }));
             Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "T13S5", isim = "Süt", per_vergi = 3, top_vergi = 3 }));
+            // Before the receipt, a purchase invoice with no till (as the quick stock card writes it) and no supplier.
+            Assert.True(dataYonetim.DocumentSave(Evrak(EvrakTipi.AlisFaturasi, 1, 20, false)));
+            using (var context = new FSContext())
+            {
+                var fatura = context.EvrakUstBilgileri.OrderByDescending(x => x.RECno).First();
+                fatura.kasa_no = fatura.cari_kod = string.Empty;
+                context.SaveChanges();
+            }
             // The receipt from the main window, made this test's customer's.
             Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "8691300000059", stokkodu = "T13S5", depono = "1" }));
             Assert.StartsWith("Kaydedildi", Assert.Single(FiyatStokFormTests.AnaMenudenCalistir("Fiş Kaydet (satırlar|ödemeler|tip|guid)", giris: "8691300000059*2*27|1=54")));
