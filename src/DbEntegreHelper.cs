@@ -1,6 +1,7 @@
 using LorneRex.Database.EntityMain;
 using LorneRex.Database.Helpers;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -73,19 +74,19 @@ namespace LorneRex.Database
                         objBulk.ColumnMappings.Add(new SqlBulkCopyColumnMapping(destinationTable.Columns[i].ColumnName, destinationTable.Columns[i].ColumnName));
                     }
 
-                    // Errors are logged and swallowed, so the caller gets no signal that the copy
+                    // Errors are logged and rethrown, so the caller sees that the copy
                     // failed.
                     objBulk.WriteToServer(destinationTable);
                 }
                 catch (SqlException ex)
                 {
                     ExceptionHelpers.ErrorRegister(ex);
-
+                    throw;
                 }
                 catch (Exception ex)
                 {
                     ExceptionHelpers.ErrorRegister(ex);
-
+                    throw;
                 }
                 finally
                 {
@@ -93,6 +94,24 @@ namespace LorneRex.Database
 
                 }
             }
+        }
+
+        private static List<string> SplitStatements(string query)
+        {
+            var parts = new List<string>();
+            bool inQuote = false;
+            int start = 0;
+            for (int i = 0; i < query.Length; i++)
+            {
+                if (query[i] == '\'') inQuote = !inQuote;
+                else if (query[i] == ';' && !inQuote)
+                {
+                    parts.Add(query.Substring(start, i - start));
+                    start = i + 1;
+                }
+            }
+            parts.Add(query.Substring(start));
+            return parts.FindAll(p => p.Trim().Length > 0);
         }
 
         #region queries
@@ -110,12 +129,11 @@ namespace LorneRex.Database
                     {
                         cnn.Open();
 
-                        // Splitting on ';' also splits inside string literals, so a value such as
-                        // 'a;b' breaks the statement. A trailing ';' leaves an empty last piece,
-                        // and that piece is still executed.
+                        // Splitting on ';' skips semicolons inside single-quoted literals, and
+                        // empty pieces such as the one after a trailing ';' are not executed.
                         if (Query.IndexOf(';') > -1)
                         {
-                            foreach (string ec in Query.Split(';'))
+                            foreach (string ec in SplitStatements(Query))
                             {
                                 cmd.CommandText = ec;
                                 // Each piece overwrites MyReturn, so for "A;B" only B's
@@ -246,9 +264,10 @@ namespace LorneRex.Database
                 catch (Exception ex)
                 {
                     ExceptionHelpers.ErrorRegister(ex);
-                    // After this rollback the method still returns 0 rather than -1000, so a
-                    // failure cannot be told apart from "no rows affected".
+                    // The transaction is rolled back here, so the caller must not Commit it after
+                    // receiving -1000.
                     trn.Rollback();
+                    return -1000;
                 }
                 finally
                 {
@@ -369,7 +388,7 @@ namespace LorneRex.Database
                         // of the first row is returned.
                         if (Query.IndexOf(';') > -1)
                         {
-                            foreach (string ec in Query.Split(';'))
+                            foreach (string ec in SplitStatements(Query))
                             {
                                 cmd.CommandText = ec;
                                 MyReturn = cmd.ExecuteScalar();
@@ -654,10 +673,10 @@ namespace LorneRex.Database
                 try
                 {
                     cnn.Open();
-                    // No CloseConnection flag is passed here, so closing the reader leaves its
-                    // connection open. Clearing the parameters right after executing works because
+                    // CloseConnection is passed, so closing the reader closes its connection.
+                    // Clearing the parameters right after executing works because
                     // the command has already been sent.
-                    dr = cmd.ExecuteReader();
+                    dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                     cmd.Parameters.Clear();
                 }
                 catch (Exception ex)
@@ -684,12 +703,13 @@ namespace LorneRex.Database
                 {
                     cmd.CommandType = type;
                     cnn.Open();
-                    dr = cmd.ExecuteReader();
+                    dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                     cmd.Parameters.Clear();
                 }
                 catch (Exception ex)
                 {
                     ExceptionHelpers.ErrorRegister(ex);
+                    cnn.Close();
                     return null;
                 }
 
