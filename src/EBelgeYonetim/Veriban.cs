@@ -140,9 +140,9 @@ namespace LorneRex.Database.EBelgeYonetim
                 result.SendToState = MetodSendState.Default;
                 using (LorneRex.Database.VeribanEFatura.TransferDocumentServiceClient client = new LorneRex.Database.VeribanEFatura.TransferDocumentServiceClient())
                 {
-                    // Logs in only when no session code is held yet. A code left over from an
-                    // e-archive login is reused here as it stands.
-                    if (string.IsNullOrWhiteSpace(sessionCode)) result = Login(false);
+                    // Logs in to the e-invoice service before each lookup, so the shared code
+                    // always comes from that service.
+                    result = Login(false);
                     var response = client.CheckIsThereCustomer(vergiNo, sessionCode);
 
                     // Only the first returned record's title is used.
@@ -171,9 +171,9 @@ namespace LorneRex.Database.EBelgeYonetim
                 result.SendToState = MetodSendState.Default;
                 using (LorneRex.Database.VeribanEArsiv.AppConnectServiceClient client = new AppConnectServiceClient())
                 {
-                    // As with EInvoiceCustomer, a session code from the other service is not
-                    // replaced before the call.
-                    if (string.IsNullOrWhiteSpace(sessionCode)) result = Login(true);
+                    // As with EInvoiceCustomer, a fresh e-archive login replaces the shared
+                    // session code before the call.
+                    result = Login(true);
                     var response = client.CheckRegisterNumberIsEInvoiceCustomer(sessionCode, "GalneNor", "1.1.1.1", vergiNo);
                     var aciklama = response.Description;
 
@@ -659,9 +659,9 @@ namespace LorneRex.Database.EBelgeYonetim
                 {
                     using (AppConnectServiceClient serviceClient = new AppConnectServiceClient())
                     {
-                        // The login result is ignored, and for non-archive invoices this fetches
-                        // an e-invoice session code that is then passed to the e-archive client.
-                        Login(invoiceNumber.IsEArsiv);
+                        // The login result is ignored; the e-archive client gets an e-archive
+                        // session code whatever the invoice's type.
+                        Login(true);
                         var transferQueryResult = serviceClient.CancelOkcInvoiceWithInvoiceNumber(sessionCode, "GalneNor", "1.1.1.1", DateTime.Now, invoiceNumber.InvoiceNumber);
                         if (transferQueryResult.OperationCompleted)
                         {
