@@ -12,6 +12,22 @@ namespace LorneRex.Database.EBelgeYonetim
     /// </summary>
     internal static class XmlHelper
     {
+        private static readonly Dictionary<Tuple<Type, string>, XmlSerializer> rootSerializers = new Dictionary<Tuple<Type, string>, XmlSerializer>();
+
+        private static XmlSerializer GetRootSerializer(Type type, string root)
+        {
+            var key = Tuple.Create(type, root);
+            lock (rootSerializers)
+            {
+                XmlSerializer ser;
+                if (!rootSerializers.TryGetValue(key, out ser))
+                {
+                    ser = new XmlSerializer(type, new XmlRootAttribute(root));
+                    rootSerializers.Add(key, ser);
+                }
+                return ser;
+            }
+        }
         /// <summary>
         /// Serializes the value with a serializer built for its runtime type and returns that serializer
         /// </summary>
@@ -20,7 +36,7 @@ namespace LorneRex.Database.EBelgeYonetim
         public static XmlSerializer ToXML<T>(this T value, string xmlRootAttribute = null)
         {
             //if xmlroot name is provided, then set it
-            var ser = new XmlSerializer(value.GetType(), new XmlRootAttribute(xmlRootAttribute));
+            var ser = GetRootSerializer(value.GetType(), xmlRootAttribute);
             // These settings only affect the writer below, whose output is thrown away; callers
             // get just the serializer.
             var settings = new XmlWriterSettings();
@@ -79,6 +95,7 @@ namespace LorneRex.Database.EBelgeYonetim
             }
             catch
             {
+                throw;
             }
 
             return result;
