@@ -84,6 +84,7 @@ namespace LorneRex.Database.EntityMain
 
             foreach (var propInfo in propertyInfos)
             {
+                isAddPrefix = true;
                 foreach (var attr in propInfo.CustomAttributes.ToList())
                 {
                     // The attribute is matched by its type name alone, so any attribute class
