@@ -59,7 +59,7 @@ namespace LorneRex.Database.EntityMain
         /// <summary>
         /// Adds the store, till, default customer and payment types used when no external
         /// integration supplies them. Each group is added only when its table is empty, so the
-        /// method can run again without duplicating these, but countries are added on every call.
+        /// method can run again without duplicating these; countries follow the same rule.
         /// </summary>
         public static void EntegreYokSeed(FSContext context)
         {
@@ -98,8 +98,11 @@ namespace LorneRex.Database.EntityMain
             // Currencies are added only when the currency table is empty.
             dovizCinsleriEkle(context);
 
-            // Countries are added with no emptiness check, so each call adds the whole file again.
-            context.Ulkeler.AddRange(ulkeListeGetir());
+            // Countries are added only when the country table is empty.
+            if (context.Ulkeler.Count() == 0)
+            {
+                context.Ulkeler.AddRange(ulkeListeGetir());
+            }
 
             context.SaveChanges();
         }
