@@ -94,7 +94,7 @@ namespace LorneRex.Database.Evraklar
                             if (maxSira > 0)
                                 eBelgeEvrakMaxSira = maxSira;
                         }
-                        catch (Exception)
+                        catch (InvalidOperationException)
                         {
                             eBelgeEvrakMaxSira = 1;
                         }
@@ -103,6 +103,7 @@ namespace LorneRex.Database.Evraklar
                 catch (Exception ex)
                 {
                     ExceptionHelpers.ErrorRegister(ex);
+                    return new Tuple<string, int>(seri, 0);
                 }
                 if (eBelgeEvrakMaxSira == 0)
                     ebelgeSira = eBelgeUstBilgiMaxSira;
