@@ -52,6 +52,7 @@ namespace LorneRex.Database.Helpers
         /// </summary>
         public DisplayHelper(string _portName)
         {
+            printDocument.PrintPage += printDocument_PrintPage;
             try
             {
                 portName = _portName;
@@ -326,15 +327,18 @@ namespace LorneRex.Database.Helpers
             return buffer;
         }
         /// <summary>
-        /// The port must be open: SerialPort's Discard methods throw InvalidOperationException on a
-        /// closed port.
+        /// The buffers are discarded only while the port is open: SerialPort's Discard methods throw
+        /// InvalidOperationException on a closed port.
         /// </summary>
         public void Disconnect()
         {
             if (serialPort != null)
             {
-                serialPort.DiscardInBuffer();
-                serialPort.DiscardOutBuffer();
+                if (serialPort.IsOpen)
+                {
+                    serialPort.DiscardInBuffer();
+                    serialPort.DiscardOutBuffer();
+                }
                 serialPort.Close();
                 serialPort.Dispose();
             }
