@@ -375,6 +375,7 @@ namespace LorneRex.Database.Kartlar
                         if (!dataYonetim.SetStock(SeciliStok))
                         {
                             XtraMessageBox.Show(string.Format("{0} {1}",SeciliStok.isim, Resources.Kaydedilemedi));
+                            return;
                         }
                         else
                         {
@@ -419,7 +420,7 @@ namespace LorneRex.Database.Kartlar
                         }
 
                         // The document and label steps run after the stock and barcode writes,
-                        // whatever SetStock returned.
+                        // and only when SetStock succeeded.
                         grisEvrakiOlustur(depoGirisSeri);
 
                         XtraMessageBox.Show(Resources.KaydetmeIslemiTamamlandi);
@@ -493,7 +494,7 @@ namespace LorneRex.Database.Kartlar
 
         /// <summary>
         /// A document is booked only when the quantity parses to more than zero. Header and line
-        /// are written in one transaction, and any failure rolls both back and returns false.
+        /// are written in one transaction, and any failure rolls both back and is thrown on to the caller.
         /// </summary>
         private bool grisEvrakiOlustur(string seri)
         {
@@ -532,6 +533,7 @@ namespace LorneRex.Database.Kartlar
                         {
                             ExceptionHelpers.ErrorRegister(exception);
                             tran.Rollback();
+                            throw;
                         }
                     }
                 }
