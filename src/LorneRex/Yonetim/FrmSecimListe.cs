@@ -280,8 +280,7 @@ namespace LorneRex.Yonetim
 
                         // kosul must be a List<string> of main group codes here or the cast
                         // throws, which the catch below records. A null or empty list leaves
-                        // gridItemList unset, so loadData and the save button would meet a null
-                        // list.
+                        // gridItemList unset, so loadData would meet a null list.
                         var bagliaAnaGrupListe = (List<string>)kosul;
 
                         if (bagliaAnaGrupListe != null && bagliaAnaGrupListe.Count > 0)
@@ -400,8 +399,7 @@ namespace LorneRex.Yonetim
                         break;
 
                     // TusGrup, Barkod, the template types and the e-invoice types load nothing,
-                    // leaving gridItemList null; loading preselected codes or saving would then
-                    // throw.
+                    // leaving gridItemList null; loading preselected codes would then throw.
                     case ListeTipi.TusGrup:
                         break;
 
@@ -463,7 +461,7 @@ namespace LorneRex.Yonetim
         {
             List<object> secililer = new List<object>();
 
-            foreach (var item in gridItemList)
+            foreach (var item in gridItemList ?? new List<SecimListGridListItem>())
             {
                 if (item.Secim)
                 {
