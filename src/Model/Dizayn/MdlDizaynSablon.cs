@@ -46,7 +46,7 @@ namespace LorneRex.Database.Model.Dizayn
                     {
                         return Update<mdlDizaynSablon>();
                     }
-                    lastup_date = lastup_date;
+                    lastup_date = DateTime.Now;
                     ent.DizaynSablonlari.Add(this);
                     ent.SaveChanges();
                 }
