@@ -186,6 +186,13 @@ namespace LorneRex.Database.Model.Evrak
                         firstObj.firma_no = firma_no;
                         firstObj.sube_no = sube_no;
                         firstObj.aciklama = aciklama;
+                        firstObj.toplam_arttirim_tutar = toplam_arttirim_tutar;
+                        firstObj.zno = zno;
+                        firstObj.sadakat_kart_no = sadakat_kart_no;
+                        firstObj.temp_musteri_unvan = temp_musteri_unvan;
+                        firstObj.temp_musteri_adres = temp_musteri_adres;
+                        firstObj.temp_musteri_vergi_no = temp_musteri_vergi_no;
+                        firstObj.temp_musteri_vergi_daire = temp_musteri_vergi_daire;
                         ent.SaveChanges();
                     }
                 }
