@@ -196,9 +196,9 @@ namespace LorneRex.Database.Model.KDMerkezi
                         // A lastup_date before 1900 counts as unset and is stamped with the
                         // current time. For example, the default DateTime has year 1.
                         lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date;
-                        // An existing GuidNo is kept. A new one is generated only when its text
-                        // form is blank.
-                        GuidNo = string.IsNullOrWhiteSpace(GuidNo.ToString()) ? Guid.NewGuid() : GuidNo;
+                        // An existing GuidNo is kept. A new one is generated only when it is the
+                        // empty GUID.
+                        GuidNo = GuidNo == Guid.Empty ? Guid.NewGuid() : GuidNo;
 
                         db.KDMSorgu.Add(this);
                         db.SaveChanges();
