@@ -350,7 +350,7 @@ namespace LorneRex.Database.Model.Kasa
                         db.KasaYetkileri.Remove(line);
 
                         //yetki silindiğine göre altındaki yetkilerde silinsin
-                        var yetkiHareketleri = new mdlKasaYetkiHareket().GetKodAll<mdlKasaYetkiHareket>(GuidNo.ToString()).ToList();
+                        var yetkiHareketleri = new mdlKasaYetkiHareket().GetKodAll<mdlKasaYetkiHareket>(line.GuidNo.ToString()).ToList();
                         foreach (var item in yetkiHareketleri)
                         {
                             // The rows came from another context, so they must be attached here
