@@ -93,8 +93,10 @@ namespace LorneRex.Database.Model.Kullanici
 
                     if (!string.IsNullOrWhiteSpace(no))
                     {
-                        if (db.Kullanicilar.Where(x => x.no == no).FirstOrDefault() != null)
+                        mdlKullanici mevcut = db.Kullanicilar.Where(x => x.no == no).FirstOrDefault();
+                        if (mevcut != null)
                         {
+                            RECno = mevcut.RECno;
                             return Update<mdlKullanici>();
                         }
                     }
