@@ -151,16 +151,17 @@ namespace LorneRex.Database.Model.Kullanici
                     if (string.IsNullOrWhiteSpace(GuidNo.ToString()))
                         GuidNo = Guid.NewGuid();
 
-                    // An existing kod routes to Update. Update matches by GuidNo, so a record with
+                    // An existing kod or GuidNo routes to Update. Update matches by GuidNo, so a record with
                     // a known kod but a different GuidNo changes nothing and still returns true.
-                    if (!string.IsNullOrWhiteSpace(kod) && _db.KullaniciYetkileri.Where(x => x.kod == kod).Count() > 0)
+                    if ((!string.IsNullOrWhiteSpace(kod) && _db.KullaniciYetkileri.Where(x => x.kod == kod).Count() > 0)
+                        || _db.KullaniciYetkileri.Where(x => x.GuidNo == GuidNo).Count() > 0)
                     {
                         return Update<mdlKullaniciYetki>();
                     }
                     else
                     {
-                        // A blank kod always goes to Add, where the unique index decides whether
-                        // the insert succeeds.
+                        // A blank kod with an unknown GuidNo goes to Add, where the unique index
+                        // decides whether the insert succeeds.
                         _db.KullaniciYetkileri.Add(this);
                         _db.SaveChanges();
                     }
