@@ -210,8 +210,7 @@ namespace LorneRex.Database.Model.Plu
         }
 
         /// <summary>
-        /// Matches on kod only, so it can overwrite a row that belongs to another store or till
-        /// with this store and till.
+        /// Matches on kod, store and till, so only the row of this store and till is updated.
         /// </summary>
         public bool Update<T>()
         {
@@ -219,7 +218,7 @@ namespace LorneRex.Database.Model.Plu
             {
                 using (FSContext fsc = new FSContext())
                 {
-                    var tusGrup = fsc.TusGruplari.Where(x => x.kod == kod).FirstOrDefault();
+                    var tusGrup = fsc.TusGruplari.Where(x => x.kod == kod && x.kasa_no == kasa_no && x.magaza_no == magaza_no).FirstOrDefault();
                     if (tusGrup != null)
                     {
                         tusGrup.GuidNo = GuidNo;
