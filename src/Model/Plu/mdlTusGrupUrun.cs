@@ -194,8 +194,8 @@ namespace LorneRex.Database.Model.Plu
         }
 
         /// <summary>
-        /// Replaces every product of this group with the given items. Each old row is deleted
-        /// through its own context, and then every group with this kod is deleted too.
+        /// Replaces every product of this group with the given items. The old rows are removed
+        /// in the same context and saved together with the new items.
         /// </summary>
         public bool Set<T>(List<T> items)
         {
@@ -208,12 +208,8 @@ namespace LorneRex.Database.Model.Plu
                     kodSahipTumTusFiyat = fsc.TusGrupUrunleri.Where(x => x.tus_grup_kodu == tus_grup_kodu).ToList();
                     foreach (var tumTusFiyat in kodSahipTumTusFiyat)
                     {
-                        tumTusFiyat.Delete<mdlTusGrupUrun>();
+                        fsc.TusGrupUrunleri.Remove(tumTusFiyat);
                     }
-
-                    // Delete is generic only in name: this removes this group's products again by
-                    // group and barcode, not the group rows.
-                    this.Delete<mdlTusGrup>();
 
                     foreach (mdlTusGrupUrun item in (items as List<mdlTusGrupUrun>))
                     {
