@@ -120,9 +120,9 @@ namespace LorneRex.Database.Model.Resim
                 using (FSContext fsc = new FSContext())
                 {
                     // && binds tighter than ||, so this reads (same non-empty record_guid) OR
-                    // (empty record_guid AND same rec_no). GuidNo.ToString() is never blank for a
+                    // (both record_guids empty AND same rec_no). GuidNo.ToString() is never blank for a
                     // Guid, so the first test is always true.
-                    if (!string.IsNullOrWhiteSpace(GuidNo.ToString()) && fsc.Image.Where(x => x.record_guid == record_guid && x.record_guid != Guid.Empty || x.record_guid == Guid.Empty && x.rec_no == rec_no).Count() > 0)
+                    if (!string.IsNullOrWhiteSpace(GuidNo.ToString()) && fsc.Image.Where(x => x.record_guid == record_guid && x.record_guid != Guid.Empty || record_guid == Guid.Empty && x.record_guid == Guid.Empty && x.rec_no == rec_no).Count() > 0)
                         return Update<mdlImageData>();
 
                     // A date before year 1900 counts as unset and is stamped with the current
@@ -143,8 +143,8 @@ namespace LorneRex.Database.Model.Resim
         }
 
         /// <summary>
-        /// Finds the row by record_guid alone; with an empty record_guid this takes the first row
-        /// that has an empty one.
+        /// Finds the row by record_guid; with an empty record_guid the rec_no must match as
+        /// well.
         /// </summary>
         public bool Update<T>()
         {
@@ -152,7 +152,7 @@ namespace LorneRex.Database.Model.Resim
             {
                 using (FSContext fsc = new FSContext())
                 {
-                    var resim = fsc.Image.Where(x => x.record_guid == record_guid).FirstOrDefault();
+                    var resim = fsc.Image.Where(x => x.record_guid == record_guid && (record_guid != Guid.Empty || x.rec_no == rec_no)).FirstOrDefault();
                     if (resim != null)
                     {
                         resim.GuidNo = GuidNo;
