@@ -118,6 +118,7 @@ namespace LorneRex.Database.Model
                                 trans = DbEntegreHelper.GetLayer.OpenTransaction(IsolationLevel.ReadCommitted);
 
 
+                            var toplamOnce = evrBilgi.toplam;
                             switch (cariTip)
                             {
 
@@ -192,6 +193,10 @@ namespace LorneRex.Database.Model
 
 
                                 }
+                                else
+                                {
+                                    evrBilgi.toplam = toplamOnce;
+                                }
                             }
                             catch (SqlException ex)
                             {
@@ -199,6 +204,7 @@ namespace LorneRex.Database.Model
 
                                 // Setting the flag back and saving keeps it false even when the
                                 // commit failed after the flag was already set in memory.
+                                evrBilgi.toplam = toplamOnce;
                                 evrBilgi.arkaofis_aktarildimi = false;
                                 entity.SaveChanges();
                                 if (trans.Connection != null)
@@ -210,6 +216,7 @@ namespace LorneRex.Database.Model
                             {
                                 ExceptionHelpers.ErrorRegister(ex);
 
+                                evrBilgi.toplam = toplamOnce;
                                 evrBilgi.arkaofis_aktarildimi = false;
                                 entity.SaveChanges();
                                 if (trans.Connection != null)
@@ -428,9 +435,13 @@ namespace LorneRex.Database.Model
             }
             catch (Exception ex)
             {
-                // Any failure here is only logged. The caller's catch blocks never see it and go
-                // on to commit.
+                // Any failure here is logged and rolls the transaction back, so the caller skips
+                // the commit.
                 ExceptionHelpers.ErrorRegister(ex);
+                if (trans.Connection != null)
+                {
+                    trans.Rollback();
+                }
             }
 
 
@@ -448,9 +459,13 @@ namespace LorneRex.Database.Model
           }
             catch (Exception ex)
             {
-                // A failed row is only logged, and the other rows of the same count still go out
-                // in the same transaction.
+                // A failed row is logged and rolls back the whole count, so none of its rows are
+                // marked as transferred.
                 ExceptionHelpers.ErrorRegister(ex);
+                if (trans.Connection != null)
+                {
+                    trans.Rollback();
+                }
             }
 
 
@@ -548,9 +563,9 @@ namespace LorneRex.Database.Model
 
                                 evrBilgi.arkaofis_aktarildimi = false;
                                 entity.SaveChanges();
-                                // Rollback after a failed commit can itself throw, and that
-                                // exception leaves this method.
-                                trans.Rollback();
+                                // Rollback runs only while the transaction is still live.
+                                if (trans.Connection != null)
+                                    trans.Rollback();
                             }
                             catch (Exception ex)
                             {
@@ -558,7 +573,8 @@ namespace LorneRex.Database.Model
 
                                 evrBilgi.arkaofis_aktarildimi = false;
                                 entity.SaveChanges();
-                                trans.Rollback();
+                                if (trans.Connection != null)
+                                    trans.Rollback();
                             }
                         }
                     }
@@ -654,7 +670,8 @@ namespace LorneRex.Database.Model
 
                                 evrBilgi.arkaofis_aktarildimi = false;
                                 entity.SaveChanges();
-                                trans.Rollback();
+                                if (trans.Connection != null)
+                                    trans.Rollback();
                             }
                             catch (Exception ex)
                             {
@@ -662,7 +679,8 @@ namespace LorneRex.Database.Model
 
                                 evrBilgi.arkaofis_aktarildimi = false;
                                 entity.SaveChanges();
-                                trans.Rollback();
+                                if (trans.Connection != null)
+                                    trans.Rollback();
                             }
                         }
                     }
@@ -771,7 +789,8 @@ namespace LorneRex.Database.Model
                         catch (Exception ex)
                         {
                             ExceptionHelpers.ErrorRegister(ex);
-                            trans.Rollback();
+                            if (trans.Connection != null)
+                                trans.Rollback();
                         }
                     }
                 }
@@ -902,6 +921,8 @@ namespace LorneRex.Database.Model
                                 // Commit runs even when no receipt row was written, for example
                                 // when every payment was open-account, and the voucher is still
                                 // marked as transferred.
+                                if (trans.Connection == null)
+                                    continue;
                                 trans.Commit();
                                 evrBilgi.arkaofis_aktarildimi = true;
                                 entity.SaveChanges();
@@ -912,7 +933,8 @@ namespace LorneRex.Database.Model
 
                                 evrBilgi.arkaofis_aktarildimi = false;
                                 entity.SaveChanges();
-                                trans.Rollback();
+                                if (trans.Connection != null)
+                                    trans.Rollback();
                             }
                             catch (Exception ex)
                             {
@@ -920,7 +942,8 @@ namespace LorneRex.Database.Model
 
                                 evrBilgi.arkaofis_aktarildimi = false;
                                 entity.SaveChanges();
-                                trans.Rollback();
+                                if (trans.Connection != null)
+                                    trans.Rollback();
                             }
                         }
                     }
@@ -997,6 +1020,8 @@ namespace LorneRex.Database.Model
 
                             try
                             {
+                                if (trans.Connection == null)
+                                    continue;
                                 trans.Commit();
                                 evrBilgi.arkaofis_aktarildimi = true;
                                 entity.SaveChanges();
@@ -1007,7 +1032,8 @@ namespace LorneRex.Database.Model
 
                                 evrBilgi.arkaofis_aktarildimi = false;
                                 entity.SaveChanges();
-                                trans.Rollback();
+                                if (trans.Connection != null)
+                                    trans.Rollback();
                             }
                             catch (Exception ex)
                             {
@@ -1015,7 +1041,8 @@ namespace LorneRex.Database.Model
 
                                 evrBilgi.arkaofis_aktarildimi = false;
                                 entity.SaveChanges();
-                                trans.Rollback();
+                                if (trans.Connection != null)
+                                    trans.Rollback();
                             }
                         }
                     }
@@ -1094,6 +1121,8 @@ namespace LorneRex.Database.Model
 
                             try
                             {
+                                if (trans.Connection == null)
+                                    continue;
                                 trans.Commit();
                                 evrBilgi.arkaofis_aktarildimi = true;
                                 entity.SaveChanges();
@@ -1104,7 +1133,8 @@ namespace LorneRex.Database.Model
 
                                 evrBilgi.arkaofis_aktarildimi = false;
                                 entity.SaveChanges();
-                                trans.Rollback();
+                                if (trans.Connection != null)
+                                    trans.Rollback();
                             }
                             catch (Exception ex)
                             {
@@ -1112,7 +1142,8 @@ namespace LorneRex.Database.Model
 
                                 evrBilgi.arkaofis_aktarildimi = false;
                                 entity.SaveChanges();
-                                trans.Rollback();
+                                if (trans.Connection != null)
+                                    trans.Rollback();
                             }
                         }
                     }
@@ -1176,10 +1207,11 @@ namespace LorneRex.Database.Model
 
                         try
                         {
+                            if (trans.Connection == null)
+                                continue;
                             trans.Commit();
 
-                            // Every row of the pair is marked, including rows already transferred
-                            // and rows whose insert failed.
+                            // Every row of the pair is marked, including rows already transferred.
                             var sayimlar = entity.Sayim.Where(x => x.magaza == sayimEvrak.Item1 && x.evrakno == sayimEvrak.Item2).ToList();
                             foreach (mdlSayim edSayim in sayimlar)
                             {
@@ -1191,14 +1223,15 @@ namespace LorneRex.Database.Model
                         catch (SqlException ex)
                         {
                             ExceptionHelpers.ErrorRegister(ex);
-                            // Rollback after a failed commit can throw, and that exception leaves
-                            // the loop.
-                            trans.Rollback();
+                            // Rollback runs only while the transaction is still live.
+                            if (trans.Connection != null)
+                                trans.Rollback();
                         }
                         catch (Exception ex)
                         {
                             ExceptionHelpers.ErrorRegister(ex);
-                            trans.Rollback();
+                            if (trans.Connection != null)
+                                trans.Rollback();
                         }
                     }
 
@@ -1847,10 +1880,14 @@ namespace LorneRex.Database.Model
                         },
                         trans);
 
-                        // −1000 from SharEkle ends the method before the header is written. The
-                        // caller then commits whatever lines were already inserted.
+                        // −1000 from SharEkle rolls the transaction back and ends the method before
+                        // the header is written, so the caller skips the commit.
                         if (dur == -1000)
                         {
+                            if (trans.Connection != null)
+                            {
+                                trans.Rollback();
+                            }
                             return;
                         }
 
@@ -2081,20 +2118,20 @@ namespace LorneRex.Database.Model
                         iskTutar2 = 0;
                         iskTutarT = ttoplam - iskTutar1 - iskTutar2;
                         decimal kdvT = iskTutarT * item.kdv_oran.ToDecimal() / 100;
-                        // The base is the discounted total minus its VAT, e.g. 180 − 32.4 = 147.6.
-                        decimal yekun = iskTutarT - kdvT;
+                        // The base is the discounted net total, e.g. 180.
+                        decimal yekun = iskTutarT;
 
                         if (kdv_tur.ContainsKey(myeKdvSirasi(Convert.ToDecimal(item.kdv_oran))))
                             kdv_tur[myeKdvSirasi(Convert.ToDecimal(item.kdv_oran))] = kdv_tur[myeKdvSirasi(Convert.ToDecimal(item.kdv_oran))] + kdvT;
                         else
                             kdv_tur.Add(myeKdvSirasi(Convert.ToDecimal(item.kdv_oran)), kdvT);
 
-                        // The base is stored one key above the VAT position, so position p feeds
-                        // VergiMtrh(p+2), since VergiMtrh1 reads key 0.
-                        if (kdv_tur_mtr.ContainsKey(myeKdvSirasi(Convert.ToDecimal(item.kdv_oran)) + 1))
-                            kdv_tur_mtr[myeKdvSirasi(Convert.ToDecimal(item.kdv_oran)) + 1] = kdv_tur_mtr[myeKdvSirasi(Convert.ToDecimal(item.kdv_oran)) + 1] + yekun;
+                        // The base is stored under the same key as its VAT position, so position p
+                        // feeds VergiMtrh(p+1), since VergiMtrh1 reads key 0.
+                        if (kdv_tur_mtr.ContainsKey(myeKdvSirasi(Convert.ToDecimal(item.kdv_oran))))
+                            kdv_tur_mtr[myeKdvSirasi(Convert.ToDecimal(item.kdv_oran))] = kdv_tur_mtr[myeKdvSirasi(Convert.ToDecimal(item.kdv_oran))] + yekun;
                         else
-                            kdv_tur_mtr.Add(myeKdvSirasi(Convert.ToDecimal(item.kdv_oran)) + 1, yekun);
+                            kdv_tur_mtr.Add(myeKdvSirasi(Convert.ToDecimal(item.kdv_oran)), yekun);
 
                     }
                     else

@@ -112,6 +112,21 @@ namespace LorneRex.Database.Tests
             Assert.Equal(2, Erp("SELECT sth_RECno FROM STOK_HAREKETLERI WHERE sth_cari_kodu = 'T13C5'").Rows.Count);
             Assert.Equal(3, Erp("SELECT cha_RECno FROM CARI_HESAP_HAREKETLERI WHERE cha_kod = 'T13C5'").Rows.Count);
             Assert.Equal(1, Erp("SELECT sym_RECno FROM SAYIM_SONUCLARI WHERE sym_barkod = '8691300000059'").Rows.Count);
+
+            // A wholesale customer's receipt as work data: its VAT group's base (2 x 25) stands beside its VAT (4).
+            Assert.True(dataYonetim.SetCustomer(new mdlCari { GuidNo = Guid.NewGuid(), kodu = "T13C6", unvan1 = "Toptan", unvan2 = "", vdaire_adi = "", vdaire_no = "1", fiyat_no = 1, stok_satim_cinsi = (byte)MagazaEvrakCinsi.Toptan }));
+            Assert.True(dataYonetim.DocumentSave(Evrak(EvrakTipi.Fis, 2, 54, true)));
+            using (var context = new FSContext())
+            {
+                context.EvrakUstBilgileri.OrderByDescending(x => x.RECno).First().cari_kod = "T13C6";
+                context.SaveChanges();
+            }
+            dataYonetim.ArkaOfiseEvrakGonder(AktarimTipi.Mikro16, "T13E", ((byte)EvrakTipi.Fis).ToString());
+            var work = new DataTable();
+            new SqlDataAdapter("SELECT * FROM WORKDATA_EVRAKLAR WHERE CariKod = 'T13C6'", FSContext.FSEntegreWorkDataConnection).Fill(work);
+            DataRow evrak = Assert.Single(work.Rows.Cast<DataRow>());
+            int grup = Enumerable.Range(1, 10).Single(i => Convert.ToDecimal(evrak["Vergi" + i]) != 0);
+            Assert.Equal(new[] { 4m, 50m }, new[] { evrak["Vergi" + grup], evrak["VergiMtrh" + grup] }.Select(x => Math.Round(Convert.ToDecimal(x), 2)).ToArray());
         }
 
         [Fact]
