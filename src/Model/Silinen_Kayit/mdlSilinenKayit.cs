@@ -136,8 +136,8 @@ namespace LorneRex.Database.Model.Silinen_Kayit
 
         /// <summary>
         /// Deletes every row whose kodu equals this instance's kodu, then inserts all items,
-        /// replacing that group. The delete runs on its own context, so if the insert fails the
-        /// deleted rows stay gone.
+        /// replacing that group. The delete and the insert run in one transaction, so if the insert
+        /// fails the deleted rows are kept.
         /// </summary>
         public bool Set<T>(List<T> items)
         {
@@ -146,8 +146,10 @@ namespace LorneRex.Database.Model.Silinen_Kayit
                 List<mdlSilinenKayit> ExistItems = new List<mdlSilinenKayit>();
 
                 using (FSContext _dbContext = new FSContext())
+                using (var _tx = _dbContext.Database.BeginTransaction())
                 {
-                    this.Delete<mdlSilinenKayit>();
+                    _dbContext.Silinen_Kayitlar.RemoveRange(_dbContext.Silinen_Kayitlar.Where(x => x.kodu == this.kodu));
+                    _dbContext.SaveChanges();
                     // A list of any other element type makes "as" yield null, and the foreach then
                     // throws. The error is logged and false is returned.
                     foreach (var item in (items as List<mdlSilinenKayit>))
@@ -165,6 +167,7 @@ namespace LorneRex.Database.Model.Silinen_Kayit
                     }
 
                     _dbContext.SaveChanges();
+                    _tx.Commit();
                 }
 
                 return true;
