@@ -300,8 +300,7 @@ namespace LorneRex.Database.Model.SmartCard
             }
         }
         /// <summary>
-        /// Returns true even when no active card matches, so true does not prove the sale was
-        /// charged.
+        /// Returns false when no active card matches, so true means the sale was charged.
         /// </summary>
         public static bool SmartCardSatis(string smartCardId, double fisTutar)
         {
@@ -317,6 +316,8 @@ namespace LorneRex.Database.Model.SmartCard
                         smcard.Bakiye -= fisTutar;
                         ctx.SaveChanges();
                     }
+                    else
+                        return false;
                 }
 
                 return true;
