@@ -193,9 +193,9 @@ namespace LorneRex.Database.Model.Terazi
             {
                 using (FSContext db = new FSContext())
                 {
-                    // An existing row with the same kodu on any till is updated. Otherwise a new
+                    // An existing row with the same kodu on the same till is updated. Otherwise a new
                     // row is inserted. A blank code always inserts.
-                    if (!string.IsNullOrWhiteSpace(this.kodu) && db.TeraziTanimlari.Where(x => x.kodu == this.kodu).Count() > 0)
+                    if (!string.IsNullOrWhiteSpace(this.kodu) && db.TeraziTanimlari.Where(x => x.kodu == this.kodu && x.KasaNo == this.KasaNo).Count() > 0)
                     {
                         return this.Update<mdlTerazi>();
                     }
@@ -229,12 +229,12 @@ namespace LorneRex.Database.Model.Terazi
             {
                 using (FSContext db = new FSContext())
                 {
-                    // items must be a List<mdlTerazi>. Unlike Set(), existing rows are found by
-                    // teraziTip and KasaNo rather than by code.
+                    // items must be a List<mdlTerazi>. As in Set(), existing rows are found by
+                    // kodu and KasaNo.
                     foreach (mdlTerazi item in items as List<mdlTerazi>)
                     {
                         if (string.IsNullOrWhiteSpace(item.GuidNo.ToString())) item.GuidNo = Guid.NewGuid();
-                        if (!string.IsNullOrWhiteSpace(item.kodu.ToString()) && db.TeraziTanimlari.Where(x => x.teraziTip == item.teraziTip && x.KasaNo == item.KasaNo).Count() > 0)
+                        if (!string.IsNullOrWhiteSpace(item.kodu.ToString()) && db.TeraziTanimlari.Where(x => x.kodu == item.kodu && x.KasaNo == item.KasaNo).Count() > 0)
                         {
                             // Update opens its own context and saves at once. Only new items wait
                             // for the single SaveChanges below.
@@ -271,9 +271,9 @@ namespace LorneRex.Database.Model.Terazi
                 mdlTerazi Terazi;
                 using (FSContext db = new FSContext())
                 {
-                    // Matches on kodu only and copies every editable field, including KasaNo, onto
+                    // Matches on kodu and KasaNo and copies every editable field onto
                     // that row. Returns true even when no row matches.
-                    Terazi = db.TeraziTanimlari.Where(x => x.kodu == kodu).FirstOrDefault();
+                    Terazi = db.TeraziTanimlari.Where(x => x.kodu == kodu && x.KasaNo == KasaNo).FirstOrDefault();
                     if (Terazi != null)
                     {
                         Terazi.GuidNo = GuidNo;
