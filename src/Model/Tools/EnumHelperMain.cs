@@ -67,8 +67,7 @@ namespace LorneRex.Database.Model.Tools
 
         /// <summary>
         /// Same pairing as above, but with raw member names instead of labels and boxed enum
-        /// values. It relies on field order matching Enum.GetValues order, which is sorted by
-        /// value.
+        /// values, both taken from the fields in declaration order.
         /// </summary>
         public static List<ComboBoxItem> GetItemsValues()
         {
@@ -77,7 +76,7 @@ namespace LorneRex.Database.Model.Tools
             string[] strNames = typeof(T).GetFields(BindingFlags.Public | BindingFlags.Static).Select(fi => (fi.Name)).ToArray();
 
             int indx = 0;
-            foreach (object value in Enum.GetValues(typeof(T)))
+            foreach (object value in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Static).Select(fi => fi.GetValue(null)))
             {
                 items.Add(new ComboBoxItem()
                 {
