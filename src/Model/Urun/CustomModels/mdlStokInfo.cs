@@ -37,8 +37,8 @@ namespace LorneRex.Database.Model.Urun.CustomModels
             }
 
             // Matches on any one of three fields: code, name or barcode. This is not transitive,
-            // and it throws if Stok or Barkod is null on either side.
-            if (this.Stok.kod == item.Stok.kod || this.Stok.isim == item.Stok.isim || this.Barkod.barkodu == item.Barkod.barkodu)
+            // and a field whose record is null on either side is skipped.
+            if ((this.Stok != null && item.Stok != null && (this.Stok.kod == item.Stok.kod || this.Stok.isim == item.Stok.isim)) || (this.Barkod != null && item.Barkod != null && this.Barkod.barkodu == item.Barkod.barkodu))
                 return true;
 
             return false;
