@@ -27,7 +27,7 @@ namespace LorneRex.Database.Model.Urun
         public string aciklama { get; set; }
 
         [StringLength(25)]
-        [Index("NDX_STOK_ACIKLAMALARI_02", 1, IsUnique = true)]
+        [Index("NDX_STOK_ACIKLAMALARI_02", 1, IsUnique = false)]
         [Display(ResourceType = typeof(Properties.Resources), Name = nameof(Properties.Resources.Kod))]
         public string grup_kodu { get; set; }
 
@@ -248,14 +248,14 @@ namespace LorneRex.Database.Model.Urun
         }
 
         /// <summary>
-        /// Queries the description-group table by the given code, not this table, and loads every
+        /// Queries this table for descriptions with the given group code, and loads every
         /// match just to test for any.
         /// </summary>
         public static bool grupKullaniyorMu(string ackGrupKod)
         {
             using (LorneRex.Database.EntityMain.FSContext _fs = new LorneRex.Database.EntityMain.FSContext())
             {
-                var _sonuc = _fs.AciklamaGrup.Where(x => x.kodu == ackGrupKod).ToList();
+                var _sonuc = _fs.Aciklama.Where(x => x.grup_kodu == ackGrupKod).ToList();
                 if (_sonuc != null)
                     if (_sonuc.Count() > 0)
                         return true;
