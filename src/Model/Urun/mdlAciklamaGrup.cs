@@ -49,8 +49,7 @@ namespace LorneRex.Database.Model.Urun
                 return false;
             }
 
-            // Equality uses only kodu, while GetHashCode comes from the base type, so two equal
-            // instances may hash differently.
+            // Equality uses only kodu, and GetHashCode is derived from kodu as well.
             if (this.kodu == itm.kodu)
                 return true;
             else
@@ -59,7 +58,7 @@ namespace LorneRex.Database.Model.Urun
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return kodu == null ? 0 : kodu.GetHashCode();
         }
 
 
