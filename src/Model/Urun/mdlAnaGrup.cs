@@ -51,7 +51,7 @@ namespace LorneRex.Database.Model.Urun
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this.kodu == null ? 0 : this.kodu.GetHashCode();
         }
 
 
