@@ -111,11 +111,18 @@ namespace LorneRex.Database.Model.Urun
             }
         }
         /// <summary>
-        /// The hash comes from the base class and ignores the fields Equals compares.
+        /// The hash comes from the same fields Equals compares: barcode, stock code and warehouse.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (barkodu == null ? 0 : barkodu.GetHashCode());
+                hash = hash * 31 + (stokkodu == null ? 0 : stokkodu.GetHashCode());
+                hash = hash * 31 + (depono == null ? 0 : depono.GetHashCode());
+                return hash;
+            }
         }
 
         /// <summary>
