@@ -51,11 +51,11 @@ namespace LorneRex.Database.Model.Urun
         }
 
         /// <summary>
-        /// The hash comes from the base class, not from kodu.
+        /// The hash comes from kodu, matching Equals.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return kodu == null ? 0 : kodu.GetHashCode();
         }
 
         /// <summary>
@@ -77,6 +77,7 @@ namespace LorneRex.Database.Model.Urun
                         if (!string.IsNullOrWhiteSpace(kodu))
                             if (context.Reyonlar.Where(x => x.kodu == kodu).Count() > 0)
                             {
+                                lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date;
                                 sonuc = Update<mdlReyon>();
                                 return sonuc;
                             }
