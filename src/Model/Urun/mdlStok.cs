@@ -139,7 +139,7 @@ namespace LorneRex.Database.Model.Urun
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return kod == null ? 0 : kod.GetHashCode();
         }
 
         public bool Set<T>(List<T> items)
@@ -216,7 +216,10 @@ namespace LorneRex.Database.Model.Urun
                         result.min_stok = min_stok;
                         result.yabanci_ismi = yabanci_ismi;
                         result.yerli = yerli;
-                        result.GuidNo = GuidNo;
+                        if (GuidNo != Guid.Empty)
+                        {
+                            result.GuidNo = GuidNo;
+                        }
                         result.isim = isim;
                         result.lastup_user = lastup_user;
                         // Uses the same pre-1900 replacement as Set, so an unset date is stamped
@@ -627,7 +630,7 @@ namespace LorneRex.Database.Model.Urun
                 };
                 if (AyarHelper.entegreMi(erisimTipi))
                 {
-                    query.Append("SELECT fn_LorneRex_v2_StokMaliyet(@barkod,@depoNo,@tarih)");
+                    query.Append("SELECT dbo.fn_LorneRex_v2_StokMaliyet(@barkod,@depoNo,@tarih)");
                     object result = DbEntegreHelper.GetLayer.ExecScalar(query.ToString(), spParams);
                     if (result != null)
                         return Convert.ToDouble(result);
