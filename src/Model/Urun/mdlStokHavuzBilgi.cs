@@ -198,8 +198,9 @@ namespace LorneRex.Database.Model.Urun
                         im.per_vergi = this.per_vergi; 
                         im.top_vergi = this.top_vergi; 
 
-                        // lastup_date is copied as given and is not refreshed to the current time.
-                        im.lastup_date = this.lastup_date;
+                        // lastup_date is copied as given, except that a date before year 1900 is
+                        // replaced with the current time, as on insert.
+                        im.lastup_date = this.lastup_date.Year < 1900 ? DateTime.Now : this.lastup_date;
                         ctx.SaveChanges();
                     }
                 }
