@@ -103,7 +103,7 @@ namespace LorneRex.Database.Model.Urun
                         im.no = this.no;
                         im.oran = this.oran;
                         im.aciklama = this.aciklama;
-                        im.lastup_date = this.lastup_date;
+                        im.lastup_date = this.lastup_date.Year < 1900 ? DateTime.Now : this.lastup_date;
 
                         ctx.SaveChanges();
                     }
