@@ -130,12 +130,12 @@ namespace LorneRex.Database.Model
                     if (item != null)
                     {
                         // cari_kod, belge_tarih, baslangic_tarih, bitis_tarih, burut_fiyat and
-                        // aciklama are not copied, so an update leaves them as stored.
+                        // aciklama are copied along with the other fields.
                         item.GuidNo = GuidNo;
                         item.RECno = RECno;
                         item.TempID = TempID;
-                        item.create_date = create_date;
-                        item.lastup_date = lastup_date;
+                        if (create_date.Year >= 1900) item.create_date = create_date;
+                        item.lastup_date = (lastup_date.Year < 1900) ? DateTime.Now : lastup_date;
                         item.evrak_seri = evrak_seri;
                         item.evrak_sira = evrak_sira;
                         item.satir_no = satir_no;
@@ -148,6 +148,12 @@ namespace LorneRex.Database.Model
                         item.isk3_yuzde = isk3_yuzde;
                         item.depo_kod = depo_kod;
                         item.doviz_cinsi = doviz_cinsi;
+                        item.cari_kod = cari_kod;
+                        item.belge_tarih = belge_tarih;
+                        item.baslangic_tarih = baslangic_tarih;
+                        item.bitis_tarih = bitis_tarih;
+                        item.burut_fiyat = burut_fiyat;
+                        item.aciklama = aciklama;
 
                         db.SaveChanges();
                     }
