@@ -57,7 +57,7 @@ namespace LorneRex.Database.Model
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return kodu == null ? 0 : kodu.GetHashCode();
         }
 
         #endregion
