@@ -14,7 +14,10 @@ namespace LorneRex.Database
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                return (TeraziTipi.GetHashCode() * 397) ^ (TeraziKodu == null ? 0 : TeraziKodu.GetHashCode());
+            }
         }
 
         /// <summary>
