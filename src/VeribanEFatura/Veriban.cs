@@ -899,7 +899,7 @@ namespace LorneRex.Database.VeribanEFatura {
     public class ActiveSystemResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        [System.Xml.Serialization.XmlArray]
+        [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
         public byte[] ActiveSystemResult;
         
         public ActiveSystemResponse() {
