@@ -123,6 +123,9 @@ namespace LorneRex.Database
                     receivedData = _serial.ReadLine();
                 else
                 {
+                    if (terazi.TeraziTipi == Teraziler.Cas)
+                        _serial.DataReceived -= _serial_DataReceived;
+                    ReceiveData = null;
                     _serial.Open();
                     if (_serial.IsOpen)
                     {
@@ -228,6 +231,7 @@ namespace LorneRex.Database
             }
             catch (Exception)
             {
+                _serial.Close();
             }
             return receivedData;
         }
