@@ -33,7 +33,8 @@ namespace LorneRex.Database
         }
 
         /// <summary>
-        /// Copies every row of destinationTable into destinationTableName, matching columns by name.
+        /// Copies every row of destinationTable into destinationTableName, matching columns by name. A
+        /// failed copy is logged and thrown on, so the caller does not count the rows as copied.
         /// </summary>
         public void SqlBulkCopyInsert(DataTable destinationTable, string destinationTableName)
         {
@@ -51,6 +52,7 @@ namespace LorneRex.Database
             catch (Exception ex)
             {
                 ExceptionHelpers.ErrorRegister(ex);
+                throw;
             }
         }
 
