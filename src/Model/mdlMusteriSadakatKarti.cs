@@ -181,7 +181,7 @@ namespace LorneRex.Database.Model
                     // the current time. A stored 1950 date is kept.
                     lastup_date = (lastup_date.Year < 1900) ? DateTime.Now : lastup_date;
 
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString())) GuidNo = Guid.NewGuid();
+                    if (GuidNo == Guid.Empty) GuidNo = Guid.NewGuid();
 
                     // The instance itself is attached and inserted, so the database generates its
                     // values into this object.
@@ -213,7 +213,7 @@ namespace LorneRex.Database.Model
 
                     lastup_date = (lastup_date.Year < 1900) ? DateTime.Now : lastup_date;
 
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString())) GuidNo = Guid.NewGuid();
+                    if (GuidNo == Guid.Empty) GuidNo = Guid.NewGuid();
 
                     db.MusteriSadakatKartlari.Add(this);
                     db.SaveChanges();

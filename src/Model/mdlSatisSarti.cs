@@ -98,7 +98,7 @@ namespace LorneRex.Database.Model
                     // time. Later dates are kept.
                     lastup_date = (lastup_date.Year < 1900) ? DateTime.Now : lastup_date;
 
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString())) GuidNo = Guid.NewGuid();
+                    if (GuidNo == Guid.Empty) GuidNo = Guid.NewGuid();
 
                     db.SatisSartlari.Add(this);
                     db.SaveChanges();

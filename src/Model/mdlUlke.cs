@@ -190,7 +190,7 @@ namespace LorneRex.Database.Model
                     // Dates before year 1900 are replaced with the current time before the insert.
                     lastup_date = (lastup_date.Year < 1900) ? DateTime.Now : lastup_date;
 
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString())) GuidNo = Guid.NewGuid();
+                    if (GuidNo == Guid.Empty) GuidNo = Guid.NewGuid();
 
                     db.Ulkeler.Add(this);
                     db.SaveChanges();

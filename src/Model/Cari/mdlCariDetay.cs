@@ -54,7 +54,7 @@ namespace LorneRex.Database.Model.Cari
                     }
                     else
                     {
-                        if (string.IsNullOrWhiteSpace(GuidNo.ToString()))
+                        if (GuidNo == Guid.Empty)
                         {
                             GuidNo = Guid.NewGuid();
                         }

@@ -543,12 +543,11 @@ namespace LorneRex.Database.Model.Evrak
         }
 
         /// <summary>
-        /// The hash comes from object identity, so two lines that are Equal usually hash
-        /// differently. Lookups in hash-based collections therefore only match the same instance.
+        /// The hash comes from the same stock code, row number and barcode that Equals compares.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (stok == null || stok.kod == null ? 0 : stok.kod.GetHashCode()) ^ sira ^ (barkod == null ? 0 : barkod.GetHashCode());
         }
     }
 

@@ -102,7 +102,7 @@ namespace LorneRex.Database.Model.Evrak
                     // Any lastup_date before the year 1900 becomes the current time. This includes
                     // the default DateTime.MinValue.
                     lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date;
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString()))
+                    if (GuidNo == Guid.Empty)
                     {
                         GuidNo = Guid.NewGuid();
                     }

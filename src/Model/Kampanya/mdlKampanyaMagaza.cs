@@ -192,7 +192,7 @@ namespace LorneRex.Database.Model.Kampanya
                     // An unset lastup_date, DateTime.MinValue with year 1, is stamped with the
                     // current time so GetSingleLastUpdate can see the row.
                     lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date;
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString())) GuidNo = Guid.NewGuid();
+                    if (GuidNo == Guid.Empty) GuidNo = Guid.NewGuid();
 					fSContext.KampanyaMagazalari.Add(this);
 					fSContext.SaveChanges();
 				}

@@ -201,7 +201,7 @@ namespace LorneRex.Database.Model.Kampanya
                     // An unset lastup_date, with year 1, becomes now so the row counts for
                     // last-update queries.
                     lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date;
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString())) GuidNo = Guid.NewGuid();
+                    if (GuidNo == Guid.Empty) GuidNo = Guid.NewGuid();
 					fSContext.KampanyaSartlari.Add(this);
 					fSContext.SaveChanges();
 				}

@@ -95,7 +95,7 @@ namespace LorneRex.Database.Model.Kasa
                         // A lastup_date before 1900 is treated as unset and replaced with the
                         // current time before the insert.
                         lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date;
-                        GuidNo = string.IsNullOrWhiteSpace(GuidNo.ToString()) ? Guid.NewGuid() : GuidNo;
+                        GuidNo = GuidNo == Guid.Empty ? Guid.NewGuid() : GuidNo;
 
                         db.Kasalar.Add(this);
                         db.SaveChanges();
@@ -480,9 +480,9 @@ namespace LorneRex.Database.Model.Kasa
                     }
                     else
                     {
-                        // A new GuidNo is generated only when its text form is blank. The detail
+                        // A new GuidNo is generated only when it is empty. The detail
                         // rows are later found through this value.
-                        GuidNo = string.IsNullOrWhiteSpace(GuidNo.ToString()) ? Guid.NewGuid() : GuidNo;
+                        GuidNo = GuidNo == Guid.Empty ? Guid.NewGuid() : GuidNo;
 
                         db.KasaYetkileri.Add(this);
                         db.SaveChanges();

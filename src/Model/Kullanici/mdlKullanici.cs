@@ -84,7 +84,7 @@ namespace LorneRex.Database.Model.Kullanici
             {
                 using (FSContext db = new FSContext())
                 {
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString()))
+                    if (GuidNo == Guid.Empty)
                     {
                         GuidNo = Guid.NewGuid();
                     }
@@ -319,7 +319,7 @@ namespace LorneRex.Database.Model.Kullanici
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (isim == null ? 0 : isim.GetHashCode()) ^ (sifre == null ? 0 : sifre.GetHashCode());
         }
     }
 }

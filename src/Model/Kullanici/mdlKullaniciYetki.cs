@@ -147,8 +147,8 @@ namespace LorneRex.Database.Model.Kullanici
             {
                 using (FSContext _db = new FSContext())
                 {
-                    // Guid.ToString() is never blank, so this never assigns a new Guid.
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString()))
+                    // An empty GuidNo is replaced with a new one; a set one is kept.
+                    if (GuidNo == Guid.Empty)
                         GuidNo = Guid.NewGuid();
 
                     // An existing kod or GuidNo routes to Update. Update matches by GuidNo, so a record with

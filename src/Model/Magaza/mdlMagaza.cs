@@ -76,7 +76,7 @@ namespace LorneRex.Database.Model.Magaza
             {
                 using (FSContext db = new FSContext())
                 {
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString()))
+                    if (GuidNo == Guid.Empty)
                         GuidNo = Guid.NewGuid();
 
                     if(!string.IsNullOrWhiteSpace(this.kod))

@@ -153,7 +153,7 @@ namespace LorneRex.Database.Model.Plu
                     // A year below 1900 means lastup_date was never set, so the current time is
                     // used.
                     lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date;
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString()))
+                    if (GuidNo == Guid.Empty)
                     {
                         GuidNo = Guid.NewGuid();
                     }
@@ -185,10 +185,10 @@ namespace LorneRex.Database.Model.Plu
 
                     foreach (mdlTusGrup item in (items as List<mdlTusGrup>))
                     {
-                        // A Guid's string form is never blank, so no new GuidNo is assigned here.
-                        if (string.IsNullOrWhiteSpace(item.GuidNo.ToString()))
+                        // An empty GuidNo is replaced with a new one; a set one is kept.
+                        if (item.GuidNo == Guid.Empty)
                             item.GuidNo = Guid.NewGuid();
-                        if (!string.IsNullOrWhiteSpace(item.GuidNo.ToString()) && fsc.TusGruplari.Where(x => x.GuidNo == item.GuidNo).Count() > 0)
+                        if (item.GuidNo != Guid.Empty && fsc.TusGruplari.Where(x => x.GuidNo == item.GuidNo).Count() > 0)
                             EmptyGuidRecords.Add(item);
 
                         item.lastup_date = item.lastup_date.Year < 1900 ? DateTime.Now : item.lastup_date;

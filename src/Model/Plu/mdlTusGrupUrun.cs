@@ -147,7 +147,7 @@ namespace LorneRex.Database.Model.Plu
                         return Update<mdlTusGrupUrun>();
 
                     lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date;
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString()))
+                    if (GuidNo == Guid.Empty)
                     {
                         GuidNo = Guid.NewGuid();
                     }
@@ -213,11 +213,11 @@ namespace LorneRex.Database.Model.Plu
 
                     foreach (mdlTusGrupUrun item in (items as List<mdlTusGrupUrun>))
                     {
-                        if (string.IsNullOrWhiteSpace(item.GuidNo.ToString()))
+                        if (item.GuidNo == Guid.Empty)
                             item.GuidNo = Guid.NewGuid();
                         // This looks in the group table, not the product table; the list it fills
                         // is never read.
-                        if (!string.IsNullOrWhiteSpace(item.GuidNo.ToString()) && fsc.TusGruplari.Where(x => x.GuidNo == item.GuidNo).Count() > 0)
+                        if (item.GuidNo != Guid.Empty && fsc.TusGruplari.Where(x => x.GuidNo == item.GuidNo).Count() > 0)
                             EmptyGuidRecords.Add(item);
 
                         item.lastup_date = item.lastup_date.Year < 1900 ? DateTime.Now : item.lastup_date;

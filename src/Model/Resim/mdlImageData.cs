@@ -128,7 +128,7 @@ namespace LorneRex.Database.Model.Resim
                     // A date before year 1900 counts as unset and is stamped with the current
                     // time.
                     lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date;
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString()))
+                    if (GuidNo == Guid.Empty)
                         GuidNo = Guid.NewGuid();
                     fsc.Image.Add(this);
                     fsc.SaveChanges();

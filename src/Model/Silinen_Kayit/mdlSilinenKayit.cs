@@ -63,7 +63,7 @@ namespace LorneRex.Database.Model.Silinen_Kayit
 
 
                     this.lastup_date = this.lastup_date.Year < 1900 ? DateTime.Now : this.lastup_date;
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString()))
+                    if (GuidNo == Guid.Empty)
                     {
                         GuidNo = Guid.NewGuid();
                     }
@@ -154,9 +154,9 @@ namespace LorneRex.Database.Model.Silinen_Kayit
                     // throws. The error is logged and false is returned.
                     foreach (var item in (items as List<mdlSilinenKayit>))
                     {
-                        if (string.IsNullOrWhiteSpace(item.GuidNo.ToString()))
+                        if (item.GuidNo == Guid.Empty)
                             item.GuidNo = Guid.NewGuid();
-                        if (!string.IsNullOrWhiteSpace(item.GuidNo.ToString()))
+                        if (item.GuidNo != Guid.Empty)
                             if (_dbContext.Silinen_Kayitlar.Where(x => x.GuidNo == item.GuidNo).Count() > 0)
                                 ExistItems.Add(item);
                         item.lastup_date = item.lastup_date.Year < 1900 ? DateTime.Now : item.lastup_date;

@@ -110,9 +110,8 @@ namespace LorneRex.Database.Model.SmartCard
                     // Years before 1900 are treated as unset, so a default DateTime.MinValue
                     // becomes the current time.
                     this.lastup_date = this.lastup_date.Year < 1900 ? DateTime.Now : this.lastup_date;
-                    // Guid.ToString never yields blank text, so this check never fires, and an
-                    // empty Guid is stored as it stands.
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString()))
+                    // An empty GuidNo is replaced with a new one; a set one is kept.
+                    if (GuidNo == Guid.Empty)
                         GuidNo = Guid.NewGuid();
 
                     ctx.SmartCardlar.Add(this);

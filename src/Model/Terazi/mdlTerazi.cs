@@ -204,7 +204,7 @@ namespace LorneRex.Database.Model.Terazi
                         // A year below 1900, including default(DateTime), is replaced by the
                         // current time before insert.
                         this.lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date; //Tarih kontrolu
-                        if (string.IsNullOrWhiteSpace(GuidNo.ToString())) this.GuidNo = Guid.NewGuid();
+                        if (GuidNo == Guid.Empty) this.GuidNo = Guid.NewGuid();
                         db.TeraziTanimlari.Add(this);
                         db.SaveChanges();
                     }
@@ -233,7 +233,7 @@ namespace LorneRex.Database.Model.Terazi
                     // kodu and KasaNo.
                     foreach (mdlTerazi item in items as List<mdlTerazi>)
                     {
-                        if (string.IsNullOrWhiteSpace(item.GuidNo.ToString())) item.GuidNo = Guid.NewGuid();
+                        if (item.GuidNo == Guid.Empty) item.GuidNo = Guid.NewGuid();
                         if (!string.IsNullOrWhiteSpace(item.kodu.ToString()) && db.TeraziTanimlari.Where(x => x.kodu == item.kodu && x.KasaNo == item.KasaNo).Count() > 0)
                         {
                             // Update opens its own context and saves at once. Only new items wait

@@ -49,8 +49,7 @@ namespace LorneRex.Database.Model.Urun
                 return false;
             }
 
-            // Equality uses only kodu, while GetHashCode comes from the base type, so two equal
-            // instances may hash differently in sets and dictionaries.
+            // Equality uses only kodu, and GetHashCode is derived from kodu as well.
             if (this.kodu == itm.kodu)
                 return true;
             else
@@ -59,7 +58,7 @@ namespace LorneRex.Database.Model.Urun
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return kodu == null ? 0 : kodu.GetHashCode();
         }
 
 
@@ -85,7 +84,7 @@ namespace LorneRex.Database.Model.Urun
 
                     // Dates before 1900 are treated as unset and replaced with the current time.
                     lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date;
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString())) GuidNo = Guid.NewGuid();
+                    if (GuidNo == Guid.Empty) GuidNo = Guid.NewGuid();
 
                     _fs.Aciklama.Add(this);
                     _fs.SaveChanges();

@@ -83,7 +83,7 @@ namespace LorneRex.Database.Model.Urun
 
                     // Dates before 1900 count as unset and become the current time.
                     lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date;
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString())) GuidNo = Guid.NewGuid();
+                    if (GuidNo == Guid.Empty) GuidNo = Guid.NewGuid();
 
                     _fs.AciklamaGrup.Add(this);
                     _fs.SaveChanges();

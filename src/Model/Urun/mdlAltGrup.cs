@@ -91,7 +91,7 @@ namespace LorneRex.Database.Model.Urun
                     // A date before the year 1900, such as the default DateTime in year 1, is
                     // replaced by the current time before the insert; later dates are kept.
                     this.lastup_date = this.lastup_date.Year < 1900 ? DateTime.Now : this.lastup_date;
-                    if (string.IsNullOrWhiteSpace(this.GuidNo.ToString()))
+                    if (this.GuidNo == Guid.Empty)
                     {
                         this.GuidNo = Guid.NewGuid();
                     }

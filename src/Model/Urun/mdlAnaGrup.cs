@@ -82,7 +82,7 @@ namespace LorneRex.Database.Model.Urun
                     // A date before the year 1900, such as an unset DateTime, becomes the current
                     // time; any later date is stored as given.
                     this.lastup_date = this.lastup_date.Year < 1900 ? DateTime.Now : this.lastup_date;
-                    if (string.IsNullOrWhiteSpace(this.GuidNo.ToString()))
+                    if (this.GuidNo == Guid.Empty)
                         this.GuidNo = Guid.NewGuid();
                     conn.AnaGruplar.Add(this);
                     conn.SaveChanges();

@@ -150,9 +150,8 @@ namespace LorneRex.Database.Model.Urun
                     // A date before 1900, such as an unset DateTime.MinValue, is replaced by the
                     // current time before insert.
                     lastup_date = (lastup_date.Year < 1900 ? DateTime.Now : lastup_date);
-                    // A Guid never formats to a blank string, so this test never passes and GuidNo
-                    // keeps whatever value it already has.
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString()))
+                    // An empty GuidNo is replaced with a new one; a set one is kept.
+                    if (GuidNo == Guid.Empty)
                         GuidNo = Guid.NewGuid();
                     c.Barkodlar.Add(this);
                     c.SaveChanges();

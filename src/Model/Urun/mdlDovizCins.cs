@@ -135,8 +135,8 @@ namespace LorneRex.Database.Model.Urun
                     if (!string.IsNullOrWhiteSpace(no.ToString()) && c.DovizCinsleri.Where(x => x.no == no).Count() > 0)
                         return this.Update<mdlDovizCins>();
                     lastup_date = (lastup_date.Year < 1900 ? DateTime.Now : lastup_date);
-                    // A Guid never formats to a blank string, so no new GuidNo is assigned here.
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString()))
+                    // An empty GuidNo is replaced with a new one; a set one is kept.
+                    if (GuidNo == Guid.Empty)
                         GuidNo = Guid.NewGuid();
                     c.DovizCinsleri.Add(this);
                     c.SaveChanges();

@@ -86,7 +86,7 @@ namespace LorneRex.Database.Model.Urun
                         // never-set date does not reach the database and the newest-date sync
                         // query does not fall back to it.
                         lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date;
-                        if (string.IsNullOrWhiteSpace(GuidNo.ToString())) GuidNo = Guid.NewGuid();
+                        if (GuidNo == Guid.Empty) GuidNo = Guid.NewGuid();
                         context.Reyonlar.Add(this);
                         context.SaveChanges();
                     }

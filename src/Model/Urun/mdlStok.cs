@@ -165,7 +165,7 @@ namespace LorneRex.Database.Model.Urun
                     // A date before 1900, such as an unset DateTime, is replaced with the current
                     // time so the stored value stays in a range the database column accepts.
                     lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date;
-                    if (string.IsNullOrWhiteSpace(GuidNo.ToString()))
+                    if (GuidNo == Guid.Empty)
                     {
                         GuidNo = Guid.NewGuid();
                     }

@@ -158,9 +158,8 @@ namespace LorneRex.Database.Model.Urun
                         // A date before year 1900, such as an unset DateTime.MinValue, is replaced
                         // with the current time before insert.
                         lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date; 
-                        // Guid.ToString() never returns a blank string, so this branch never runs
-                        // and GuidNo is kept as given.
-                        if (string.IsNullOrWhiteSpace(GuidNo.ToString()))
+                        // An empty GuidNo is replaced with a new one; a set one is kept.
+                        if (GuidNo == Guid.Empty)
                             this.GuidNo = Guid.NewGuid();
                         // This instance itself is attached to the new context, not a copy of it.
                         ctx.StokHavuzBilgileri.Add(this);

@@ -48,7 +48,7 @@ namespace LorneRex.Database.Model.Urun
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return no.GetHashCode();
         }
 
         /// <summary>

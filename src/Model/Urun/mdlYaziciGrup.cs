@@ -55,7 +55,7 @@ namespace LorneRex.Database.Model.Urun
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return kodu == null ? 0 : kodu.GetHashCode();
         }
 
         /// <summary>
@@ -83,8 +83,8 @@ namespace LorneRex.Database.Model.Urun
                         // Dates before 1900, such as an unset value, are replaced with the current
                         // time.
                         lastup_date = lastup_date.Year < 1900 ? DateTime.Now : lastup_date;
-                        // Guid.ToString() is never blank, so GuidNo is never replaced here.
-                        if (string.IsNullOrWhiteSpace(GuidNo.ToString()))
+                        // An empty GuidNo is replaced with a new one; a set one is kept.
+                        if (GuidNo == Guid.Empty)
                             this.GuidNo = Guid.NewGuid();
                         ctx.YaziciGrup.Add(this);
                         ctx.SaveChanges();
