@@ -18,7 +18,7 @@ namespace LorneRex.Database.MikroEService {
         [System.ServiceModel.OperationContractAttribute()]
         UBLServiceResult sendUBL(string sessionId, UBLServiceDataInfo data);
         
-        // The status query and the cancel of Mikro.2.cs.
+        // The status query and the cancel of Mikro.SorguIptal.cs.
         [System.ServiceModel.OperationContractAttribute()]
         UBLStatusInfo getUBLStatus(string sessionId, string id);
         
