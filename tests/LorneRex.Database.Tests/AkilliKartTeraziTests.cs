@@ -62,9 +62,9 @@ namespace LorneRex.Database.Tests
             using (MesajlaraEvet())
             {
                 form.Show();
-                Alan<TextBox>(form, "txtKartId").Text = "I12-T14";
+                Alan<TextBox>(form, "txtKartId").Text = "KART-D14";
                 Alan<ComboBox>(form, "cmbKartTipi").SelectedIndex = 1;
-                Alan<TextBox>(form, "btnCariSec").Text = "C-T14";
+                Alan<TextBox>(form, "btnCariSec").Text = "C-D14";
                 Alan<TextBox>(form, "txtAdi").Text = "Deneme";
                 Alan<TextBox>(form, "txtBakiye").Text = "40";
                 Alan<TextBox>(form, "txtDepozito").Text = "10";
@@ -73,11 +73,11 @@ namespace LorneRex.Database.Tests
 
             using (var context = new FSContext(FSContext.FSYonetimConnection))
             {
-                var kart = context.SmartCardlar.Single(x => x.Id == "I12-T14");
+                var kart = context.SmartCardlar.Single(x => x.Id == "KART-D14");
                 Assert.Equal(SmartCardTipi.Diger, kart.Tip);
                 Assert.Equal(40, kart.Bakiye);
                 Assert.NotEqual(Guid.Empty, kart.GuidNo);
-                var makbuz = context.EvrakUstBilgileri.Single(x => x.cari_kod == "C-T14" && x.belge_no_seri == "HK");
+                var makbuz = context.EvrakUstBilgileri.Single(x => x.cari_kod == "C-D14" && x.belge_no_seri == "HK");
                 Assert.Equal(EvrakTipi.TahsilatMakbuzu, makbuz.belge_tur);
                 Assert.Equal(50, makbuz.toplam);
                 Assert.Equal(50, context.EvrakOdemeBilgileri.Single(x => x.evrak_rec_id == makbuz.RECno).tutar);
@@ -120,27 +120,27 @@ namespace LorneRex.Database.Tests
             var guid = Guid.NewGuid();
             using (var context = new FSContext(FSContext.FSYonetimConnection))
             {
-                context.SmartCardlar.Add(new mdlSmartCard { Id = "I12-T15", GuidNo = guid, Tip = SmartCardTipi.Diger, CariKod = "0", Adi = "Kasa", Soyadi = "", Bakiye = 50, Depozito = 5, GirisTarihi = DateTime.Now, Aktif = true, lastup_date = DateTime.Now });
+                context.SmartCardlar.Add(new mdlSmartCard { Id = "KART-D15", GuidNo = guid, Tip = SmartCardTipi.Diger, CariKod = "0", Adi = "Kasa", Soyadi = "", Bakiye = 50, Depozito = 5, GirisTarihi = DateTime.Now, Aktif = true, lastup_date = DateTime.Now });
                 context.SaveChanges();
             }
 
             using (var form = new frmSmartCardOku(20))
             {
-                Alan<TextBox>(form, "txtKartId").Text = "I12-T15";
+                Alan<TextBox>(form, "txtKartId").Text = "KART-D15";
                 form.GetType().GetMethod("txtKartId_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Return) });
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.Equal(guid, form.smartCardGuid);
             }
             using (var context = new FSContext(FSContext.FSYonetimConnection))
-                Assert.Equal(30, context.SmartCardlar.Single(x => x.Id == "I12-T15").Bakiye);
+                Assert.Equal(30, context.SmartCardlar.Single(x => x.Id == "KART-D15").Bakiye);
         }
 
         [Fact]
         public void TeraziyeUrunDosyasiHerTipinDuzenindeYazilirVeYukleyiciCalisir()
         {
             var dataYonetim = new DataYonetim();
-            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-T16", isim = "Dağ Çileği", per_vergi = 2, top_vergi = 2, aktif_pasif = true }));
-            Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "2701612", stokkodu = "STK-T16", depono = "T16", birim_fiyat1 = 12.5, birim_fiyat2 = 11 }));
+            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-D16", isim = "Dağ Çileği", per_vergi = 2, top_vergi = 2, aktif_pasif = true }));
+            Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "2701612", stokkodu = "STK-D16", depono = "D16", birim_fiyat1 = 12.5, birim_fiyat2 = 11 }));
 
             string klasor = Path.Combine(Path.GetTempPath(), "i12-terazi-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(klasor);
@@ -152,9 +152,9 @@ namespace LorneRex.Database.Tests
                 string yukleyici = Path.Combine(klasor, tip + ".sh");
                 File.Copy(Path.Combine(Kok(), "stubs", "Terazi", "yukleyici.sh"), yukleyici);
                 Process.Start(new ProcessStartInfo("chmod", "+x \"" + yukleyici + "\"") { UseShellExecute = false }).WaitForExit();
-                var terazi = new TeraziTanim { TeraziKodu = "T16", TeraziTipi = tip, DosyaYolu = Path.Combine(klasor, tip + ".txt"), YardimciProgramYolu = yukleyici, FiyatNo = (byte)(tip == Teraziler.Cas ? 1 : 2) };
+                var terazi = new TeraziTanim { TeraziKodu = "D16", TeraziTipi = tip, DosyaYolu = Path.Combine(klasor, tip + ".txt"), YardimciProgramYolu = yukleyici, FiyatNo = (byte)(tip == Teraziler.Cas ? 1 : 2) };
 
-                Assert.Equal(new[] { "2701612" }, new YonetimTerazi(terazi).VeriGonder("T16").ToArray());
+                Assert.Equal(new[] { "2701612" }, new YonetimTerazi(terazi).VeriGonder("D16").ToArray());
                 Assert.Contains(tip + ".txt: 1 satir", Bekle(kayit));
                 File.Delete(kayit);
             }
@@ -168,12 +168,12 @@ namespace LorneRex.Database.Tests
         public void YukleyicisiBulunamayanTeraziyeHicbirSeyYazilmazVeNedeniBildirilir()
         {
             string dosya = Path.Combine(Path.GetTempPath(), "i12-densi-" + Guid.NewGuid().ToString("N") + ".txt");
-            Assert.True(new DataYonetim().SetTerazi(new mdlTerazi { GuidNo = Guid.NewGuid(), kodu = "T16-DNS", teraziTip = Teraziler.Densi, dosyaYolu = dosya, yardimciProgram = "/yok/yukle.sh", fiyatNo = 1, teraziPort = "", KasaNo = "1" }));
+            Assert.True(new DataYonetim().SetTerazi(new mdlTerazi { GuidNo = Guid.NewGuid(), kodu = "D16-DNS", teraziTip = Teraziler.Densi, dosyaYolu = dosya, yardimciProgram = "/yok/yukle.sh", fiyatNo = 1, teraziPort = "", KasaNo = "1" }));
 
             using (var form = new LorneRex.Yonetim.Terazi.FrmTeraziBilgiGonder())
             {
                 var gonder = form.GetType().GetMethod("SendDataScale", BindingFlags.NonPublic | BindingFlags.Instance);
-                var hata = Assert.Throws<TargetInvocationException>(() => gonder.Invoke(form, new object[] { "T16", Teraziler.Densi }));
+                var hata = Assert.Throws<TargetInvocationException>(() => gonder.Invoke(form, new object[] { "D16", Teraziler.Densi }));
                 Assert.Contains("program yolunu", hata.InnerException.Message);
             }
             Assert.False(File.Exists(dosya));

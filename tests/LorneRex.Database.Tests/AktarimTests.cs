@@ -42,69 +42,69 @@ namespace LorneRex.Database.Tests
         public void KasaKuyruktakiOtomatikVeTumBilgileriMerkezdenAlir()
         {
             Program.AyarlariYukle(ConfigurationManager.AppSettings);
-            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-J5K", isim = "Kasada", per_vergi = 3, top_vergi = 3 }));
+            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-D5K", isim = "Kasada", per_vergi = 3, top_vergi = 3 }));
             using (var merkez = new FSContext(FSContext.FSYonetimConnection))
             {
-                merkez.Stoklar.Add(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-J5", isim = "Merkez", per_vergi = 3, top_vergi = 3, aktif_pasif = true });
-                merkez.Barkodlar.Add(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "2900000000051", stokkodu = "STK-J5", depono = "1", birim_fiyat1 = 7 });
-                merkez.Cariler.Add(new mdlCari { GuidNo = Guid.NewGuid(), kodu = "C-J5", unvan1 = "Merkez Cari", vdaire_no = "1" });
+                merkez.Stoklar.Add(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-D5", isim = "Merkez", per_vergi = 3, top_vergi = 3, aktif_pasif = true });
+                merkez.Barkodlar.Add(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "2900000000051", stokkodu = "STK-D5", depono = "1", birim_fiyat1 = 7 });
+                merkez.Cariler.Add(new mdlCari { GuidNo = Guid.NewGuid(), kodu = "C-D5", unvan1 = "Merkez Cari", vdaire_no = "1" });
                 merkez.Aktarim_Hareketleri.Add(new mdlAktarimHareket { GuidNo = Guid.NewGuid(), kasa_no = "1", tip = (byte)AktarimHareketTur.Stok });
-                merkez.Aktarim_Hareketleri.Add(new mdlAktarimHareket { GuidNo = Guid.NewGuid(), kasa_no = "J5", tip = (byte)AktarimHareketTur.Stok });
+                merkez.Aktarim_Hareketleri.Add(new mdlAktarimHareket { GuidNo = Guid.NewGuid(), kasa_no = "D5", tip = (byte)AktarimHareketTur.Stok });
                 merkez.SaveChanges();
             }
 
             // The queue entry of this till is taken once; another till's stays.
             dbDataCompare.DataCompare("1", "1");
-            Assert.Equal("Merkez", dataYonetim.GetStockCode("STK-J5").isim);
-            Assert.Equal(7, dataYonetim.GetStockBarcodes("STK-J5").Single().birim_fiyat1);
+            Assert.Equal("Merkez", dataYonetim.GetStockCode("STK-D5").isim);
+            Assert.Equal(7, dataYonetim.GetStockBarcodes("STK-D5").Single().birim_fiyat1);
             using (var merkez = new FSContext(FSContext.FSYonetimConnection))
             {
                 Assert.True(merkez.Aktarim_Hareketleri.Where(x => x.kasa_no == "1").All(x => x.veri_alindi_mi));
-                Assert.False(merkez.Aktarim_Hareketleri.Single(x => x.kasa_no == "J5").veri_alindi_mi);
-                var stok = merkez.Stoklar.Single(x => x.kod == "STK-J5");
+                Assert.False(merkez.Aktarim_Hareketleri.Single(x => x.kasa_no == "D5").veri_alindi_mi);
+                var stok = merkez.Stoklar.Single(x => x.kod == "STK-D5");
                 stok.isim = "Merkez 2";
                 stok.lastup_date = DateTime.Now.AddSeconds(1);
                 merkez.SaveChanges();
             }
             dbDataCompare.DataCompare("1", "1");
-            Assert.Equal("Merkez", dataYonetim.GetStockCode("STK-J5").isim);
+            Assert.Equal("Merkez", dataYonetim.GetStockCode("STK-D5").isim);
 
             // The automatic update runs only while the head office's setting 10 says so.
             dbDataCompare.DataCompareOto("1", "1");
-            Assert.Equal("Merkez", dataYonetim.GetStockCode("STK-J5").isim);
+            Assert.Equal("Merkez", dataYonetim.GetStockCode("STK-D5").isim);
             Program.AyarlariYukle(new NameValueCollection { { "AyarYonetim.db_OtomatikBilgiAktarimi", bool.TrueString } });
             dbDataCompare.DataCompareOto("1", "1");
             Program.AyarlariYukle(ConfigurationManager.AppSettings);
-            Assert.Equal("Merkez 2", dataYonetim.GetStockCode("STK-J5").isim);
+            Assert.Equal("Merkez 2", dataYonetim.GetStockCode("STK-D5").isim);
 
-            Assert.Null(dataYonetim.GetCustomerKod("C-J5"));
+            Assert.Null(dataYonetim.GetCustomerKod("C-D5"));
             Assert.True(dbDataCompare.kasaBilgiAl(AktarimHareketTur.CariTanimlari, false, "1", "1"));
-            Assert.Equal("Merkez Cari", dataYonetim.GetCustomerKod("C-J5").unvan1);
+            Assert.Equal("Merkez Cari", dataYonetim.GetCustomerKod("C-D5").unvan1);
 
             // The full reload empties the till's tables and fills them from the head office.
             dbDataCompare.tumBilgiAl("1", "1");
-            Assert.Null(dataYonetim.GetStockCode("STK-J5K"));
-            Assert.Equal("Merkez 2", dataYonetim.GetStockCode("STK-J5").isim);
-            Assert.Single(dataYonetim.GetStockBarcodes("STK-J5"));
+            Assert.Null(dataYonetim.GetStockCode("STK-D5K"));
+            Assert.Equal("Merkez 2", dataYonetim.GetStockCode("STK-D5").isim);
+            Assert.Single(dataYonetim.GetStockBarcodes("STK-D5"));
             using (var kasa = new FSContext())
             {
                 Assert.Equal("1", kasa.Kasalar.Single().no);
                 Assert.Equal(2, kasa.Kullanicilar.Count());
-                Assert.Equal("Merkez Cari", kasa.Cariler.Single(x => x.kodu == "C-J5").unvan1);
+                Assert.Equal("Merkez Cari", kasa.Cariler.Single(x => x.kodu == "C-D5").unvan1);
             }
         }
 
         [Fact]
         public void FisSatirVeOdemeleriyleKaydedilirAlisFaturasiGuncellenirNumaralarIlerler()
         {
-            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-J3", isim = "Fis", per_vergi = 3, top_vergi = 3 }));
+            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-D3", isim = "Fis", per_vergi = 3, top_vergi = 3 }));
             using (var kasa = new FSContext())
             {
                 if (!kasa.Znolar.Any(x => x.kasaID == "1")) kasa.Znolar.Add(new mdlZno { GuidNo = Guid.NewGuid(), kasaID = "1", Zno = 7 });
                 kasa.SaveChanges();
             }
-            int fisNo = dataYonetim.GetMaxFisNo(), sira = dataYonetim.GetMaxBelgeNo("J3S");
-            Fis fis = Evrak(EvrakTipi.Fis, "STK-J3", "J3S", sira);
+            int fisNo = dataYonetim.GetMaxFisNo(), sira = dataYonetim.GetMaxBelgeNo("D3S");
+            Fis fis = Evrak(EvrakTipi.Fis, "STK-D3", "D3S", sira);
             fis.FisNo = fisNo;
             Assert.True(dataYonetim.DocumentSave(fis));
 
@@ -116,10 +116,10 @@ namespace LorneRex.Database.Tests
                 Assert.Equal(25, kasa.EvrakOdemeBilgileri.Where(x => x.evrak_rec_id == ust.RECno).Sum(x => x.tutar));
             }
             Assert.Equal(fisNo + 1, dataYonetim.GetMaxFisNo());
-            Assert.Equal(sira + 1, dataYonetim.GetMaxBelgeNo("J3S"));
+            Assert.Equal(sira + 1, dataYonetim.GetMaxBelgeNo("D3S"));
 
             // A purchase invoice is updated in place: header totals, its lines and payments replaced.
-            Fis fatura = Evrak(EvrakTipi.AlisFaturasi, "STK-J3", "J3A", 1);
+            Fis fatura = Evrak(EvrakTipi.AlisFaturasi, "STK-D3", "D3A", 1);
             Assert.True(dataYonetim.DocumentSave(fatura));
             fatura.Yekun = 99;
             fatura.FisOdemeler.RemoveAt(1);
@@ -138,14 +138,14 @@ namespace LorneRex.Database.Tests
 
             // From the main window: each line's VAT at its rate, in the price as the till says; a
             // return in the return series; an updated invoice shows the numbers it keeps.
-            foreach (var (kod, vergi) in new (string, byte)[] { ("J3-8", 3), ("J3-18", 4), ("J3-1", 2) })
+            foreach (var (kod, vergi) in new (string, byte)[] { ("D3-8", 3), ("D3-18", 4), ("D3-1", 2) })
             {
                 Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = kod, isim = kod, per_vergi = vergi, top_vergi = vergi }));
                 Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = kod, stokkodu = kod, depono = "1" }));
             }
-            var satis = EvrakUst(AnaMenudenFis("J3-8*2*32,75;J3-18*3*12,40;J3-1*1,5*24,50|1=100;2=39,45"));
-            var iade = EvrakUst(AnaMenudenFis("J3-8*1*32,75|1=32,75|SatisIade"));
-            string kayit = AnaMenudenFis("J3-8*1*10||AlisFaturasi"), guncelleme = AnaMenudenFis("J3-8*1*12||AlisFaturasi|" + GuidNo(kayit));
+            var satis = EvrakUst(AnaMenudenFis("D3-8*2*32,75;D3-18*3*12,40;D3-1*1,5*24,50|1=100;2=39,45"));
+            var iade = EvrakUst(AnaMenudenFis("D3-8*1*32,75|1=32,75|SatisIade"));
+            string kayit = AnaMenudenFis("D3-8*1*10||AlisFaturasi"), guncelleme = AnaMenudenFis("D3-8*1*12||AlisFaturasi|" + GuidNo(kayit));
             Assert.Equal(new[] { 139.45, 10.89, 128.56 }, new[] { satis.yekun, satis.vergi_tutar, satis.aratoplam }.Select(x => Math.Round(x, 2)));
             using (var kasa = new FSContext())
                 Assert.Equal(new[] { 0.36, 4.85, 5.67 }, kasa.EvrakHareketBilgileri.Where(x => x.evrak_rec_id == satis.RECno).OrderBy(x => x.kdv_oran).ToList().Select(x => Math.Round(x.kdv_tutar, 2)));
@@ -160,34 +160,34 @@ namespace LorneRex.Database.Tests
             // A second till, of another store, whose prices are without VAT; removed afterwards.
             using (var kasa = new FSContext())
             {
-                kasa.Magazalar.Add(new mdlMagaza { GuidNo = Guid.NewGuid(), kod = "J19", isim = "Ikinci Magaza", adres = string.Empty });
-                kasa.Kasalar.Add(new mdlKasa { GuidNo = Guid.NewGuid(), no = "J19", isim = "Ikinci Kasa", magaza_no = "J19", cari_kodu = "0", yetki_no = "000", fis_seri = "J19F", fatura_seri = "J19T", iade_seri = "J19I", earsiv_seri = string.Empty, efatura_seri = string.Empty });
-                kasa.Odemeler.Add(new mdlOdeme { GuidNo = Guid.NewGuid(), magazano = "J19", kod = "1", tip = OdemeTip.Nakit, fiyat_no = 1, aciklama = "NAKIT", backoffice_kod = string.Empty });
-                kasa.Stoklar.Add(new mdlStok { GuidNo = Guid.NewGuid(), kod = "J19-18", isim = "Ikinci", per_vergi = 4, top_vergi = 4 });
-                kasa.Barkodlar.Add(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "J19-18", stokkodu = "J19-18", depono = "J19" });
+                kasa.Magazalar.Add(new mdlMagaza { GuidNo = Guid.NewGuid(), kod = "D19", isim = "Ikinci Magaza", adres = string.Empty });
+                kasa.Kasalar.Add(new mdlKasa { GuidNo = Guid.NewGuid(), no = "D19", isim = "Ikinci Kasa", magaza_no = "D19", cari_kodu = "0", yetki_no = "000", fis_seri = "D19F", fatura_seri = "D19T", iade_seri = "D19I", earsiv_seri = string.Empty, efatura_seri = string.Empty });
+                kasa.Odemeler.Add(new mdlOdeme { GuidNo = Guid.NewGuid(), magazano = "D19", kod = "1", tip = OdemeTip.Nakit, fiyat_no = 1, aciklama = "NAKIT", backoffice_kod = string.Empty });
+                kasa.Stoklar.Add(new mdlStok { GuidNo = Guid.NewGuid(), kod = "D19-18", isim = "Ikinci", per_vergi = 4, top_vergi = 4 });
+                kasa.Barkodlar.Add(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "D19-18", stokkodu = "D19-18", depono = "D19" });
                 kasa.SaveChanges();
             }
-            Program.AyarlariYukle(new NameValueCollection { { "KasaNo", "J19" } });
+            Program.AyarlariYukle(new NameValueCollection { { "KasaNo", "D19" } });
             try
             {
-                var ust = EvrakUst(AnaMenudenFis("J19-18*2*50|1=118"));
-                Assert.Equal(new object[] { "J19", "J19", "J19F", 118.0, 18.0, 100.0 }, new object[] { ust.kasa_no, ust.magaza_kod, ust.belge_no_seri, ust.yekun, ust.vergi_tutar, ust.aratoplam });
+                var ust = EvrakUst(AnaMenudenFis("D19-18*2*50|1=118"));
+                Assert.Equal(new object[] { "D19", "D19", "D19F", 118.0, 18.0, 100.0 }, new object[] { ust.kasa_no, ust.magaza_kod, ust.belge_no_seri, ust.yekun, ust.vergi_tutar, ust.aratoplam });
             }
             finally
             {
                 Program.AyarlariYukle(ConfigurationManager.AppSettings);
                 using (var kasa = new FSContext())
                 {
-                    var ustler = kasa.EvrakUstBilgileri.Where(x => x.kasa_no == "J19").ToList();
+                    var ustler = kasa.EvrakUstBilgileri.Where(x => x.kasa_no == "D19").ToList();
                     var recler = ustler.Select(x => x.RECno).ToList();
                     kasa.EvrakHareketBilgileri.RemoveRange(kasa.EvrakHareketBilgileri.Where(x => recler.Contains(x.evrak_rec_id)));
                     kasa.EvrakOdemeBilgileri.RemoveRange(kasa.EvrakOdemeBilgileri.Where(x => recler.Contains(x.evrak_rec_id)));
                     kasa.EvrakUstBilgileri.RemoveRange(ustler);
-                    kasa.Barkodlar.RemoveRange(kasa.Barkodlar.Where(x => x.stokkodu == "J19-18"));
-                    kasa.Stoklar.RemoveRange(kasa.Stoklar.Where(x => x.kod == "J19-18"));
-                    kasa.Odemeler.RemoveRange(kasa.Odemeler.Where(x => x.magazano == "J19"));
-                    kasa.Kasalar.RemoveRange(kasa.Kasalar.Where(x => x.no == "J19"));
-                    kasa.Magazalar.RemoveRange(kasa.Magazalar.Where(x => x.kod == "J19"));
+                    kasa.Barkodlar.RemoveRange(kasa.Barkodlar.Where(x => x.stokkodu == "D19-18"));
+                    kasa.Stoklar.RemoveRange(kasa.Stoklar.Where(x => x.kod == "D19-18"));
+                    kasa.Odemeler.RemoveRange(kasa.Odemeler.Where(x => x.magazano == "D19"));
+                    kasa.Kasalar.RemoveRange(kasa.Kasalar.Where(x => x.no == "D19"));
+                    kasa.Magazalar.RemoveRange(kasa.Magazalar.Where(x => x.kod == "D19"));
                     kasa.SaveChanges();
                 }
             }
@@ -217,11 +217,11 @@ namespace LorneRex.Database.Tests
         {
             using (var merkez = new FSContext(FSContext.FSYonetimConnection))
             {
-                merkez.EvrakUstBilgileri.Add(new mdlEvrakUstBilgi { GuidNo = Guid.NewGuid(), belge_tur = EvrakTipi.Fis, belge_no_seri = "J6S", belge_no_sira = 40, evrak_tarih = DateTime.Now, ebelge_seri = "J6E", ebelge_sira = 120, ebelge_yili = DateTime.Now.Year, ebelge_kaydetme_tarihi = DateTime.Now });
+                merkez.EvrakUstBilgileri.Add(new mdlEvrakUstBilgi { GuidNo = Guid.NewGuid(), belge_tur = EvrakTipi.Fis, belge_no_seri = "D6S", belge_no_sira = 40, evrak_tarih = DateTime.Now, ebelge_seri = "D6E", ebelge_sira = 120, ebelge_yili = DateTime.Now.Year, ebelge_kaydetme_tarihi = DateTime.Now });
                 merkez.SaveChanges();
             }
-            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-J6", isim = "Gonderilen", per_vergi = 3, top_vergi = 3 }));
-            Fis fis = Evrak(EvrakTipi.Fis, "STK-J6", "J6S", 1);
+            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-D6", isim = "Gonderilen", per_vergi = 3, top_vergi = 3 }));
+            Fis fis = Evrak(EvrakTipi.Fis, "STK-D6", "D6S", 1);
             fis.FisTempMusteriBilgi = new FisTempMusteriBilgi { AdSoyad = "Ali Veli", VergiNo = "1234567890" };
             Assert.True(dataYonetim.DocumentSave(fis));
 
@@ -244,27 +244,27 @@ namespace LorneRex.Database.Tests
             using (var kasa = new FSContext())
             {
                 for (int satir = 1; satir <= 2; satir++)
-                    kasa.Sayim.Add(new mdlSayim { GuidNo = Guid.NewGuid(), tarih = DateTime.Today, magaza = "1", evrakno = sayimNo, satirno = satir, barkod = "J6-" + satir, miktar = satir });
+                    kasa.Sayim.Add(new mdlSayim { GuidNo = Guid.NewGuid(), tarih = DateTime.Today, magaza = "1", evrakno = sayimNo, satirno = satir, barkod = "D6-" + satir, miktar = satir });
                 kasa.SaveChanges();
             }
             Assert.Equal(sayimNo + 1, dataYonetim.GetMaxSayimNo());
             Assert.True(dbDataCompare.sayimEvrakAktar());
             Assert.False(dbDataCompare.sayimEvrakAktar());
             using (var merkez = new FSContext(FSContext.FSYonetimConnection))
-                Assert.Equal(3, merkez.Sayim.Where(x => x.barkod.StartsWith("J6-")).Sum(x => x.miktar));
+                Assert.Equal(3, merkez.Sayim.Where(x => x.barkod.StartsWith("D6-")).Sum(x => x.miktar));
 
             // The e-archive number: one above the till's start, its own and (when connected) the head office's.
-            fis.Kasa = new mdlKasa { no = "1", earsiv_seri = "J6E", earsiv_sira = 100 };
-            Assert.Equal(Tuple.Create("J6E", 121), dbDataCompare.EBelgeMaxSira(fis, true));
-            Assert.Equal(Tuple.Create("J6E", 101), dbDataCompare.EBelgeMaxSira(fis, false));
+            fis.Kasa = new mdlKasa { no = "1", earsiv_seri = "D6E", earsiv_sira = 100 };
+            Assert.Equal(Tuple.Create("D6E", 121), dbDataCompare.EBelgeMaxSira(fis, true));
+            Assert.Equal(Tuple.Create("D6E", 101), dbDataCompare.EBelgeMaxSira(fis, false));
             fis.FisOdemeler.RemoveAt(1);
             Assert.Equal(Tuple.Create("", -1), dbDataCompare.EBelgeMaxSira(fis, true));
             // The program keeps one e-archive user row; the code reads the first.
-            var eArsiv = dataYonetim.GetKullaniciEArsiv().FirstOrDefault() ?? new mdlKullaniciEArsiv { GuidNo = Guid.NewGuid(), unvan = "J6" };
-            eArsiv.yonetimEvrakEArsivSeri = "J6Y";
+            var eArsiv = dataYonetim.GetKullaniciEArsiv().FirstOrDefault() ?? new mdlKullaniciEArsiv { GuidNo = Guid.NewGuid(), unvan = "D6" };
+            eArsiv.yonetimEvrakEArsivSeri = "D6Y";
             eArsiv.yonetimEvrakEArsivSira = 500;
             Assert.True(dataYonetim.SetKullaniciEArsiv(eArsiv));
-            Assert.Equal(Tuple.Create("J6Y", 501), EvrakHelper.yonetimEvrakIcinEBelgeMaxSira(null, "0"));
+            Assert.Equal(Tuple.Create("D6Y", 501), EvrakHelper.yonetimEvrakIcinEBelgeMaxSira(null, "0"));
         }
 
         private static Fis Evrak(EvrakTipi tip, string stokKod, string seri, int sira)

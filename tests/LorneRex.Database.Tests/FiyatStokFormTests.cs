@@ -32,12 +32,12 @@ namespace LorneRex.Database.Tests
         public void KisaStokTanimiStokuSeciliMagazaBarkodlariniVeAlisFaturasiniYazar()
         {
             Program.AyarlariYukle(ConfigurationManager.AppSettings);
-            if (!dataYonetim.GetStores().Any(x => x.kod == "J12"))
-                Assert.True(dataYonetim.SetStore(new mdlMagaza { GuidNo = Guid.NewGuid(), kod = "J12", isim = "Deneme Magaza" }));
+            if (!dataYonetim.GetStores().Any(x => x.kod == "D12"))
+                Assert.True(dataYonetim.SetStore(new mdlMagaza { GuidNo = Guid.NewGuid(), kod = "D12", isim = "Deneme Magaza" }));
             var form = new FrmKisaStokTanim();
             form.Show();
             Denetim<TextEdit>(form, "txtBarkod").Text = "8691234500018";
-            Denetim<TextEdit>(form, "txtStokKod").Text = "STK-J12";
+            Denetim<TextEdit>(form, "txtStokKod").Text = "STK-D12";
             Denetim<TextEdit>(form, "txtStokIsim").Text = "Kasar Peyniri";
             Denetim<TextEdit>(form, "txtBirim").Text = "KG";
             Denetim<TextEdit>(form, "txtFiyat1").Text = "12,50";
@@ -49,14 +49,14 @@ namespace LorneRex.Database.Tests
             foreach (var yeni in Application.OpenForms.OfType<FrmKisaStokTanim>().ToList()) yeni.Close();
 
             Assert.Equal(new[] { "Kaydetmek istiyor musunuz?", "Kaydetme İşlemi Tamamlandı" }, mesajlar);
-            Assert.Equal("Kasar Peyniri", dataYonetim.GetStockCode("STK-J12").isim);
+            Assert.Equal("Kasar Peyniri", dataYonetim.GetStockCode("STK-D12").isim);
             using (var context = new FSContext())
             {
                 var barkodlar = context.Barkodlar.Where(x => x.barkodu == "8691234500018").ToList();
                 Assert.Contains(barkodlar, x => x.depono == "1");
-                Assert.Contains(barkodlar, x => x.depono == "J12");
+                Assert.Contains(barkodlar, x => x.depono == "D12");
                 Assert.All(barkodlar, x => Assert.Equal(12.5, x.birim_fiyat1));
-                var satir = context.EvrakHareketBilgileri.Single(x => x.stok_kodu == "STK-J12");
+                var satir = context.EvrakHareketBilgileri.Single(x => x.stok_kodu == "STK-D12");
                 var evrak = context.EvrakUstBilgileri.Single(x => x.RECno == satir.evrak_rec_id);
                 Assert.Equal(EvrakTipi.AlisFaturasi, evrak.belge_tur);
                 Assert.Equal("0", evrak.cari_kod);
@@ -66,11 +66,11 @@ namespace LorneRex.Database.Tests
             // Alt+K goes through the button's check: the existing card stays as it is.
             var ikinci = new FrmKisaStokTanim();
             ikinci.Show();
-            Denetim<TextEdit>(ikinci, "txtStokKod").Text = "STK-J12";
+            Denetim<TextEdit>(ikinci, "txtStokKod").Text = "STK-D12";
             Denetim<TextEdit>(ikinci, "txtStokIsim").Text = "Baska";
             Assert.Equal(new[] { "Kayıt Mevcut. Stok Kartını Kullanın" }, Yanitla(() => Isle(ikinci, "FrmKisaStokTanim_KeyDown", ikinci, new KeyEventArgs(Keys.Alt | Keys.K))));
             ikinci.Close();
-            Assert.Equal("Kasar Peyniri", dataYonetim.GetStockCode("STK-J12").isim);
+            Assert.Equal("Kasar Peyniri", dataYonetim.GetStockCode("STK-D12").isim);
         }
 
         [Fact]
@@ -94,15 +94,15 @@ namespace LorneRex.Database.Tests
         public void TopluFiyatDegisikligiSeciliStoklarinYeniFiyatlariniTarihliFiseYazar()
         {
             Program.AyarlariYukle(ConfigurationManager.AppSettings);
-            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-J13", isim = "Toplu", per_vergi = 4, top_vergi = 4 }));
-            Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "8691234500025", stokkodu = "STK-J13", depono = "1", birim_fiyat1 = 20, birim_fiyat3 = 7 }));
+            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-D13", isim = "Toplu", per_vergi = 4, top_vergi = 4 }));
+            Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "8691234500025", stokkodu = "STK-D13", depono = "1", birim_fiyat1 = 20, birim_fiyat3 = 7 }));
 
             List<string> mesajlar = AnaMenudenCalistir("Toplu Fiyat Değişikliği (fiş tarihi)", form =>
             {
                 if (form is FrmTopluFiyatDegisiklik toplu)
                 {
                     Denetim<CheckEdit>(toplu, "ceOzelSecimKullan").Checked = true;
-                    Denetim<TextEdit>(toplu, "txtOzelSecimFiltre").Text = "STK-J13";
+                    Denetim<TextEdit>(toplu, "txtOzelSecimFiltre").Text = "STK-D13";
                     Isle(toplu, "txtOzelSecimStok_ButtonClick", Denetim<ButtonEdit>(toplu, "txtOzelSecimFiltre"), null);
                     Denetim<TextEdit>(toplu, "txtDegisimDegeriFiyat1").Text = "12,5";
                     Denetim<ComboBoxEdit>(toplu, "cbDegisimTipiFiyat3").SelectedIndex = 2;
@@ -131,20 +131,20 @@ namespace LorneRex.Database.Tests
         [Fact]
         public void GunuGelenFiyatDegisiklikleriBarkodlaraAktarilirGelecektekilerBekler()
         {
-            Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "8691234500032", stokkodu = "STK-J10", depono = "1", birim_fiyat1 = 5 }));
-            Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "8691234500049", stokkodu = "STK-J10", depono = "1", birim_fiyat1 = 6 }));
+            Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "8691234500032", stokkodu = "STK-D10", depono = "1", birim_fiyat1 = 5 }));
+            Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "8691234500049", stokkodu = "STK-D10", depono = "1", birim_fiyat1 = 6 }));
             Assert.True(new mdlFiyatDegisiklikFisi().Set(new List<mdlFiyatDegisiklikFisi>
             {
-                new mdlFiyatDegisiklikFisi { seri = "J10", sira = 1, satirNo = 1, degisiklikTarihi = DateTime.Today, depoKod = "1", barkod = "8691234500032", yeniFiyat1 = 5.5, yeniFiyat2 = 5.25 },
-                new mdlFiyatDegisiklikFisi { seri = "J10", sira = 1, satirNo = 2, degisiklikTarihi = DateTime.Today.AddDays(1), depoKod = "1", barkod = "8691234500049", yeniFiyat1 = 7 }
+                new mdlFiyatDegisiklikFisi { seri = "D10", sira = 1, satirNo = 1, degisiklikTarihi = DateTime.Today, depoKod = "1", barkod = "8691234500032", yeniFiyat1 = 5.5, yeniFiyat2 = 5.25 },
+                new mdlFiyatDegisiklikFisi { seri = "D10", sira = 1, satirNo = 2, degisiklikTarihi = DateTime.Today.AddDays(1), depoKod = "1", barkod = "8691234500049", yeniFiyat1 = 7 }
             }));
 
             Assert.StartsWith("Barkodlara aktarılan: ", Assert.Single(AnaMenudenCalistir("Günü Gelen Fiyat Değişikliklerini Uygula")));
             using (var context = new FSContext())
             {
-                var barkodlar = context.Barkodlar.Where(x => x.stokkodu == "STK-J10").OrderBy(x => x.barkodu).ToList();
+                var barkodlar = context.Barkodlar.Where(x => x.stokkodu == "STK-D10").OrderBy(x => x.barkodu).ToList();
                 Assert.Equal(new[] { 5.5, 5.25, 6 }, new[] { barkodlar[0].birim_fiyat1, barkodlar[0].birim_fiyat2, barkodlar[1].birim_fiyat1 });
-                Assert.Equal(new[] { true, false }, context.FiyatDegisiklikFisleri.Where(x => x.seri == "J10").OrderBy(x => x.satirNo).Select(x => x.degisiklikUygulandi).ToArray());
+                Assert.Equal(new[] { true, false }, context.FiyatDegisiklikFisleri.Where(x => x.seri == "D10").OrderBy(x => x.satirNo).Select(x => x.degisiklikUygulandi).ToArray());
             }
         }
 

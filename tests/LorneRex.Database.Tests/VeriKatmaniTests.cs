@@ -55,17 +55,17 @@ namespace LorneRex.Database.Tests
         [Fact]
         public void StokKartiBarkodlariylaKaydedilirVeListelenir()
         {
-            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-J2", isim = "Deneme", per_vergi = 3, top_vergi = 3, aktif_pasif = true }));
-            Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "8690000000011", stokkodu = "STK-J2", depono = "1", birim_fiyat1 = 12.5 }));
-            Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "8690000000028", stokkodu = "STK-J2", depono = "1", birim_fiyat1 = 20 }));
+            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-D2", isim = "Deneme", per_vergi = 3, top_vergi = 3, aktif_pasif = true }));
+            Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "8690000000011", stokkodu = "STK-D2", depono = "1", birim_fiyat1 = 12.5 }));
+            Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "8690000000028", stokkodu = "STK-D2", depono = "1", birim_fiyat1 = 20 }));
 
-            Assert.Equal("Deneme", dataYonetim.GetStockCode("STK-J2").isim);
-            Assert.Equal(2, dataYonetim.GetStockBarcodes("STK-J2").Count);
+            Assert.Equal("Deneme", dataYonetim.GetStockCode("STK-D2").isim);
+            Assert.Equal(2, dataYonetim.GetStockBarcodes("STK-D2").Count);
             Assert.Contains(dataYonetim.GetStocks(), x => x.Barkod != null && x.Barkod.barkodu == "8690000000028");
 
-            Assert.True(dataYonetim.DeleteStock(dataYonetim.GetStockCode("STK-J2")));
-            Assert.Null(dataYonetim.GetStockCode("STK-J2"));
-            Assert.Empty(dataYonetim.GetStockBarcodes("STK-J2"));
+            Assert.True(dataYonetim.DeleteStock(dataYonetim.GetStockCode("STK-D2")));
+            Assert.Null(dataYonetim.GetStockCode("STK-D2"));
+            Assert.Empty(dataYonetim.GetStockBarcodes("STK-D2"));
         }
 
         [Fact]
@@ -78,12 +78,12 @@ namespace LorneRex.Database.Tests
         [Fact]
         public void DepoMiktariEvraklarinHareketlerindenGelir()
         {
-            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-J4", isim = "Miktar", per_vergi = 2, top_vergi = 2 }));
-            Assert.True(dataYonetim.DocumentSave(Evrak(EvrakTipi.DepoGiris, "STK-J4", 10)));
-            Assert.True(dataYonetim.DocumentSave(Evrak(EvrakTipi.Fis, "STK-J4", 3)));
+            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-D4", isim = "Miktar", per_vergi = 2, top_vergi = 2 }));
+            Assert.True(dataYonetim.DocumentSave(Evrak(EvrakTipi.DepoGiris, "STK-D4", 10)));
+            Assert.True(dataYonetim.DocumentSave(Evrak(EvrakTipi.Fis, "STK-D4", 3)));
 
-            Assert.Equal(7, mdlStok.stokDepoMiktarGetir(ErisimTipi.Yonetim, "STK-J4", "1", DateTime.Now.AddMinutes(1)));
-            Assert.Equal(7, mdlStok.stokEldekiMiktarGetir(ErisimTipi.Yonetim, "STK-J4"));
+            Assert.Equal(7, mdlStok.stokDepoMiktarGetir(ErisimTipi.Yonetim, "STK-D4", "1", DateTime.Now.AddMinutes(1)));
+            Assert.Equal(7, mdlStok.stokEldekiMiktarGetir(ErisimTipi.Yonetim, "STK-D4"));
         }
 
         [Fact]
