@@ -2501,10 +2501,11 @@ namespace LorneRex.Database.DbComapare
             {
                 if (tumVeriAktarilsin)
                 {
-                    // Only templates of the matching type are queued for removal, but the whole
-                    // design-group table is truncated. CenterTemplateSet then reloads all groups
-                    // for this store together with their templates.
+                    // Only templates of the matching type are removed, but the whole design-group
+                    // table is truncated. CenterTemplateSet then reloads all groups for this store
+                    // together with their templates.
                     context.DizaynSablonlari.RemoveRange(context.DizaynSablonlari.Where(x => x.tip == 1));
+                    context.SaveChanges();
                     context.Database.ExecuteSqlCommand(string.Format("TRUNCATE TABLE {0}", Tablolar.EVRAK_TASARIM_GRUBU));
                 }
 
@@ -2516,6 +2517,7 @@ namespace LorneRex.Database.DbComapare
                 if (tumVeriAktarilsin)
                 {
                     context.DizaynSablonlari.RemoveRange(context.DizaynSablonlari.Where(x => x.tip == 2));
+                    context.SaveChanges();
                     context.Database.ExecuteSqlCommand(string.Format("TRUNCATE TABLE {0}", Tablolar.EVRAK_TASARIM_GRUBU));
                 }
 
@@ -2527,6 +2529,7 @@ namespace LorneRex.Database.DbComapare
                 if (tumVeriAktarilsin)
                 {
                     context.DizaynSablonlari.RemoveRange(context.DizaynSablonlari.Where(x => x.tip == 3));
+                    context.SaveChanges();
                     context.Database.ExecuteSqlCommand(string.Format("TRUNCATE TABLE {0}", Tablolar.EVRAK_TASARIM_GRUBU));
                 }
 

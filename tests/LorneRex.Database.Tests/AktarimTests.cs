@@ -7,6 +7,7 @@ using LorneRex.Database.Evraklar;
 using LorneRex.Database.IBM;
 using LorneRex.Database.Model.Cari;
 using LorneRex.Database.Model.Cari.CustomModels;
+using LorneRex.Database.Model.Dizayn;
 using LorneRex.Database.Model.Evrak;
 using LorneRex.Database.Model.Kasa;
 using LorneRex.Database.Model.Kullanici;
@@ -80,6 +81,23 @@ namespace LorneRex.Database.Tests
             Assert.Null(dataYonetim.GetCustomerKod("C-D5"));
             Assert.True(dbDataCompare.kasaBilgiAl(AktarimHareketTur.CariTanimlari, false, "1", "1"));
             Assert.Equal("Merkez Cari", dataYonetim.GetCustomerKod("C-D5").unvan1);
+
+            // A full reload of receipt designs drops the till's own receipt templates; a till
+            // permission set of the head office replaces the till's set of the same code.
+            Assert.True(dataYonetim.SetDesignSablon(new mdlDizaynSablon { GuidNo = Guid.NewGuid(), grup_no = "D5", tip = (byte)EvrakTipi.Fis, data = new byte[1] }));
+            Assert.True(dbDataCompare.kasaBilgiAl(AktarimHareketTur.FisTasrim, true, "1", "1"));
+            Assert.True(dataYonetim.SetKasaSablon(new mdlKasaYetki { kod = "D5", aciklama = "Kasa" }));
+            using (var merkez = new FSContext(FSContext.FSYonetimConnection))
+            {
+                merkez.KasaYetkileri.Add(new mdlKasaYetki { GuidNo = Guid.NewGuid(), kod = "D5", aciklama = "Merkez", lastup_date = DateTime.Now.AddSeconds(1) });
+                merkez.SaveChanges();
+            }
+            Assert.True(dbDataCompare.kasaBilgiAl(AktarimHareketTur.KasaYetkiTanimlari, false, "1", "1"));
+            using (var kasa = new FSContext())
+            {
+                Assert.False(kasa.DizaynSablonlari.Any(x => x.grup_no == "D5"));
+                Assert.Equal("Merkez", kasa.KasaYetkileri.Single(x => x.kod == "D5").aciklama);
+            }
 
             // The full reload empties the till's tables and fills them from the head office.
             dbDataCompare.tumBilgiAl("1", "1");

@@ -499,8 +499,8 @@ namespace LorneRex.Database.Model.Kasa
         }
 
         /// <summary>
-        /// Matches on GuidNo rather than kod, so the same call can rename kod. A GuidNo with no
-        /// stored row changes nothing and still returns true.
+        /// Matches on GuidNo, so the same call can rename kod; a GuidNo with no stored row falls
+        /// back to the row with this kod, which then takes this GuidNo.
         /// </summary>
         public bool Update<T>()
         {
@@ -508,7 +508,8 @@ namespace LorneRex.Database.Model.Kasa
             {
                 using (FSContext db = new FSContext())
                 {
-                    mdlKasaYetki line = db.KasaYetkileri.Where(x => x.GuidNo == this.GuidNo).FirstOrDefault();
+                    mdlKasaYetki line = db.KasaYetkileri.Where(x => x.GuidNo == this.GuidNo).FirstOrDefault()
+                        ?? db.KasaYetkileri.Where(x => x.kod == kod).FirstOrDefault();
 
                     if (line != null)
                     {
