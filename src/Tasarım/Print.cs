@@ -1,5 +1,6 @@
 using LorneRex.Database.EntityMain;
 using LorneRex.Database.Helpers;
+using LorneRex.Database.Model;
 using LorneRex.Database.Model.Urun;
 using LorneRex.Database.Tasarim;
 using FastReport;
@@ -82,17 +83,19 @@ namespace LorneRex.Database.Tasarım
                         }
 
                         // Stock items that share a printer group code land in the same group, and
-                        // each group gets its own report.
-                        List<IGrouping<string, mdlStok>> gruplar = stoklistesi.GroupBy(x => x.yazici_grup_kodu).ToList();
+                        // each group gets its own report on its printer group's printer (the
+                        // document's printer for a code without a printer group). A product whose
+                        // stock record is missing falls in the group without a code.
+                        List<IGrouping<string, mdlStok>> gruplar = stoklistesi.GroupBy(x => x?.yazici_grup_kodu).ToList();
                         foreach (IGrouping<string, mdlStok> item in gruplar)
                         {
-                            var rapor = new FastReport.Report();
-                            rapor.RegisterData(new BindingSource { DataSource = item }, "Evrak", 10);
+                            var rapor = ReportTemplate.GetReport(evrakTip, evrak.UstBilgiler.MagazaNo, dizaynGrup);
+                            rapor.RegisterData(new BindingSource { DataSource = item.ToList() }, "Evrak", 10);
                             rapor.GetDataSource("Evrak").Enabled = true;
-                            rapor.PrintSettings.Printer = printerName;
+                            rapor.PrintSettings.Printer = new DataYonetim().GetYaziciGrupKod(item.Key)?.yazici_isim ?? printerName;
                             rapor.PrintSettings.ShowDialog = false;
                             rapor.Prepare();
-                            rapor.Design();
+                            rapor.Print();
                         }
                     }
 
@@ -153,7 +156,8 @@ namespace LorneRex.Database.Tasarım
 
         /// <summary>
         /// Returns true as soon as one product's stock record has a non-null, non-empty printer
-        /// group code. An empty product list gives false. Each product opens its own context.
+        /// group code. An empty product list, or products without a stock record, give false. Each
+        /// product opens its own context.
         /// </summary>
         public bool StokYaziciVarMi(Evrak evrak)
         {
@@ -162,7 +166,7 @@ namespace LorneRex.Database.Tasarım
                 string grup;
                 using (FSContext ctx = new FSContext())
                 {
-                    grup = ctx.Stoklar.Where(x => x.kod == item.StokKodu).FirstOrDefault().yazici_grup_kodu;
+                    grup = ctx.Stoklar.Where(x => x.kod == item.StokKodu).FirstOrDefault()?.yazici_grup_kodu;
                     if (grup != "" && grup != null) return true;
                 }
             }
@@ -194,6 +198,7 @@ namespace LorneRex.Database.Tasarım
                             report.PrintSettings.ShowDialog = true;
                             report.Prepare();
                             report.Show();
+                            result = true;
                         }
                     }
                 

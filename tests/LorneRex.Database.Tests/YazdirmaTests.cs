@@ -109,6 +109,28 @@ namespace LorneRex.Database.Tests
         }
 
         [Fact]
+        public void YaziciGrubuOlanUrunlerGrubununYazicisinaDaGider()
+        {
+            // A product of printer group MTF, and one whose stock card was deleted after the sale.
+            var dataYonetim = new DataYonetim();
+            Assert.True(dataYonetim.SetYaziciGrup(new mdlYaziciGrup { GuidNo = Guid.NewGuid(), kodu = "MTF", isim = "Mutfak", yazici_isim = "Mutfak" }));
+            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-Y3", isim = "Corba", per_vergi = 3, top_vergi = 3, yazici_grup_kodu = "MTF" }));
+            Assert.True(dataYonetim.SetStock(new mdlStok { GuidNo = Guid.NewGuid(), kod = "STK-Y4", isim = "Silinen", per_vergi = 3, top_vergi = 3 }));
+            Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "8690000000301", stokkodu = "STK-Y3", depono = "1", birim_fiyat1 = 10 }));
+            Assert.True(dataYonetim.SetBarcode(new mdlBarkod { GuidNo = Guid.NewGuid(), barkodu = "8690000000318", stokkodu = "STK-Y4", depono = "1", birim_fiyat1 = 5 }));
+            Fis fis = Belge(EvrakTipi.Fis, 9, new[] { ("STK-Y4", 1.0, 5.0, 0.37), ("STK-Y3", 1.0, 10.0, 0.74) }, new[] { ("1", 15.0) });
+            fis.Tarih = Gun.AddDays(-1);
+            Assert.True(dataYonetim.DocumentSave(fis));
+            Assert.True(dataYonetim.DeleteStock(dataYonetim.GetStockCode("STK-Y4")));
+
+            Assert.Equal(Properties.Resources.Yazdir + ": TST9", Assert.Single(FiyatStokFormTests.AnaMenudenCalistir("Evrak Yazdır (seri ve no)", form => form.Close(), "TST9", "txtEvrakNo")));
+            Assert.Contains("BelgeNo = TST9", Cikti("Fis").First());
+            string mutfak = Cikti("Mutfak").Single();
+            Assert.Contains("Rapor: Fis-Fis.frx", mutfak);
+            Assert.Contains("kod = STK-Y3", mutfak);
+        }
+
+        [Fact]
         public void DosModundaFisIbm857MetniVeKesmeKomutuOlarakYaziciyaGider()
         {
             Evrak evrak = Tasarım.Rapor.EvrakGetir("TST7", out EvrakTipi tip);
