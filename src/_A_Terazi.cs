@@ -22,10 +22,10 @@ namespace LorneRex.Database
                     string result = _veri;
                     int start = result.LastIndexOf("+");
                     int end = result.LastIndexOf("kg");
-                    // Requires both markers past position 0. A reading that starts with '+' at
-                    // index 0 is therefore ignored. The cut takes 10 characters from the last '+'
-                    // and throws if fewer remain; that exception closes the port and returns "0".
-                    if (start > 0 && end > 0)
+                    // Requires both markers, a '+' at index 0 included. The cut takes 10
+                    // characters from the last '+' and throws if fewer remain; that exception
+                    // closes the port and returns "0".
+                    if (start >= 0 && end > 0)
                         parca = result.Substring(start, 10);
                 }
             }
@@ -174,6 +174,8 @@ namespace LorneRex.Database
             }
             else
             {
+                // The polling branch opens the port it polls on.
+                _serial.Open();
                 int sayac = 0;
                 while (true)
                 {
@@ -372,6 +374,8 @@ namespace LorneRex.Database
             }
             else
             {
+                // The polling branch opens the port it polls on.
+                _serial.Open();
                 int sayac = 0;
                 while (true)
                 {
@@ -454,7 +458,11 @@ namespace LorneRex.Database
                 while (true)
                 {
                     if (!string.IsNullOrEmpty(_veri) && _veri.Contains("S"))
-                        parca = _veri.Substring(_veri.LastIndexOf("S"), _veri.IndexOf("\r"));
+                    {
+                        // From the last "S" to the CR that ends its line; no CR yet gives "".
+                        int bas = _veri.LastIndexOf("S"), son = _veri.IndexOf("\r", bas);
+                        parca = son < 0 ? "" : _veri.Substring(bas, son - bas);
+                    }
                     else
                     {
                         if (!string.IsNullOrEmpty(_veri) && _veri.IndexOf("\r") > -1)
@@ -512,7 +520,7 @@ namespace LorneRex.Database
                         string parca = "";
                         if (_veri.Contains("S "))
                         {
-                            parca = _veri.Substring(_veri.LastIndexOf("S"), _veri.IndexOf("\r"));
+                            parca = _veri.Substring(_veri.LastIndexOf("S"), _veri.IndexOf("\r", _veri.LastIndexOf("S")) - _veri.LastIndexOf("S"));
                         }
                         return parca;
                     }

@@ -4,6 +4,7 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
 using System.Text;
 using System.Threading;
 using Xunit;
@@ -78,6 +79,26 @@ namespace LorneRex.Database.Tests
                 display.Dispose();
                 Thread.Sleep(300);
                 Assert.Equal("\f\u001f\u0003\v           Seker Unu\v\n       TOPLAM: 12,50", gosterge.Gelen);
+            }
+        }
+
+        [Fact]
+        public void TeraziOkumasiKapaliPorttaVeOncekiSatirlarlaDaAgirligiVerir()
+        {
+            using (var terazi = new SeriCihaz("terazi Genel 12.345"))
+            using (var port = new SerialPort(terazi.Port))
+            {
+                // On a closed port the polling classes open it and send their poll.
+                Assert.Equal("12.345\r", new GenelTerazi().veriAl(port, "12.345\r"));
+                port.Close();
+                Assert.Equal("12.345\r", new TTB15Terazi().veriAl(port, "12.345\r"));
+                Assert.Equal("$\n$\n", terazi.Gelen);
+
+                // An earlier line before the weight, a line without its CR yet, a leading '+'.
+                Assert.Equal("S 12.345kg", new CasErJrTerazi().veriAl(port, "ST\r\nS 12.345kg\r\n"));
+                Assert.Equal("S 12.345kg", new CasPd2Terazi().veriAl(port, "ST\r\nS 12.345kg\r\n"));
+                Assert.Equal("", new CasPd2Terazi().veriAl(port, "S 12.3"));
+                Assert.Equal("+012.345kg", new TEM().veriAl(port, "+012.345kg"));
             }
         }
 
