@@ -6,6 +6,7 @@ using LorneRex.Database.Model.Evrak;
 using LorneRex.Database.Model.Kasa;
 using LorneRex.Database.Model.Kullanici;
 using LorneRex.Database.Model.Magaza;
+using LorneRex.Database.Model.Plu;
 using LorneRex.Database.Model.Tools;
 using LorneRex.Database.Model.Urun;
 using LorneRex.Database.Tasarim;
@@ -73,6 +74,21 @@ namespace LorneRex.Database.Tests
         {
             Assert.True(dataYonetim.SetUser(new mdlKullanici { GuidNo = Guid.NewGuid(), no = "77", isim = "Deneme Kasiyer", sifre = "7", kullaniciTipi = KullaniciTipi.Kasiyer, yetkiTanımKodu = "000" }));
             Assert.Equal("Deneme Kasiyer", dataYonetim.GetUserID("77").isim);
+        }
+
+        [Fact]
+        public void VarolanMagazaVeTusGrubuYenidenKaydedilir()
+        {
+            // A store saved again without a change date takes the current time.
+            Assert.True(dataYonetim.SetStore(new mdlMagaza { kod = "D11", isim = "Eski", adres = string.Empty }));
+            Assert.True(dataYonetim.SetStore(new mdlMagaza { kod = "D11", isim = "Yeni", adres = string.Empty, lastup_date = default(DateTime) }));
+            Assert.Equal("Yeni", dataYonetim.GetStoreNo("D11")?.isim);
+
+            // A bulk save of key groups that fails (the same group twice) keeps the groups it was
+            // to replace.
+            Assert.True(dataYonetim.SetListTusGrup(new List<mdlTusGrup> { new mdlTusGrup { kod = "TG-D11", aciklama = "Eski", magaza_no = "1", kasa_no = "1" } }));
+            Assert.False(dataYonetim.SetListTusGrup(new List<mdlTusGrup> { new mdlTusGrup { kod = "TG-D11", aciklama = "Yeni", magaza_no = "1", kasa_no = "1" }, new mdlTusGrup { kod = "TG-D11", aciklama = "Yeni", magaza_no = "1", kasa_no = "1" } }));
+            Assert.Equal("Eski", dataYonetim.GetKodTusGrup("TG-D11")?.aciklama);
         }
 
         [Fact]

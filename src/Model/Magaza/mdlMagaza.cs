@@ -117,7 +117,7 @@ namespace LorneRex.Database.Model.Magaza
                         item.evrak_tipi = this.evrak_tipi;
                         item.varsayilan_cari_evrak_tipi = this.varsayilan_cari_evrak_tipi;
                         item.isim = this.isim;
-                        item.lastup_date = this.lastup_date;
+                        item.lastup_date = this.lastup_date.Year < 1900 ? DateTime.Now : this.lastup_date;
                         item.lastup_user = this.lastup_user;
                         item.magaza_evrak_cinsi = this.magaza_evrak_cinsi;
                         item.TempID = this.TempID;

@@ -171,7 +171,8 @@ namespace LorneRex.Database.Model.Plu
 
         /// <summary>
         /// Replaces every group that has the first item's kod, then inserts all the items in a
-        /// single save. An empty list throws on FirstOrDefault, and the error is logged.
+        /// single save; the delete and the save share one transaction, so a failed save keeps the
+        /// old groups. An empty list throws on FirstOrDefault, and the error is logged.
         /// </summary>
         public bool Set<T>(List<T> items)
         {
@@ -180,8 +181,9 @@ namespace LorneRex.Database.Model.Plu
             {
                 EmptyGuidRecords = new List<mdlTusGrup>();
                 using (FSContext fsc = new FSContext())
+                using (var tran = fsc.Database.BeginTransaction())
                 {
-                    (items.FirstOrDefault() as mdlTusGrup).DeleteUpdate<mdlTusGrup>();
+                    fsc.Database.ExecuteSqlCommand("DELETE FROM " + Tablolar.TUS_GRUPLARI + " WHERE plugr_kod = @p0", (items.FirstOrDefault() as mdlTusGrup).kod);
 
                     foreach (mdlTusGrup item in (items as List<mdlTusGrup>))
                     {
@@ -199,6 +201,7 @@ namespace LorneRex.Database.Model.Plu
                     }
 
                     fsc.SaveChanges();
+                    tran.Commit();
                 }
                 return true;
             }
@@ -244,8 +247,8 @@ namespace LorneRex.Database.Model.Plu
         }
 
         /// <summary>
-        /// Deletes every group row with this kod but leaves their products alone; it runs in its
-        /// own context, before the new rows are added.
+        /// Deletes every group row with this kod but leaves their products alone, in its own
+        /// context; the bulk Set deletes them inside its own transaction instead.
         /// </summary>
         bool DeleteUpdate<T>()
         {
