@@ -501,11 +501,15 @@ namespace LorneRex.Database.SmartCard
                             {
                                 // For each card the debit voucher is written before the card is
                                 // closed. The voucher reads the card's balance and deposit at that
-                                // point.
-                                smartCardCariBorcDekontuOlustur(item.Id, item.GuidNo, ctx);
-                                // Neither call's return value is checked. A card is closed even
-                                // when its voucher was not written. Only an exception rolls the
-                                // batch back.
+                                // point. A voucher that was not written (its account check already
+                                // showed why) rolls the whole batch back and closes no card.
+                                if (!smartCardCariBorcDekontuOlustur(item.Id, item.GuidNo, ctx))
+                                {
+                                    trn.Rollback();
+                                    return;
+                                }
+                                // The closing call's return value is not checked. Only an
+                                // exception rolls the batch back.
                                 mdlSmartCard.SmartCardKapanis(item.Id, ctx);
                             }
                             trn.Commit();

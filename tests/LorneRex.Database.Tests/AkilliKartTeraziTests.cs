@@ -1,5 +1,6 @@
 using LorneRex.Database.EntityMain;
 using LorneRex.Database.Model;
+using LorneRex.Database.Model.Sablon_Yetkileri;
 using LorneRex.Database.Model.SmartCard;
 using LorneRex.Database.Model.Terazi;
 using LorneRex.Database.Model.Tools;
@@ -93,16 +94,38 @@ namespace LorneRex.Database.Tests
                     context.SmartCardlar.Add(new mdlSmartCard { Id = id, GuidNo = Guid.NewGuid(), Tip = SmartCardTipi.GunuBirlik, CariKod = "0", Adi = "Gunluk", Soyadi = "", Bakiye = 20, Depozito = 5, GirisTarihi = DateTime.Now, Aktif = true, lastup_date = DateTime.Now });
                 context.SaveChanges();
             }
-            using (var form = new frmSmartCartTanim("1", "2", "1"))
-            using (MesajlaraEvet())
+            void GunSonuKapat()
             {
-                form.Show();
-                Alan<DevExpress.XtraBars.Navigation.TabPane>(form, "tabPane1").SelectedPage = Alan<DevExpress.XtraBars.Navigation.TabNavigationPage>(form, "tabNavigationPage4");
-                Alan<Button>(form, "btnGunSonuListe").PerformClick();
-                foreach (DataGridViewRow satir in Alan<Control>(form, "gcGunSonu").Controls.OfType<DataGridView>().Single().Rows)
-                    satir.Cells["\u0001select"].Value = true;
-                Alan<Button>(form, "btnGunSonuKapat").PerformClick();
+                using (var form = new frmSmartCartTanim("1", "2", "1"))
+                using (MesajlaraEvet())
+                {
+                    form.Show();
+                    Alan<DevExpress.XtraBars.Navigation.TabPane>(form, "tabPane1").SelectedPage = Alan<DevExpress.XtraBars.Navigation.TabNavigationPage>(form, "tabNavigationPage4");
+                    Alan<Button>(form, "btnGunSonuListe").PerformClick();
+                    foreach (DataGridViewRow satir in Alan<Control>(form, "gcGunSonu").Controls.OfType<DataGridView>().Single().Rows)
+                        satir.Cells["\u0001select"].Value = true;
+                    Alan<Button>(form, "btnGunSonuKapat").PerformClick();
+                }
             }
+            void NakitKodu(string kod)
+            {
+                using (var context = new FSContext(FSContext.FSYonetimConnection))
+                {
+                    foreach (var odeme in context.Odemeler.Where(x => x.tip == OdemeTip.Nakit)) odeme.backoffice_kod = kod;
+                    context.SaveChanges();
+                }
+            }
+
+            // A cash back-office code the till does not know: no voucher, and no card is closed.
+            NakitKodu("100.D21");
+            try { GunSonuKapat(); }
+            finally { NakitKodu(string.Empty); }
+            using (var context = new FSContext(FSContext.FSYonetimConnection))
+            {
+                Assert.False(context.EvrakUstBilgileri.Any(x => x.belge_no_seri == "HKCB"));
+                Assert.Equal(2, context.SmartCardlar.Count(x => x.Id.StartsWith("I21-G") && x.Aktif));
+            }
+            GunSonuKapat();
 
             // Two cards closed at once: HKCB 1 and HKCB 2, each with its own payment line.
             using (var context = new FSContext(FSContext.FSYonetimConnection))
