@@ -178,15 +178,19 @@ namespace LorneRex.Database.EBelgeYonetim
                     var aciklama = response.Description;
 
                     // The check depends on the exact wording and letter case of the service's
-                    // description. A null response or description throws and ends up returning
-                    // false.
+                    // description. A failed call, or a null response or description, throws to the
+                    // caller: an unanswered check is not a "no".
                     if (aciklama.Contains("E-FATURA mükellefidir"))
                     {
                         return true;
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Helpers.ExceptionHelpers.ErrorRegister(ex);
+                throw;
+            }
 
             return isEFatura;
         }

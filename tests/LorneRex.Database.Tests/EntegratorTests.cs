@@ -4,8 +4,10 @@ using LorneRex.Database.EBelgeYonetim;
 using LorneRex.Database.Model;
 using LorneRex.Database.Model.Tools;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.ServiceModel.Configuration;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Xunit;
@@ -120,6 +122,18 @@ namespace LorneRex.Database.Tests
             Assert.True(entegrator.EFaturaMusterisimi("9876543210"));
             Assert.False(entegrator.EFaturaMusterisimi("12345678901"));
             Assert.Equal("Alici Market Ltd. Sti.", entegrator.EInvoiceCustomer("9876543210"));
+        }
+
+        [Fact]
+        public void VeribanMukellefSorgusuCevapsizKalincaHataVerir()
+        {
+            // An unanswered taxpayer check is an error, not "no e-invoice user".
+            sunucu.Entegrator("Veriban");
+            var uc = ((ClientSection)ConfigurationManager.GetSection("system.serviceModel/client")).Endpoints.Cast<ChannelEndpointElement>().Single(x => x.Name == "VeribanEArsiv");
+            System.Uri adres = uc.Address;
+            uc.Address = new System.Uri(adres + "Yok");
+            try { Assert.ThrowsAny<System.ServiceModel.CommunicationException>(() => EBelgeIslem.Entegrator(false).EFaturaMusterisimi("9876543210")); }
+            finally { uc.Address = adres; }
         }
 
         [Fact]
